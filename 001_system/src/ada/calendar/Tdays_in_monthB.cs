@@ -1,0 +1,15 @@
+using System;
+
+namespace ada.calendar
+{
+    /// <summary>
+    /// Integer table, with the index bounds kept in first and last.
+    /// </summary>
+    [Serializable]
+    public class Tdays_in_monthB
+    {
+        public Int32[] all;
+        public int first;
+        public int last;
+    }
+}

@@ -1,0 +1,15 @@
+using System;
+
+namespace ada.tags
+{
+    /// <summary>
+    /// Tags held in all, with the index bounds kept in first and last.
+    /// </summary>
+    [Serializable]
+    public class tag_table
+    {
+        public object[] all;
+        public int first;
+        public int last;
+    }
+}

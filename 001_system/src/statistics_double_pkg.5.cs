@@ -1,0 +1,572 @@
+using System;
+
+public sealed partial class statistics_double_pkg   {
+/// <summary>
+/// Spearman correlation is the Pearson correlation of the two rank vectors. The ranks call is made
+/// with true for both series so their ranks are comparable.
+/// </summary>
+public static double spearman_correlation(double[] v1, int v1__first, int v1__last, double[] v2, int v2__first, int v2__last)   {
+arrays_double.real_vector v1_ranks = ranks( v1, v1__first, v1__last, true);
+double[] v1_ra = v1_ranks.all;
+int v1_ra__first = v1_ranks.first;
+int v1_ra__last = v1_ranks.last;
+arrays_double.real_vector v2_ranks = ranks( v2, v2__first, v2__last, true);
+return pearson_correlation( v1_ra, v1_ra__first, v1_ra__last, v2_ranks.all, v2_ranks.first, v2_ranks.last);
+}
+/// <summary>
+/// Works the same as the array form, but releases both rank vectors after the result has been read.
+/// The release must not come before the Pearson call.
+/// </summary>
+public static double spearman_correlation__2(arrays_double.real_vector p1, arrays_double.real_vector p2)   {
+arrays_double.real_vector v1_ra = null;
+arrays_double.real_vector v2_ra = null;
+double Result = 0.0;
+v1_ra = ranks__2( p1, true);
+v2_ra = ranks__2( p2, true);
+Result = pearson_correlation__2( v1_ra, v2_ra);
+mdrun.adalib.Acc acc1 = new mdrun.adalib.Acc();
+acc1.all = v1_ra;
+utils_pkg.freeGP17507_freeR( acc1);
+v1_ra = (arrays_double.real_vector)acc1.all;
+mdrun.adalib.Acc acc2 = new mdrun.adalib.Acc();
+acc2.all = v2_ra;
+utils_pkg.freeGP17507_freeR( acc2);
+v2_ra = (arrays_double.real_vector)acc2.all;
+return Result;
+} // spearman_correlation__2
+/// <summary>
+/// Only the values are turned into ranks. The weights wh are passed on unchanged to the weighted
+/// Pearson correlation.
+/// </summary>
+public static double spearman_correlation__3(double[] v1, int v1__first, int v1__last, double[] v2, int v2__first, int v2__last, double[] wh, int wh__first, int wh__last)   {
+arrays_double.real_vector v1_ranks = ranks( v1, v1__first, v1__last, true);
+double[] v1_ra = v1_ranks.all;
+int v1_ra__first = v1_ranks.first;
+int v1_ra__last = v1_ranks.last;
+arrays_double.real_vector v2_ranks = ranks( v2, v2__first, v2__last, true);
+return pearson_correlation__3( v1_ra, v1_ra__first, v1_ra__last, v2_ranks.all, v2_ranks.first, v2_ranks.last, wh, wh__first, wh__last);
+}
+public static double spearman_correlation__4(arrays_double.real_vector p1, arrays_double.real_vector p2, arrays_double.real_vector wh)   {
+arrays_double.real_vector v1_ra = null;
+arrays_double.real_vector v2_ra = null;
+double Result = 0.0;
+v1_ra = ranks__2( p1, true);
+v2_ra = ranks__2( p2, true);
+Result = pearson_correlation__4( v1_ra, v2_ra, wh);
+mdrun.adalib.Acc acc1 = new mdrun.adalib.Acc();
+acc1.all = v1_ra;
+utils_pkg.freeGP17507_freeR( acc1);
+v1_ra = (arrays_double.real_vector)acc1.all;
+mdrun.adalib.Acc acc2 = new mdrun.adalib.Acc();
+acc2.all = v2_ra;
+utils_pkg.freeGP17507_freeR( acc2);
+v2_ra = (arrays_double.real_vector)acc2.all;
+return Result;
+} // spearman_correlation__4
+/// <summary>
+/// ct selects the coefficient: 0 for Pearson, 1 for Spearman; anything else raises. cet selects the
+/// error method: 0 leave-one-out, 1 bootstrap, 2 transform formula, 3 chosen by length. The result
+/// is 0.0 when there are at most two points.
+/// </summary>
+public static double correlation_error(double[] v1, int v1__first, int v1__last, double[] v2, int v2__first, int v2__last, int ct, int cet)   {
+statistics_double.correlation_error.calculation cf = null;
+int full_length = 0;
+int cetk = 0;
+double r = 0.0;
+double e = 0.0;
+// ct must be 0 or 1. The switch below maps every value other than 0 to Spearman, so this check is
+// what rejects the rest.
+if ( ct <0 || ct >1)   {
+ada.exceptions_pkg.__gnat_rcheck_06( "statistics.adb", 1519);
+ }
+// case ct
+switch( ct)   {
+case  0: 
+  {
+  cf = new statistics_double.correlation_error.calculation(pearson_correlation);
+  break;
+}
+default:  
+  {
+  cf = new statistics_double.correlation_error.calculation(spearman_correlation);
+  break;
+}
+}
+if ( cf == null)   {
+ada.exceptions_pkg.__gnat_rcheck_00( "statistics.adb", 1526);
+}
+r = cf(v1, v1__first, v1__last, v2, v2__first, v2__last);
+// The length v1__last - v1__first + 1 must fit in an int, so the span may be at most 2147483646. A
+// longer span raises here instead of wrapping.
+if ( !(v1__first+2147483646L >= v1__last))   {
+ada.exceptions_pkg.__gnat_rcheck_12( "statistics.adb", 1528);
+ }
+// An empty range (last < first) gives a length of 0, which the next check turns into a zero error.
+full_length = v1__last >= v1__first ? v1__last-v1__first+1 : 0;
+// With two or fewer points every error estimate is left out and 0.0 is returned. r has still been
+// computed above, so a failure inside cf is raised even for short input.
+if ( full_length <= 2 )   {
+return 0.0;
+ }
+// case cet
+switch( cet)   {
+case  3: 
+  {
+  // cet 3 lets select_correlation_error_subtype pick the method from the length. Values above 3
+  // raise below, and negative values fail the cetk range check.
+  cetk = select_correlation_error_subtype(full_length);
+  break;
+}
+default:  
+  {
+  if ( cet >3)   {
+  ada.exceptions_pkg.__gnat_rcheck_12( "statistics.adb", 1536);
+   }
+  cetk = cet;
+  break;
+}
+}
+if ( cetk <0 || cetk >2)   {
+ada.exceptions_pkg.__gnat_rcheck_06( "statistics.adb", 1539);
+ }
+// case cetk
+switch( cetk)   {
+case  0: 
+  {
+  // Leave-one-out buffers hold n-1 items, indexed from first+1. Copying from offset 1 fills them
+  // with every element except element 0, which is the sample for i = 0.
+  double[] vv1r = new double[Math.Max(0, v1__last-(v1__first+1)+1)];
+  double[] vv2r = new double[Math.Max(0, v2__last-(v2__first+1)+1)];
+  double re = 0.0;
+  int iranv1 = 0;
+  int iranv2 = 0;
+  if ( vv1r.Length >0 && v1 != null)   {
+  Array.Copy(v1, 1, vv1r, 0, vv1r.Length);
+   }
+  if ( vv2r.Length >0 && v2 != null)   {
+  Array.Copy(v2, 1, vv2r, 0, vv2r.Length);
+   }
+  e = 0.0;
+  for( int i = 0; i <= full_length-1; i++)   {
+  // At step i, slot i takes element i-1. This puts the element left out on the previous step back,
+  // so element i is now the one missing. Example for n = 4: at i = 1 the buffer is [v0, v2, v3],
+  // and at i = 2 it is [v0, v1, v3].
+  if ( i >0)   {
+  iranv1 = v1__first+i;
+  iranv2 = v2__first+i;
+  if ( !( v1__first+1 <= iranv1 && iranv1 <= v1__last))   {
+  ada.exceptions_pkg.__gnat_rcheck_05( "statistics.adb", 1554);
+   }
+  if ( !( v1__first <= iranv1-1 && iranv1-1 <= v1__last))   {
+  ada.exceptions_pkg.__gnat_rcheck_05( "statistics.adb", 1554);
+   }
+  vv1r[iranv1-(v1__first+1)] = v1[iranv1-1-v1__first];
+  if ( !( v2__first+1 <= iranv2 && iranv2 <= v2__last))   {
+  ada.exceptions_pkg.__gnat_rcheck_05( "statistics.adb", 1555);
+   }
+  if ( !( v2__first <= iranv2-1 && iranv2-1 <= v2__last))   {
+  ada.exceptions_pkg.__gnat_rcheck_05( "statistics.adb", 1555);
+   }
+  vv2r[iranv2-(v2__first+1)] = v2[iranv2-1-v2__first];
+   }
+  if ( cf == null)   {
+  ada.exceptions_pkg.__gnat_rcheck_00( "statistics.adb", 1557);
+   }
+  re = cf(vv1r, v1__first+1, v1__last, vv2r, v2__first+1, v2__last);
+  // A sample equal to r would add zero, so skipping it changes nothing.
+  if ( re != r)   {
+  e = e+(re-r)*(re-r);
+   }
+  }
+  // Jackknife standard error: sqrt((n-1)/n * sum of (re - r)^2). If every sample equals r, e stays
+  // at 0 and the square root is skipped.
+  if ( e >0.0)   {
+  double length_minus_one = full_length-1;
+  if ( full_length <0)   {
+  ada.exceptions_pkg.__gnat_rcheck_12( "statistics.adb", 1563);
+   }
+  e = Math.Sqrt( (length_minus_one/full_length)*e);
+   }
+  break;
+}
+case  1: 
+  {
+  // Bootstrap buffers have the full length and are refilled for each of the bootstrap_size
+  // resamples.
+  double[] vv1 = new double[Math.Max(0, v1__last-v1__first+1)];
+  double[] vv2 = new double[Math.Max(0, v2__last-v2__first+1)];
+  double[] corpbs = new double[Math.Max(0, bootstrap_size)];
+  double[] pce = new double[100];
+  int iei = 0;
+  int ienrand = 0;
+  e = 0.0;
+  for( int ien = 1; ien <= bootstrap_size; ien++)   {
+  for( int ieij = 0; ieij <= full_length-1; ieij++)   {
+  // One draw with replacement per slot. The same index is used for both series so the pairs stay
+  // together. The result depends on the state of bootstrap_g, so repeated calls differ.
+  ienrand = random_numbers_pkg.random_uniform__3(bootstrap_g, 0, full_length-1);
+  if ( ienrand < 0)   {
+  ada.exceptions_pkg.__gnat_rcheck_12( "statistics.adb", 1579);
+   }
+  iei = ienrand;
+  if ( !( v1__first <= v1__first+ieij && v1__first+ieij <= v1__last))   {
+  ada.exceptions_pkg.__gnat_rcheck_05( "statistics.adb", 1584);
+   }
+  if ( !( v1__first <= v1__first+iei && v1__first+iei <= v1__last))   {
+  ada.exceptions_pkg.__gnat_rcheck_05( "statistics.adb", 1584);
+   }
+  vv1[v1__first+ieij-v1__first] = v1[v1__first+iei-v1__first];
+  if ( !( v2__first <= v2__first+ieij && v2__first+ieij <= v2__last))   {
+  ada.exceptions_pkg.__gnat_rcheck_05( "statistics.adb", 1585);
+   }
+  if ( !( v2__first <= v2__first+iei && v2__first+iei <= v2__last))   {
+  ada.exceptions_pkg.__gnat_rcheck_05( "statistics.adb", 1585);
+   }
+  vv2[v2__first+ieij-v2__first] = v2[v2__first+iei-v2__first];
+   }
+  if ( cf == null)   {
+  ada.exceptions_pkg.__gnat_rcheck_00( "statistics.adb", 1587);
+   }
+  corpbs[ien-1] = cf(vv1, v1__first, v1__last, vv2, v2__first, v2__last);
+  }
+  arrays_double.real_vector percentile_values = percentiles(corpbs, 1, bootstrap_size);
+  // percentiles must return exactly 100 values, or this raises. Anything else would break the
+  // fixed 83 and 15 offsets below.
+  if ( percentile_values.first+99L != percentile_values.last)   {
+  ada.exceptions_pkg.__gnat_rcheck_07( "statistics.adb", 1589);
+   }
+  if ( percentile_values.all != null)   {
+  Array.Copy( percentile_values.all, 0, pce, 0, pce.Length);
+   }
+  // Zero-based offsets 83 and 15 are the 84th and 16th of the 100 percentile values. Half their
+  // distance is used as a one-sigma width. For example, with 0.80 and 0.60 the error is 0.10.
+  e = (pce[83]-pce[15])*0.5;
+  break;
+}
+default:
+  {
+  // Any cetk other than 0 or 1 reaching here is 2, which uses the transform formula on r and n.
+  e = fisher_tranform_sigma( r, full_length);
+  break;
+}
+}
+return e;
+} // correlation_error
+/// <summary>
+/// Bounded-vector form of correlation_error with the same ct and cet rules. It releases every work
+/// vector it allocates before leaving each branch.
+/// </summary>
+public static double correlation_error__2(arrays_double.real_vector p1, arrays_double.real_vector p2, int ct, int cet)   {
+statistics_double.correlation_error__2.calculation cf = null;
+int full_length = 0;
+int cetk = 0;
+double r = 0.0;
+double e = 0.0;
+if ( ct <0 || ct >1)   {
+ada.exceptions_pkg.__gnat_rcheck_06( "statistics.adb", 1607);
+ }
+// case ct
+switch( ct)   {
+case  0: 
+  {
+  cf = new statistics_double.correlation_error__2.calculation(pearson_correlation__2);
+  break;
+}
+default:  
+  {
+  cf = new statistics_double.correlation_error__2.calculation(spearman_correlation__2);
+  break;
+}
+}
+if ( cf == null)   {
+ada.exceptions_pkg.__gnat_rcheck_00( "statistics.adb", 1614);
+}
+r = cf(p1, p2);
+// p1 is checked only after cf has already used it. The length is taken from p1 alone, so p2 is
+// expected to have at least as many items.
+if ( p1 == null)   {
+ada.exceptions_pkg.__gnat_rcheck_00( "statistics.adb", 1616);
+}
+{
+long length = p1.last >= p1.first ? p1.last-p1.first+1 : 0;
+if ( length >2147483647)   {
+ada.exceptions_pkg.__gnat_rcheck_12( "statistics.adb", 1616);
+ }
+full_length = (int)length;
+}
+if ( full_length <= 2 )   {
+return 0.0;
+ }
+// case cet
+switch( cet)   {
+case  3: 
+  {
+  cetk = select_correlation_error_subtype(full_length);
+  break;
+}
+default:  
+  {
+  if ( cet >3)   {
+  ada.exceptions_pkg.__gnat_rcheck_12( "statistics.adb", 1624);
+   }
+  cetk = cet;
+  break;
+}
+}
+if ( cetk <0 || cetk >2)   {
+ada.exceptions_pkg.__gnat_rcheck_06( "statistics.adb", 1627);
+ }
+// case cetk
+switch( cetk)   {
+case  0: 
+  {
+  arrays_double.real_vector vv1r = null;
+  arrays_double.real_vector vv2r = null;
+  double re = 0.0;
+  int iranv1 = 0;
+  int iranv2 = 0;
+  if ( p1 == null)   {
+  ada.exceptions_pkg.__gnat_rcheck_00( "statistics.adb", 1635);
+   }
+  // Work vectors span first+1..last, one shorter than the input. They are seeded with input items
+  // first+1..last, so the first sample leaves out item first.
+  vv1r = utils_pkg.allocGP10074_allocR(p1.first+1, p1.last);
+  if ( p2 == null)   {
+  ada.exceptions_pkg.__gnat_rcheck_00( "statistics.adb", 1636);
+   }
+  vv2r = utils_pkg.allocGP10074_allocR(p2.first+1, p2.last);
+  if ( vv1r == null)   {
+  ada.exceptions_pkg.__gnat_rcheck_00( "statistics.adb", 1637);
+   }
+  if ( p1 == null)   {
+  ada.exceptions_pkg.__gnat_rcheck_00( "statistics.adb", 1637);
+   }
+  if ( vv1r.last >= vv1r.first)   {
+  if ( vv1r.first < p1.first || vv1r.last > p1.last)   {
+  ada.exceptions_pkg.__gnat_rcheck_12( "statistics.adb", 1637);
+   }
+  }
+  if ( vv1r.all != null && vv1r.all.Length >0 && p1 != null)   {
+  Array.Copy( p1.all, vv1r.first-p1.first, vv1r.all, 0, vv1r.all.Length);
+   }
+  if ( vv2r == null)   {
+  ada.exceptions_pkg.__gnat_rcheck_00( "statistics.adb", 1638);
+   }
+  if ( p2 == null)   {
+  ada.exceptions_pkg.__gnat_rcheck_00( "statistics.adb", 1638);
+   }
+  if ( vv2r.last >= vv2r.first)   {
+  if ( vv2r.first < p2.first || vv2r.last > p2.last)   {
+  ada.exceptions_pkg.__gnat_rcheck_12( "statistics.adb", 1638);
+   }
+  }
+  if ( vv2r.all != null && vv2r.all.Length >0 && p2 != null)   {
+  Array.Copy( p2.all, vv2r.first-p2.first, vv2r.all, 0, vv2r.all.Length);
+   }
+  e = 0.0;
+  for( int i = 0; i <= full_length-1; i++)   {
+  if ( i >0)   {
+  if ( p1 == null)   {
+  ada.exceptions_pkg.__gnat_rcheck_00( "statistics.adb", 1642);
+   }
+  iranv1 = p1.first+i;
+  if ( p2 == null)   {
+  ada.exceptions_pkg.__gnat_rcheck_00( "statistics.adb", 1643);
+   }
+  iranv2 = p2.first+i;
+  if ( vv1r == null)   {
+  ada.exceptions_pkg.__gnat_rcheck_00( "statistics.adb", 1644);
+   }
+  if ( !( vv1r.first <= iranv1 && iranv1 <= vv1r.last))   {
+  ada.exceptions_pkg.__gnat_rcheck_05( "statistics.adb", 1644);
+   }
+  if ( p1 == null)   {
+  ada.exceptions_pkg.__gnat_rcheck_00( "statistics.adb", 1644);
+   }
+  if ( !( p1.first <= iranv1-1 && iranv1-1 <= p1.last))   {
+  ada.exceptions_pkg.__gnat_rcheck_05( "statistics.adb", 1644);
+   }
+  // Restores item i-1 into slot i, so only item i is missing from this sample.
+  vv1r.all[iranv1-vv1r.first] = p1.all[iranv1-1-p1.first];
+  if ( vv2r == null)   {
+  ada.exceptions_pkg.__gnat_rcheck_00( "statistics.adb", 1645);
+   }
+  if ( !( vv2r.first <= iranv2 && iranv2 <= vv2r.last))   {
+  ada.exceptions_pkg.__gnat_rcheck_05( "statistics.adb", 1645);
+   }
+  if ( p2 == null)   {
+  ada.exceptions_pkg.__gnat_rcheck_00( "statistics.adb", 1645);
+   }
+  if ( !( p2.first <= iranv2-1 && iranv2-1 <= p2.last))   {
+  ada.exceptions_pkg.__gnat_rcheck_05( "statistics.adb", 1645);
+   }
+  vv2r.all[iranv2-vv2r.first] = p2.all[iranv2-1-p2.first];
+   }
+  if ( cf == null)   {
+  ada.exceptions_pkg.__gnat_rcheck_00( "statistics.adb", 1647);
+   }
+  re = cf(vv1r, vv2r);
+  if ( re != r)   {
+  e = e+(re-r)*(re-r);
+   }
+  }
+  if ( e >0.0)   {
+  double length_minus_one = full_length-1;
+  if ( full_length <0)   {
+  ada.exceptions_pkg.__gnat_rcheck_12( "statistics.adb", 1653);
+   }
+  e = Math.Sqrt( (length_minus_one/full_length)*e);
+   }
+  {
+  // Released only after e has been computed from the samples.
+  mdrun.adalib.Acc acc = new mdrun.adalib.Acc();
+  acc.all = vv1r;
+  utils_pkg.freeGP17507_freeR( acc);
+  vv1r = (arrays_double.real_vector)acc.all;
+  }
+  {
+  mdrun.adalib.Acc acc = new mdrun.adalib.Acc();
+  acc.all = vv2r;
+  utils_pkg.freeGP17507_freeR( acc);
+  vv2r = (arrays_double.real_vector)acc.all;
+  }
+  break;
+}
+case  1: 
+  {
+  arrays_double.real_vector vv1 = null;
+  arrays_double.real_vector vv2 = null;
+  arrays_double.real_vector corpbs = null;
+  arrays_double.real_vector pce = null;
+  int irand = 0;
+  int indx_1 = 0;
+  int indx_2 = 0;
+  int indxr_1 = 0;
+  int indxr_2 = 0;
+  if ( p1 == null)   {
+  ada.exceptions_pkg.__gnat_rcheck_00( "statistics.adb", 1668);
+   }
+  vv1 = utils_pkg.allocGP10074_allocR(p1.first, p1.last);
+  if ( p2 == null)   {
+  ada.exceptions_pkg.__gnat_rcheck_00( "statistics.adb", 1669);
+   }
+  vv2 = utils_pkg.allocGP10074_allocR(p2.first, p2.last);
+  // One slot per resample, indexed from 1 to bootstrap_size.
+  corpbs = utils_pkg.allocGP10074_allocR(1, bootstrap_size);
+  if ( corpbs == null)   {
+  ada.exceptions_pkg.__gnat_rcheck_00( "statistics.adb", 1671);
+   }
+  int ien__end = corpbs.last;
+  for( int ien =corpbs.first; ien <= ien__end; ien++)   {
+  for( int ieij = 0; ieij <= full_length-1; ieij++)   {
+  // A single draw feeds both series at the same offset so each pair is kept intact.
+  irand = random_numbers_pkg.random_uniform__3(bootstrap_g, 0, full_length-1);
+  if ( irand < 0)   {
+  ada.exceptions_pkg.__gnat_rcheck_12( "statistics.adb", 1673);
+   }
+  if ( vv1 == null)   {
+  ada.exceptions_pkg.__gnat_rcheck_00( "statistics.adb", 1674);
+   }
+  indx_1 = vv1.first+ieij;
+  if ( vv2 == null)   {
+  ada.exceptions_pkg.__gnat_rcheck_00( "statistics.adb", 1675);
+   }
+  indx_2 = vv2.first+ieij;
+  if ( p1 == null)   {
+  ada.exceptions_pkg.__gnat_rcheck_00( "statistics.adb", 1676);
+   }
+  indxr_1 = p1.first+irand;
+  if ( p2 == null)   {
+  ada.exceptions_pkg.__gnat_rcheck_00( "statistics.adb", 1677);
+   }
+  indxr_2 = p2.first+irand;
+  if ( vv1 == null)   {
+  ada.exceptions_pkg.__gnat_rcheck_00( "statistics.adb", 1678);
+   }
+  if ( !( vv1.first <= indx_1 && indx_1 <= vv1.last))   {
+  ada.exceptions_pkg.__gnat_rcheck_05( "statistics.adb", 1678);
+   }
+  if ( p1 == null)   {
+  ada.exceptions_pkg.__gnat_rcheck_00( "statistics.adb", 1678);
+   }
+  if ( !( p1.first <= indxr_1 && indxr_1 <= p1.last))   {
+  ada.exceptions_pkg.__gnat_rcheck_05( "statistics.adb", 1678);
+   }
+  vv1.all[indx_1-vv1.first] = p1.all[indxr_1-p1.first];
+  if ( vv2 == null)   {
+  ada.exceptions_pkg.__gnat_rcheck_00( "statistics.adb", 1679);
+   }
+  if ( !( vv2.first <= indx_2 && indx_2 <= vv2.last))   {
+  ada.exceptions_pkg.__gnat_rcheck_05( "statistics.adb", 1679);
+   }
+  if ( p2 == null)   {
+  ada.exceptions_pkg.__gnat_rcheck_00( "statistics.adb", 1679);
+   }
+  if ( !( p2.first <= indxr_2 && indxr_2 <= p2.last))   {
+  ada.exceptions_pkg.__gnat_rcheck_05( "statistics.adb", 1679);
+   }
+  vv2.all[indx_2-vv2.first] = p2.all[indxr_2-p2.first];
+  }
+  if ( corpbs == null)   {
+  ada.exceptions_pkg.__gnat_rcheck_00( "statistics.adb", 1681);
+   }
+  if ( !( corpbs.first <= ien && ien <= corpbs.last))   {
+  ada.exceptions_pkg.__gnat_rcheck_05( "statistics.adb", 1681);
+   }
+  if ( cf == null)   {
+  ada.exceptions_pkg.__gnat_rcheck_00( "statistics.adb", 1681);
+   }
+  corpbs.all[ien-corpbs.first] = cf(vv1, vv2);
+  // Stops explicitly at the last index so ien is never incremented past ien__end.
+  if ( ien == ien__end) break;
+  }
+  pce = percentiles__2(corpbs);
+  if ( pce == null)   {
+  ada.exceptions_pkg.__gnat_rcheck_00( "statistics.adb", 1684);
+   }
+  // Percentiles are addressed by their number, 16 and 84. This raises if the vector returned does
+  // not cover both.
+  if ( !( pce.first <= 84 && 84 <= pce.last))   {
+  ada.exceptions_pkg.__gnat_rcheck_05( "statistics.adb", 1684);
+   }
+  if ( !( pce.first <= 16 && 16 <= pce.last))   {
+  ada.exceptions_pkg.__gnat_rcheck_05( "statistics.adb", 1684);
+   }
+  // Half the 16th-to-84th percentile spread is taken as the one-sigma error.
+  e = (pce.all[84-pce.first]-pce.all[16-pce.first])*0.5;
+  {
+  // pce and corpbs are released only after e has been read from pce.
+  mdrun.adalib.Acc acc = new mdrun.adalib.Acc();
+  acc.all = pce;
+  utils_pkg.freeGP17507_freeR( acc);
+  pce = (arrays_double.real_vector)acc.all;
+  }
+  {
+  mdrun.adalib.Acc acc = new mdrun.adalib.Acc();
+  acc.all = corpbs;
+  utils_pkg.freeGP17507_freeR( acc);
+  corpbs = (arrays_double.real_vector)acc.all;
+  }
+  {
+  mdrun.adalib.Acc acc = new mdrun.adalib.Acc();
+  acc.all = vv1;
+  utils_pkg.freeGP17507_freeR( acc);
+  vv1 = (arrays_double.real_vector)acc.all;
+  }
+  {
+  mdrun.adalib.Acc acc = new mdrun.adalib.Acc();
+  acc.all = vv2;
+  utils_pkg.freeGP17507_freeR( acc);
+  vv2 = (arrays_double.real_vector)acc.all;
+  }
+  break;
+}
+default:
+  {
+  e = fisher_tranform_sigma( r, full_length);
+  break;
+}
+}
+return e;
+} // correlation_error__2
+}
