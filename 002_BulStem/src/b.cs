@@ -27,6 +27,10 @@ namespace BulStem
         private static System.Text.RegularExpressions.Regex _stemregex =
             new System.Text.RegularExpressions.Regex(@"(.+)\s(.+)\s([\d]+).*", System.Text.RegularExpressions.RegexOptions.Compiled);
 
+        // The word's opening consonants and its first vowel: at least the first syllable stays.
+        private static System.Text.RegularExpressions.Regex _vowelregex =
+            new System.Text.RegularExpressions.Regex(@"[^аъоуеияю]*[аъоуеияю]", System.Text.RegularExpressions.RegexOptions.Compiled);
+
 
         public StemmingLevel Level
         {
@@ -39,6 +43,7 @@ namespace BulStem
         public void SetLevel(StemmingLevel level)
         {
             LoadData(level);
+            _level = level;
         }
 
 
@@ -95,7 +100,7 @@ namespace BulStem
 
             result = word.ToLower();
 
-            var m = _dataregex.Match(result, 0);
+            var m = _vowelregex.Match(result, 0);
             if (!m.Success)
             {
                 return result;
