@@ -5,8 +5,8 @@ namespace IndonesianStem
 	public partial class Indo
 	{
         /// <summary>
-        /// Reads a rule code and sets the stripping state from it. Positions 4, 5 and 6 choose bn,
-        /// bo and bp. Position 7 chooses bl. The code must be at least 8 characters long, or
+        /// Reads a rule code and sets the stripping state from it. Positions 4, 5 and 6 choose particle,
+        /// possessive and derivational. Position 7 chooses suffixCount. The code must be at least 8 characters long, or
         /// indexing throws.
         /// </summary>
         string parseSuffixCode(string s)
@@ -14,46 +14,46 @@ namespace IndonesianStem
             string code = s;
             // The three flags are cleared on every call and set again at the end, so they always
             // describe this code and never an earlier one.
-            bv = false;
-            bw = false;
-            bx = false;
+            hasParticle = false;
+            hasPossessive = false;
+            hasDerivational = false;
             // A character that matches no case leaves the field as it was from the previous call.
             // It is neither cleared nor set.
             switch (code[4])
             {
                 case '0':
                     {
-                        bn = string.Empty;
+                        particle = string.Empty;
 
                         break;
                     }
                 case '1':
                     {
-                        bn = StopWords.aa(1032013864);
+                        particle = StopWords.aa(1032013864);
 
                         break;
                     }
                 case '2':
                     {
-                        bn = StopWords.aa(1032015243);
+                        particle = StopWords.aa(1032015243);
 
                         break;
                     }
                 case '3':
                     {
-                        bn = StopWords.aa(1032011943);
+                        particle = StopWords.aa(1032011943);
 
                         break;
                     }
                 case '4':
                     {
-                        bn = StopWords.aa(1032013223);
+                        particle = StopWords.aa(1032013223);
 
                         break;
                     }
                 case '5':
                     {
-                        bn = StopWords.aa(1032013262);
+                        particle = StopWords.aa(1032013262);
                         break;
                     }
             }
@@ -61,47 +61,47 @@ namespace IndonesianStem
             {
                 case '0':
                     {
-                        bo = string.Empty;
+                        possessive = string.Empty;
 
                         break;
                     }
                 case '1':
                     {
-                        bo = StopWords.aa(1032014610);
+                        possessive = StopWords.aa(1032014610);
 
                         break;
                     }
                 case '2':
                     {
-                        bo = StopWords.aa(1032014678);
+                        possessive = StopWords.aa(1032014678);
 
                         break;
                     }
                 case '3':
                     {
-                        bo = StopWords.aa(1032013290);
+                        possessive = StopWords.aa(1032013290);
 
                         break;
                     }
 
                 case '4':
                     {
-                        bo = StopWords.aa(1032013953);
-                        // Only codes 4 to 6 at position 5 set bu, and nothing in this method
+                        possessive = StopWords.aa(1032013953);
+                        // Only codes 4 to 6 at position 5 set keepStem, and nothing in this method
                         // clears it, so it stays true until reset() or other code changes it.
-                        bu = true;
+                        keepStem = true;
                         break;
                     }
                 case '5':
                     {
-                        bo = StopWords.aa(1032014032);
-                        bu = true;
+                        possessive = StopWords.aa(1032014032);
+                        keepStem = true;
                         break;
                     }
                 case '6':
                     {
-                        bo = StopWords.aa(1032013300);
-                        bu = true;
+                        possessive = StopWords.aa(1032013300);
+                        keepStem = true;
                         break;
                     }
             }
@@ -109,31 +109,31 @@ namespace IndonesianStem
             {
                 case '0':
                     {
-                        bp = string.Empty;
+                        derivational = string.Empty;
 
                         break;
                     }
                 case '1':
                     {
-                        bp = StopWords.aa(1032014831);
+                        derivational = StopWords.aa(1032014831);
 
                         break;
                     }
                 case '2':
                     {
-                        bp = StopWords.aa(1032014821);
+                        derivational = StopWords.aa(1032014821);
 
                         break;
                     }
                 case '3':
                     {
-                        bp = StopWords.aa(1032013280);
+                        derivational = StopWords.aa(1032013280);
 
                         break;
                     }
                 case '4':
                     {
-                        bp = StopWords.aa(1032014619);
+                        derivational = StopWords.aa(1032014619);
 
                         break;
                     }
@@ -144,83 +144,83 @@ namespace IndonesianStem
                 // then 10 follow the digit order.
                 case 'N':
                     {
-                        bl = 0;
+                        suffixCount = 0;
 
                         break;
                     }
                 case '1':
                     {
-                        bl = 1;
+                        suffixCount = 1;
 
                         break;
                     }
                 case '2':
                     {
-                        bl = 2;
+                        suffixCount = 2;
 
                         break;
                     }
                 case '3':
                     {
-                        bl = 3;
+                        suffixCount = 3;
 
                         break;
                     }
                 case '4':
                     {
-                        bl = 4;
+                        suffixCount = 4;
 
                         break;
                     }
                 case '5':
                     {
-                        bl = 5;
+                        suffixCount = 5;
 
                         break;
                     }
                 case '6':
                     {
-                        bl = 6;
+                        suffixCount = 6;
 
                         break;
                     }
                 case '7':
                     {
-                        bl = 7;
+                        suffixCount = 7;
 
                         break;
                     }
                 case '8':
                     {
-                        bl = 8;
+                        suffixCount = 8;
 
                         break;
                     }
                 case '9':
                     {
-                        bl = 9;
+                        suffixCount = 9;
 
                         break;
                     }
                 case '0':
                     {
-                        bl = 10;
+                        suffixCount = 10;
                         break;
                     }
             }
             // These are identity checks against the string.Empty instance, not length checks. An
             // empty string that is a different instance still sets the flag.
-            if (!ReferenceEquals(bn, string.Empty))
+            if (!ReferenceEquals(particle, string.Empty))
             {
-                bv = true;
+                hasParticle = true;
             }
-            if (!ReferenceEquals(bo, string.Empty))
+            if (!ReferenceEquals(possessive, string.Empty))
             {
-                bw = true;
+                hasPossessive = true;
             }
-            if (!ReferenceEquals(bp, string.Empty))
+            if (!ReferenceEquals(derivational, string.Empty))
             {
-                bx = true;
+                hasDerivational = true;
             }
             return code;
 
@@ -231,35 +231,43 @@ namespace IndonesianStem
         /// </summary>
         void removeAffixes()
         {
-            bi = 0;
+            measure = 0;
             bool s;
             s = false;
             var suffixCode = berakhiran();
             // A NUL at position 7 of the suffix code means no rule matched, so nothing is removed.
             if (suffixCode[7] != '\0')
             {
-                cc(suffixCode);
+                removeAffix(suffixCode);
                 s = true;
             }
             if (s)
             {
-                // bf is moved to bd after the suffix is cut, so the prefix step sees the shortened
+                // end is moved to stemEnd after the suffix is cut, so the prefix step sees the shortened
                 // word.
-                bf = bd;
+                end = stemEnd;
                 // Prefix removal is tried only while m() is above 2. The syllables already counted
-                // for the suffix are taken off bi first.
+                // for the suffix are taken off measure first.
                 if (m() > 2)
                 {
-                    bi -= sukukata(suffixCode);
+                    measure -= sukukata(suffixCode);
                     removePrefix();
                 }
             }
             else
             {
-                // With no suffix match bi is zeroed, and the prefix step is skipped entirely.
-                bi = 0;
+                // With no suffix match measure is zeroed, and the prefix step is skipped entirely.
+                measure = 0;
             }
         }
+		/// <summary>
+		/// Suffix-rule counterpart of berawalan. Its rule strings are hidden and not decoded here, so it
+		/// refuses instead of choosing a suffix code.
+		/// </summary>
+		public string berakhiran()
+		{
+			throw new NotSupportedException("berakhiran: the suffix rule strings are hidden and not decoded here");
+		}
 		/// <summary>
 		/// Picks a prefix rule code for the current word. The first matching prefix in this chain
 		/// wins, so a longer prefix must be tested before any shorter one it begins with. Moving a
@@ -267,7 +275,7 @@ namespace IndonesianStem
 		/// </summary>
 		public string berawalan()
 		{
-			bi = 0;
+			measure = 0;
 			string s;
 			// The default code is what comes back when no prefix matches. Its characters at
 			// positions 4 and 5 must parse below, so it must be at least 6 characters long.
@@ -278,7 +286,7 @@ namespace IndonesianStem
 			// exactly 3 uses the middle one, and 2 or fewer keeps the default code, so short words
 			// keep their prefix.
 			syllables = sukukata(word.ToString());
-			if (word.cd(StopWords.aa(1032014841)))
+			if (word.startsWith(StopWords.aa(1032014841)))
 			{
 				if (syllables > 3)
 				{
@@ -293,7 +301,7 @@ namespace IndonesianStem
 					s = StopWords.aa(1032013075);
 				}
 			}
-			else if (word.cd(StopWords.aa(1032014815)))
+			else if (word.startsWith(StopWords.aa(1032014815)))
 			{
 				if (syllables > 3)
 				{
@@ -308,7 +316,7 @@ namespace IndonesianStem
 					s = StopWords.aa(1032013075);
 				}
 			}
-			else if (word.cd(StopWords.aa(1032014776)))
+			else if (word.startsWith(StopWords.aa(1032014776)))
 			{
 				if (syllables > 2)
 				{
@@ -319,7 +327,7 @@ namespace IndonesianStem
 					s = StopWords.aa(1032013075);
 				}
 			}
-			else if (word.cd(StopWords.aa(1032014722)))
+			else if (word.startsWith(StopWords.aa(1032014722)))
 			{
 				if (syllables > 2)
 				{
@@ -330,7 +338,7 @@ namespace IndonesianStem
 					s = StopWords.aa(1032013075);
 				}
 			}
-			else if (word.cd(StopWords.aa(1032014745)))
+			else if (word.startsWith(StopWords.aa(1032014745)))
 			{
 				if (syllables > 3)
 				{
@@ -345,7 +353,7 @@ namespace IndonesianStem
 					s = StopWords.aa(1032013075);
 				}
 			}
-			else if (word.cd(StopWords.aa(1032014400)))
+			else if (word.startsWith(StopWords.aa(1032014400)))
 			{
 				if (syllables > 3)
 				{
@@ -360,7 +368,7 @@ namespace IndonesianStem
 					s = StopWords.aa(1032013075);
 				}
 			}
-			else if (word.cd(StopWords.aa(1032014375)))
+			else if (word.startsWith(StopWords.aa(1032014375)))
 			{
 				if (syllables > 3)
 				{
@@ -375,7 +383,7 @@ namespace IndonesianStem
 					s = StopWords.aa(1032013075);
 				}
 			}
-			else if (word.cd(StopWords.aa(1032013123)))
+			else if (word.startsWith(StopWords.aa(1032013123)))
 			{
 				if (syllables > 2)
 				{
@@ -386,7 +394,7 @@ namespace IndonesianStem
 					s = StopWords.aa(1032013075);
 				}
 			}
-			else if (word.cd(StopWords.aa(1032013165)))
+			else if (word.startsWith(StopWords.aa(1032013165)))
 			{
 				if (syllables > 2)
 				{
@@ -397,7 +405,7 @@ namespace IndonesianStem
 					s = StopWords.aa(1032013075);
 				}
 			}
-			else if (word.cd(StopWords.aa(1032013119)))
+			else if (word.startsWith(StopWords.aa(1032013119)))
 			{
 				if (syllables > 2)
 				{
@@ -408,7 +416,7 @@ namespace IndonesianStem
 					s = StopWords.aa(1032013075);
 				}
 			}
-			else if (word.cd(StopWords.aa(1032013099)))
+			else if (word.startsWith(StopWords.aa(1032013099)))
 			{
 				if (syllables > 2)
 				{
@@ -419,7 +427,7 @@ namespace IndonesianStem
 					s = StopWords.aa(1032013075);
 				}
 			}
-			else if (word.cd(StopWords.aa(1032014362)))
+			else if (word.startsWith(StopWords.aa(1032014362)))
 			{
 				if (syllables > 2)
 				{
@@ -430,7 +438,7 @@ namespace IndonesianStem
 					s = StopWords.aa(1032013075);
 				}
 			}
-			else if (word.cd(StopWords.aa(1032013145)))
+			else if (word.startsWith(StopWords.aa(1032013145)))
 			{
 				if (syllables > 2)
 				{
@@ -441,7 +449,7 @@ namespace IndonesianStem
 					s = StopWords.aa(1032013075);
 				}
 			}
-			else if (word.cd(StopWords.aa(1032014590)))
+			else if (word.startsWith(StopWords.aa(1032014590)))
 			{
 				if (syllables > 3)
 				{
@@ -456,7 +464,7 @@ namespace IndonesianStem
 					s = StopWords.aa(1032013075);
 				}
 			}
-			else if (word.cd(StopWords.aa(1032014501)))
+			else if (word.startsWith(StopWords.aa(1032014501)))
 			{
 				if (syllables > 3)
 				{
@@ -471,7 +479,7 @@ namespace IndonesianStem
 					s = StopWords.aa(1032013075);
 				}
 			}
-			else if (word.cd(StopWords.aa(1032014476)))
+			else if (word.startsWith(StopWords.aa(1032014476)))
 			{
 				if (syllables > 3)
 				{
@@ -486,7 +494,7 @@ namespace IndonesianStem
 					s = StopWords.aa(1032013075);
 				}
 			}
-			else if (word.cd(StopWords.aa(1032017254)))
+			else if (word.startsWith(StopWords.aa(1032017254)))
 			{
 				if (syllables > 3)
 				{
@@ -501,7 +509,7 @@ namespace IndonesianStem
 					s = StopWords.aa(1032013075);
 				}
 			}
-			else if (word.cd(StopWords.aa(1032013134)))
+			else if (word.startsWith(StopWords.aa(1032013134)))
 			{
 				if (syllables > 2)
 				{
@@ -512,7 +520,7 @@ namespace IndonesianStem
 					s = StopWords.aa(1032013075);
 				}
 			}
-			else if (word.cd(StopWords.aa(1032013176)))
+			else if (word.startsWith(StopWords.aa(1032013176)))
 			{
 				if (syllables > 2)
 				{
@@ -523,7 +531,7 @@ namespace IndonesianStem
 					s = StopWords.aa(1032013075);
 				}
 			}
-			else if (word.cd(StopWords.aa(1032013065)))
+			else if (word.startsWith(StopWords.aa(1032013065)))
 			{
 				if (syllables > 2)
 				{
@@ -534,7 +542,7 @@ namespace IndonesianStem
 					s = StopWords.aa(1032013075);
 				}
 			}
-			else if (word.cd(StopWords.aa(1032013109)))
+			else if (word.startsWith(StopWords.aa(1032013109)))
 			{
 				if (syllables > 2)
 				{
@@ -545,7 +553,7 @@ namespace IndonesianStem
 					s = StopWords.aa(1032013075);
 				}
 			}
-			else if (word.cd(StopWords.aa(1032013090)))
+			else if (word.startsWith(StopWords.aa(1032013090)))
 			{
 				if (syllables > 2)
 				{
@@ -556,7 +564,7 @@ namespace IndonesianStem
 					s = StopWords.aa(1032013075);
 				}
 			}
-			else if (word.cd(StopWords.aa(1032017190)))
+			else if (word.startsWith(StopWords.aa(1032017190)))
 			{
 				if (syllables > 3)
 				{
@@ -571,7 +579,7 @@ namespace IndonesianStem
 					s = StopWords.aa(1032013075);
 				}
 			}
-			else if (word.cd(StopWords.aa(1032017164)))
+			else if (word.startsWith(StopWords.aa(1032017164)))
 			{
 				if (syllables > 3)
 				{
@@ -586,7 +594,7 @@ namespace IndonesianStem
 					s = StopWords.aa(1032013075);
 				}
 			}
-			else if (word.cd(StopWords.aa(1032017381)))
+			else if (word.startsWith(StopWords.aa(1032017381)))
 			{
 				if (syllables > 3)
 				{
@@ -601,7 +609,7 @@ namespace IndonesianStem
 					s = StopWords.aa(1032013075);
 				}
 			}
-			else if (word.cd(StopWords.aa(1032017406)))
+			else if (word.startsWith(StopWords.aa(1032017406)))
 			{
 				if (syllables > 3)
 				{
@@ -616,7 +624,7 @@ namespace IndonesianStem
 					s = StopWords.aa(1032013075);
 				}
 			}
-			else if (word.cd(StopWords.aa(1032017366)))
+			else if (word.startsWith(StopWords.aa(1032017366)))
 			{
 				if (syllables > 2)
 				{
@@ -627,7 +635,7 @@ namespace IndonesianStem
 					s = StopWords.aa(1032013075);
 				}
 			}
-			else if (word.cd(StopWords.aa(1032017375)))
+			else if (word.startsWith(StopWords.aa(1032017375)))
 			{
 				if (syllables > 3)
 				{
@@ -642,7 +650,7 @@ namespace IndonesianStem
 					s = StopWords.aa(1032013075);
 				}
 			}
-			else if (word.cd(StopWords.aa(1032017336)))
+			else if (word.startsWith(StopWords.aa(1032017336)))
 			{
 				if (syllables > 3)
 				{
@@ -657,7 +665,7 @@ namespace IndonesianStem
 					s = StopWords.aa(1032013075);
 				}
 			}
-			else if (word.cd(StopWords.aa(1032017297)))
+			else if (word.startsWith(StopWords.aa(1032017297)))
 			{
 				if (syllables > 3)
 				{
@@ -672,7 +680,7 @@ namespace IndonesianStem
 					s = StopWords.aa(1032013075);
 				}
 			}
-			else if (word.cd(StopWords.aa(1032017002)))
+			else if (word.startsWith(StopWords.aa(1032017002)))
 			{
 				if (syllables > 2)
 				{
@@ -683,7 +691,7 @@ namespace IndonesianStem
 					s = StopWords.aa(1032013075);
 				}
 			}
-			else if (word.cd(StopWords.aa(1032016960)))
+			else if (word.startsWith(StopWords.aa(1032016960)))
 			{
 				if (syllables > 3)
 				{
@@ -698,7 +706,7 @@ namespace IndonesianStem
 					s = StopWords.aa(1032013075);
 				}
 			}
-			else if (word.cd(StopWords.aa(1032016985)))
+			else if (word.startsWith(StopWords.aa(1032016985)))
 			{
 				if (syllables > 3)
 				{
@@ -713,7 +721,7 @@ namespace IndonesianStem
 					s = StopWords.aa(1032013075);
 				}
 			}
-			else if (word.cd(StopWords.aa(1032016946)))
+			else if (word.startsWith(StopWords.aa(1032016946)))
 			{
 				if (syllables > 3)
 				{
@@ -728,7 +736,7 @@ namespace IndonesianStem
 					s = StopWords.aa(1032013075);
 				}
 			}
-			else if (word.cd(StopWords.aa(1032016907)))
+			else if (word.startsWith(StopWords.aa(1032016907)))
 			{
 				if (syllables > 2)
 				{
@@ -739,7 +747,7 @@ namespace IndonesianStem
 					s = StopWords.aa(1032013075);
 				}
 			}
-			else if (word.cd(StopWords.aa(1032013156)))
+			else if (word.startsWith(StopWords.aa(1032013156)))
 			{
 				if (syllables > 2)
 				{
@@ -750,7 +758,7 @@ namespace IndonesianStem
 					s = StopWords.aa(1032013075);
 				}
 			}
-			else if (word.cd(StopWords.aa(1032017135)))
+			else if (word.startsWith(StopWords.aa(1032017135)))
 			{
 				if (syllables > 3)
 				{
@@ -765,7 +773,7 @@ namespace IndonesianStem
 					s = StopWords.aa(1032013075);
 				}
 			}
-			else if (word.cd(StopWords.aa(1032017110)))
+			else if (word.startsWith(StopWords.aa(1032017110)))
 			{
 				if (syllables > 3)
 				{
@@ -780,7 +788,7 @@ namespace IndonesianStem
 					s = StopWords.aa(1032013075);
 				}
 			}
-			else if (word.cd(StopWords.aa(1032017072)))
+			else if (word.startsWith(StopWords.aa(1032017072)))
 			{
 				if (syllables > 3)
 				{
@@ -795,7 +803,7 @@ namespace IndonesianStem
 					s = StopWords.aa(1032013075);
 				}
 			}
-			else if (word.cd(StopWords.aa(1032017034)))
+			else if (word.startsWith(StopWords.aa(1032017034)))
 			{
 				if (syllables > 2)
 				{
@@ -806,7 +814,7 @@ namespace IndonesianStem
 					s = StopWords.aa(1032013075);
 				}
 			}
-			else if (word.cd(StopWords.aa(1032017044)))
+			else if (word.startsWith(StopWords.aa(1032017044)))
 			{
 				if (syllables > 3)
 				{
@@ -821,7 +829,7 @@ namespace IndonesianStem
 					s = StopWords.aa(1032013075);
 				}
 			}
-			else if (word.cd(StopWords.aa(1032017786)))
+			else if (word.startsWith(StopWords.aa(1032017786)))
 			{
 				if (syllables > 3)
 				{
@@ -836,7 +844,7 @@ namespace IndonesianStem
 					s = StopWords.aa(1032013075);
 				}
 			}
-			else if (word.cd(StopWords.aa(1032017747)))
+			else if (word.startsWith(StopWords.aa(1032017747)))
 			{
 				if (syllables > 3)
 				{
@@ -851,7 +859,7 @@ namespace IndonesianStem
 					s = StopWords.aa(1032013075);
 				}
 			}
-			else if (word.cd(StopWords.aa(1032014610)))
+			else if (word.startsWith(StopWords.aa(1032014610)))
 			{
 				if (syllables > 2)
 				{
@@ -865,57 +873,57 @@ namespace IndonesianStem
 			char first, second;
 			first = s[4];
 			second = s[5];
-			// Position 5 sets bm, the cut length. For digits 7 to 9 the length also depends on
+			// Position 5 sets prefixCount, the cut length. For digits 7 to 9 the length also depends on
 			// position 4: 5 when it is 1, 5, 6, 7 or 9, and 6 otherwise.
 			switch (second)
 			{
-				// 'N' at position 5 clears both bm and bg, so nothing is cut and nothing is
-				// carried into be.
+				// 'N' at position 5 clears both prefixCount and prefixEnd, so nothing is cut and nothing is
+				// carried into resultStart.
 				case 'N':
 					{
-						bm = 0;
-						bg = 0;
+						prefixCount = 0;
+						prefixEnd = 0;
 						break;
 					}
 				case '0':
 					{
-						bm = 3;
+						prefixCount = 3;
 
 						break;
 					}
 				case '1':
 					{
-						bm = 2;
+						prefixCount = 2;
 
 						break;
 					}
 				case '2':
 					{
-						bm = 3;
+						prefixCount = 3;
 
 						break;
 					}
 				case '3':
 					{
-						bm = 3;
+						prefixCount = 3;
 
 						break;
 					}
 				case '4':
 					{
-						bm = 4;
+						prefixCount = 4;
 
 						break;
 					}
 				case '5':
 					{
-						bm = 4;
+						prefixCount = 4;
 
 						break;
 					}
 				case '6':
 					{
-						bm = 5;
+						prefixCount = 5;
 
 						break;
 					}
@@ -923,11 +931,11 @@ namespace IndonesianStem
 					{
 						if (first == '1' || first == '5' || first == '6' || first == '7' || first == '9')
 						{
-							bm = 5;
+							prefixCount = 5;
 						}
 						else
 						{
-							bm = 6;
+							prefixCount = 6;
 						}
 						break;
 					}
@@ -935,11 +943,11 @@ namespace IndonesianStem
 					{
 						if (first == '1' || first == '5' || first == '6' || first == '7' || first == '9')
 						{
-							bm = 5;
+							prefixCount = 5;
 						}
 						else
 						{
-							bm = 6;
+							prefixCount = 6;
 						}
 						break;
 					}
@@ -947,22 +955,22 @@ namespace IndonesianStem
 					{
 						if (first == '1' || first == '5' || first == '6' || first == '7' || first == '9')
 						{
-							bm = 5;
+							prefixCount = 5;
 						}
 						else
 						{
-							bm = 6;
+							prefixCount = 6;
 						}
 						break;
 					}
 			}
 			// Only the values '3' and '4' at position 4 carry extra state. The other digits are
-			// accepted without effect, while 'N' also zeroes bg.
+			// accepted without effect, while 'N' also zeroes prefixEnd.
 			switch (first)
 			{
 				case 'N':
 					{
-						bg = 0;
+						prefixEnd = 0;
 
 						break;
 					}
@@ -980,54 +988,54 @@ namespace IndonesianStem
 					}
 				case '3':
 					{
-						// Code '3' raises ca and records in br the prefix chosen by position 5. A
-						// position-5 value above '6' leaves br as it was.
-						ca = true;
+						// Code '3' raises spareFlag2 and records in firstPrefix the prefix chosen by position 5. A
+						// position-5 value above '6' leaves firstPrefix as it was.
+						spareFlag2 = true;
 						if (second == 'N')
 						{
-							br = string.Empty;
+							firstPrefix = string.Empty;
 						}
 						else
 						{
 							if (second == '0')
 							{
-								br = StopWords.aa(1032014362);
+								firstPrefix = StopWords.aa(1032014362);
 							}
 							else
 							{
 								if (second == '1')
 								{
-									br = StopWords.aa(1032013145);
+									firstPrefix = StopWords.aa(1032013145);
 								}
 								else
 								{
 									if (second == '2')
 									{
-										br = StopWords.aa(1032013099);
+										firstPrefix = StopWords.aa(1032013099);
 									}
 									else
 									{
 										if (second == '3')
 										{
-											br = StopWords.aa(1032013119);
+											firstPrefix = StopWords.aa(1032013119);
 										}
 										else
 										{
 											if (second == '4')
 											{
-												br = StopWords.aa(1032013165);
+												firstPrefix = StopWords.aa(1032013165);
 											}
 											else
 											{
 												if (second == '5')
 												{
-													br = StopWords.aa(1032013123);
+													firstPrefix = StopWords.aa(1032013123);
 												}
 												else
 												{
 													if (second == '6')
 													{
-														br = StopWords.aa(1032014375);
+														firstPrefix = StopWords.aa(1032014375);
 													}
 												}
 											}
@@ -1040,54 +1048,54 @@ namespace IndonesianStem
 					}
 				case '4':
 					{
-						// Code '4' raises bz and records the prefix in bq, chosen the same way
+						// Code '4' raises spareFlag and records the prefix in secondPrefix, chosen the same way
 						// from position 5.
-						bz = true;
+						spareFlag = true;
 						if (second == 'N')
 						{
-							br = string.Empty;
+							firstPrefix = string.Empty;
 						}
 						else
 						{
 							if (second == '0')
 							{
-								bq = StopWords.aa(1032017708);
+								secondPrefix = StopWords.aa(1032017708);
 							}
 							else
 							{
 								if (second == '1')
 								{
-									bq = StopWords.aa(1032013090);
+									secondPrefix = StopWords.aa(1032013090);
 								}
 								else
 								{
 									if (second == '2')
 									{
-										bq = StopWords.aa(1032013109);
+										secondPrefix = StopWords.aa(1032013109);
 									}
 									else
 									{
 										if (second == '3')
 										{
-											bq = StopWords.aa(1032013065);
+											secondPrefix = StopWords.aa(1032013065);
 										}
 										else
 										{
 											if (second == '4')
 											{
-												bq = StopWords.aa(1032013176);
+												secondPrefix = StopWords.aa(1032013176);
 											}
 											else
 											{
 												if (second == '5')
 												{
-													bq = StopWords.aa(1032013134);
+													secondPrefix = StopWords.aa(1032013134);
 												}
 												else
 												{
 													if (second == '6')
 													{
-														bq = StopWords.aa(1032017254);
+														secondPrefix = StopWords.aa(1032017254);
 													}
 												}
 											}
@@ -1122,28 +1130,28 @@ namespace IndonesianStem
 			return s;
 		}
 		/// <summary>
-		/// Applies the prefix code only when it is non-empty. be takes bg only when the result
-		/// still measures above 1 by m(). Otherwise bi is zeroed.
+		/// Applies the prefix code only when it is non-empty. resultStart takes prefixEnd only when the result
+		/// still measures above 1 by m(). Otherwise measure is zeroed.
 		/// </summary>
 		void removePrefix()
 		{
-			bi = 0;
+			measure = 0;
 			bool s;
 			s = false;
 			string spath;
 			spath = berawalan();
 			if (spath.Length > 0)
 			{
-				cd(spath);
+				startsWith(spath);
 				s = true;
 			}
 			if (s && m() > 1)
 			{
-				be = bg;
+				resultStart = prefixEnd;
 			}
 			else
 			{
-				bi = 0;
+				measure = 0;
 			}
 		}
 		/// <summary>
@@ -1195,17 +1203,17 @@ namespace IndonesianStem
 			// call cannot leak into this one.
 			reset();
 			// The buffer only grows, to wordLen + 1, and never shrinks. A later shorter word
-			// reuses the larger array, and bc, not bb.Length, marks where the word ends.
-			if (bb.Length < wordLen)
+			// reuses the larger array, and length, not buffer.Length, marks where the word ends.
+			if (buffer.Length < wordLen)
 			{
 				char[] buffer;
 				buffer = new char[wordLen + 1];
-				bb = buffer;
+				this.buffer = buffer;
 			}
 			// Array.Copy throws if offset + wordLen runs past the end of wordBuffer, so callers
 			// must pass a range that lies inside it.
-			Array.Copy(wordBuffer, offset, bb, 0, wordLen);
-			bc = wordLen;
+			Array.Copy(wordBuffer, offset, buffer, 0, wordLen);
+			length = wordLen;
 			bool s;
 			s = stem(0);
 			return s;
@@ -1227,29 +1235,29 @@ namespace IndonesianStem
 		*/
 		public virtual bool stem(int i0)
 		{
-			// bf is the index of the last character. For a 5-letter word with i0 = 0, bf = 4.
-			bf = bc - 1;
-			bh = i0;
+			// end is the index of the last character. For a 5-letter word with i0 = 0, end = 4.
+			end = length - 1;
+			start = i0;
 			// Stemming runs only when the word reaches past i0 + 1. With i0 = 0 that means at
 			// least 3 characters, so 1- and 2-letter words come back unchanged.
-			if (bf > bh + 1)
+			if (end > start + 1)
 			{
 				berakhiran();
 				co();
 			}
 			else
 			{
-				if (bc != bf + 1)
+				if (length != end + 1)
 				{
-					bs = true;
+					changed = true;
 				}
 			}
-			// The length is rebuilt from bf, so any shortening of the end index during stemming
-			// shows up in bc and in ToString().
-			bc = bf + 1;
+			// The length is rebuilt from end, so any shortening of the end index during stemming
+			// shows up in length and in ToString().
+			length = end + 1;
 			bool s;
-			// The result is the bs flag, not a comparison of the buffer before and after.
-			s = bs;
+			// The result is the changed flag, not a comparison of the buffer before and after.
+			s = changed;
 			return s;
 		}// end of stem()
 	}// end of Indo

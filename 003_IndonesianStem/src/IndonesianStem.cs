@@ -258,7 +258,7 @@ namespace IndonesianStem
 
         /// <summary>
         /// Counts syllables in s as the number of vowels, where adjacent vowels each count once.
-        /// For "makan" it returns 2 and for "main" it returns 3. An empty string, or one without
+        /// For "makan" it returns 2 and for "main" it returns 2. An empty string, or one without
         /// any vowel, returns 0.
         /// </summary>
         public virtual int sukukata(string s)
@@ -566,7 +566,7 @@ namespace IndonesianStem
         /// start, stemEnd, end, prefixEnd and resultStart, so the result is read through ToString
         /// or ResultBuffer/ResultLength afterwards.
         /// </summary>
-        private void stem()
+        private void co()
         {
             // Both calls return coded strings. The prefix code is read at indexes 4 and 5 and the
             // ending code at indexes 4 to 6, so each must be at least that long.
@@ -655,7 +655,7 @@ namespace IndonesianStem
 
                 if (hasDash)
                 {
-                    if (tellme.Equals(a.aa(1032013156), System.StringComparison.CurrentCultureIgnoreCase))
+                    if (tellme.Equals(StopWords.aa(1032013156), System.StringComparison.CurrentCultureIgnoreCase))
                     {
                         startsWith(tellme);
                         // The +1 skips the dash, so the result keeps only the part after the first
@@ -695,20 +695,20 @@ namespace IndonesianStem
                         // the first half is re-read at line 662.
                         int indx = resultStart;
 
-                        if (object.ReferenceEquals(firstPrefix, a.aa(1032013165)) || object.ReferenceEquals(secondPrefix, a.aa(1032013176)))
+                        if (object.ReferenceEquals(firstPrefix, StopWords.aa(1032013165)) || object.ReferenceEquals(secondPrefix, StopWords.aa(1032013176)))
                         {
                         }
-                        else if ((object.ReferenceEquals(firstPrefix, a.aa(1032013123)) || object.ReferenceEquals(secondPrefix, a.aa(1032013134))) && isVowel(buffer[4]))
+                        else if ((object.ReferenceEquals(firstPrefix, StopWords.aa(1032013123)) || object.ReferenceEquals(secondPrefix, StopWords.aa(1032013134))) && isVowel(buffer[4]))
                         {
                             if ((tellmeAgain[0] == 'n') && (tellmeAgain[1] == 'g'))
                             {
-                                if (object.ReferenceEquals(firstPrefix, a.aa(1032013123)))
+                                if (object.ReferenceEquals(firstPrefix, StopWords.aa(1032013123)))
                                 {
-                                    firstPrefix = a.aa(1032013145);
+                                    firstPrefix = StopWords.aa(1032013145);
                                 }
-                                else if (object.ReferenceEquals(secondPrefix, a.aa(1032013123)))
+                                else if (object.ReferenceEquals(secondPrefix, StopWords.aa(1032013123)))
                                 {
-                                    secondPrefix = a.aa(1032013090);
+                                    secondPrefix = StopWords.aa(1032013090);
                                 }
 
                                 // Moving prefixEnd back by 2 returns the two characters the prefix
@@ -717,33 +717,33 @@ namespace IndonesianStem
                                 prefixEnd -= 2;
                             }
                         }
-                        else if ((object.ReferenceEquals(firstPrefix, a.aa(1032013099)) || object.ReferenceEquals(secondPrefix, a.aa(1032013109))) && isVowel(buffer[3]))
+                        else if ((object.ReferenceEquals(firstPrefix, StopWords.aa(1032013099)) || object.ReferenceEquals(secondPrefix, StopWords.aa(1032013109))) && isVowel(buffer[3]))
                         {
                             if ((tellmeAgain[0] == 'm'))
                             {
-                                if (object.ReferenceEquals(firstPrefix, a.aa(1032013099)))
+                                if (object.ReferenceEquals(firstPrefix, StopWords.aa(1032013099)))
                                 {
-                                    firstPrefix = a.aa(1032013145);
+                                    firstPrefix = StopWords.aa(1032013145);
                                 }
-                                else if (object.ReferenceEquals(secondPrefix, a.aa(1032013099)))
+                                else if (object.ReferenceEquals(secondPrefix, StopWords.aa(1032013099)))
                                 {
-                                    secondPrefix = a.aa(1032013090);
+                                    secondPrefix = StopWords.aa(1032013090);
                                 }
 
                                 prefixEnd--;
                             }
                         }
-                        else if ((object.ReferenceEquals(firstPrefix, a.aa(1032013119)) || object.ReferenceEquals(secondPrefix, a.aa(1032013065))) && isVowel(buffer[3]))
+                        else if ((object.ReferenceEquals(firstPrefix, StopWords.aa(1032013119)) || object.ReferenceEquals(secondPrefix, StopWords.aa(1032013065))) && isVowel(buffer[3]))
                         {
                             if ((tellmeAgain[0] == 'n'))
                             {
-                                if (object.ReferenceEquals(firstPrefix, a.aa(1032013119)))
+                                if (object.ReferenceEquals(firstPrefix, StopWords.aa(1032013119)))
                                 {
-                                    firstPrefix = a.aa(1032013145);
+                                    firstPrefix = StopWords.aa(1032013145);
                                 }
-                                else if (object.ReferenceEquals(secondPrefix, a.aa(1032013119)))
+                                else if (object.ReferenceEquals(secondPrefix, StopWords.aa(1032013119)))
                                 {
-                                    secondPrefix = a.aa(1032013090);
+                                    secondPrefix = StopWords.aa(1032013090);
                                 }
 
                                 prefixEnd--;
@@ -813,12 +813,12 @@ namespace IndonesianStem
                     // this.
                     reset(ToString());
                     ending = berakhiran();
-                    cp(ending);
+                    parseSuffixCode(ending);
                     // When neither index 2 nor index 3 holds a vowel, no prefix is taken and the
                     // prefix count becomes 0.
                     if (!(isVowel(buffer[2]) || isVowel(buffer[3])))
                     {
-                        prefix = a.aa(1032013075);
+                        prefix = StopWords.aa(1032013075);
                         prefValue = 0;
                     }
                     else
@@ -840,7 +840,7 @@ namespace IndonesianStem
                 // syllables.
                 int ldrskRes = sukuSet - syaratPrefix - syaratSuffix;
 
-                if (hasDerivational && !object.ReferenceEquals(derivational, a.aa(1032013280)) && ldrskRes < 2)
+                if (hasDerivational && !object.ReferenceEquals(derivational, StopWords.aa(1032013280)) && ldrskRes < 2)
                 {
                     if (syaratSuffix == 3)
                     {
@@ -894,7 +894,7 @@ namespace IndonesianStem
                         }
                     }
                 }
-                else if (hasDerivational && object.ReferenceEquals(derivational, a.aa(1032013280)) && ldrskRes < 2)
+                else if (hasDerivational && object.ReferenceEquals(derivational, StopWords.aa(1032013280)) && ldrskRes < 2)
                 {
                     if (syaratSuffix == 3)
                     {
@@ -945,7 +945,7 @@ namespace IndonesianStem
                         }
                     }
                 }
-                else if (hasPossessive && !object.ReferenceEquals(possessive, a.aa(1032013290)) && !object.ReferenceEquals(possessive, a.aa(1032013300)) && ldrskRes < 2)
+                else if (hasPossessive && !object.ReferenceEquals(possessive, StopWords.aa(1032013290)) && !object.ReferenceEquals(possessive, StopWords.aa(1032013300)) && ldrskRes < 2)
                 {
                     if (syaratSuffix == 2)
                     {
@@ -1047,14 +1047,14 @@ namespace IndonesianStem
 
                 // For these prefixes before a vowel, the result starts one character earlier, so
                 // that character stays part of the stem.
-                if ((object.ReferenceEquals(firstPrefix, a.aa(1032013099)) || object.ReferenceEquals(secondPrefix, a.aa(1032013109))) && isVowel(buffer[3]))
+                if ((object.ReferenceEquals(firstPrefix, StopWords.aa(1032013099)) || object.ReferenceEquals(secondPrefix, StopWords.aa(1032013109))) && isVowel(buffer[3]))
                 {
                     if (prefixEnd > 0)
                     {
                         resultStart = prefixEnd - 1;
                     }
                 }
-                else if ((object.ReferenceEquals(firstPrefix, a.aa(1032013119)) || object.ReferenceEquals(secondPrefix, a.aa(1032013065))) && isVowel(buffer[3]))
+                else if ((object.ReferenceEquals(firstPrefix, StopWords.aa(1032013119)) || object.ReferenceEquals(secondPrefix, StopWords.aa(1032013065))) && isVowel(buffer[3]))
                 {
                     if (prefixEnd > 0)
                     {
@@ -1085,14 +1085,14 @@ namespace IndonesianStem
             }
             else if ((prefValue > 0) && (endingValue == 0))
             {
-                if ((object.ReferenceEquals(firstPrefix, a.aa(1032013099)) || object.ReferenceEquals(secondPrefix, a.aa(1032013109))) && isVowel(buffer[3]))
+                if ((object.ReferenceEquals(firstPrefix, StopWords.aa(1032013099)) || object.ReferenceEquals(secondPrefix, StopWords.aa(1032013109))) && isVowel(buffer[3]))
                 {
                     if (prefixEnd > 0)
                     {
                         resultStart = prefixEnd - 1;
                     }
                 }
-                else if ((object.ReferenceEquals(firstPrefix, a.aa(1032013119)) || object.ReferenceEquals(secondPrefix, a.aa(1032013065))) && isVowel(buffer[3]))
+                else if ((object.ReferenceEquals(firstPrefix, StopWords.aa(1032013119)) || object.ReferenceEquals(secondPrefix, StopWords.aa(1032013065))) && isVowel(buffer[3]))
                 {
                     if (prefixEnd > 0)
                     {
