@@ -8,7 +8,7 @@ public sealed partial class dendrograms_pkg
     /// Appends e at the tail in O(1); a null queue raises uninitialized_queue_error before any node
     /// is created, so nothing is linked and num is unchanged on that failure.
     /// </summary>
-    public override void trees_dendrograms_breadth_first_traversal_traversalGP16926_traversalR_queues_nodes_enqueue(global::dendrograms.trees_dendrograms.node_rec e, global::dendrograms.trees_dendrograms.breadth_first_traversal.traversalGP16926.traversalR.queues_nodes.queue_rec q)
+    public void trees_dendrograms_breadth_first_traversal_traversalGP16926_traversalR_queues_nodes_enqueue(global::dendrograms.trees_dendrograms.node_rec e, global::dendrograms.trees_dendrograms.breadth_first_traversal.traversalGP16926.traversalR.queues_nodes.queue_rec q)
     {
       global::dendrograms.trees_dendrograms.breadth_first_traversal.traversalGP16926.traversalR.queues_nodes.node n = null;
       if (q == null) {
@@ -58,7 +58,7 @@ public sealed partial class dendrograms_pkg
     /// uninitialized_queue_error and an empty one raises void_queue_error, both before any link is
     /// touched.
     /// </summary>
-    public override void trees_dendrograms_breadth_first_traversal_traversalGP16926_traversalR_queues_nodes_dequeue(global::dendrograms.trees_dendrograms.breadth_first_traversal.traversalGP16926.traversalR.queues_nodes.queue_rec q)
+    public void trees_dendrograms_breadth_first_traversal_traversalGP16926_traversalR_queues_nodes_dequeue(global::dendrograms.trees_dendrograms.breadth_first_traversal.traversalGP16926.traversalR.queues_nodes.queue_rec q)
     {
       global::dendrograms.trees_dendrograms.breadth_first_traversal.traversalGP16926.traversalR.queues_nodes.node n = null;
       if (q == null) {
@@ -115,7 +115,7 @@ public sealed partial class dendrograms_pkg
     /// Returns the head value and removes it. The value is read first because the removal drops the
     /// only link to the head node.
     /// </summary>
-    public override global::dendrograms.trees_dendrograms.node_rec trees_dendrograms_breadth_first_traversal_traversalGP16926_traversalR_queues_nodes_dequeue__2(global::dendrograms.trees_dendrograms.breadth_first_traversal.traversalGP16926.traversalR.queues_nodes.queue_rec q)
+    public global::dendrograms.trees_dendrograms.node_rec trees_dendrograms_breadth_first_traversal_traversalGP16926_traversalR_queues_nodes_dequeue__2(global::dendrograms.trees_dendrograms.breadth_first_traversal.traversalGP16926.traversalR.queues_nodes.queue_rec q)
     {
       global::dendrograms.trees_dendrograms.node_rec x = null;
       if (q == null) {
@@ -144,7 +144,7 @@ public sealed partial class dendrograms_pkg
     /// Returns the head value without removing it; num, first and last are left as they are. Raises
     /// void_queue_error when num is zero.
     /// </summary>
-    public override global::dendrograms.trees_dendrograms.node_rec trees_dendrograms_breadth_first_traversal_traversalGP16926_traversalR_queues_nodes_head(global::dendrograms.trees_dendrograms.breadth_first_traversal.traversalGP16926.traversalR.queues_nodes.queue_rec q)
+    public global::dendrograms.trees_dendrograms.node_rec trees_dendrograms_breadth_first_traversal_traversalGP16926_traversalR_queues_nodes_head(global::dendrograms.trees_dendrograms.breadth_first_traversal.traversalGP16926.traversalR.queues_nodes.queue_rec q)
     {
       if (q == null) {
         global::ada.exceptions_pkg.raise_exception_always(((new dendrograms.trees_dendrograms.breadth_first_traversal.traversalGP16926.traversalR.queues_nodes.uninitialized_queue_error().GetType())), (new byte[] {113, 117, 101, 117, 101, 115, 46, 97, 100, 98, 58, 49, 51, 51, 32, 105, 110, 115, 116, 97, 110, 116, 105, 97, 116, 101, 100, 32, 97, 116, 32, 116, 114, 101, 101, 115, 46, 97, 100, 98, 58, 55, 51, 52, 32, 105, 110, 115, 116, 97, 110, 116, 105, 97, 116, 101, 100, 32, 97, 116, 32, 116, 114, 101, 101, 115, 46, 97, 100, 98, 58, 55, 54, 50, 32, 105, 110, 115, 116, 97, 110, 116, 105, 97, 116, 101, 100, 32, 97, 116, 32, 100, 101, 110, 100, 114, 111, 103, 114, 97, 109, 115, 46, 97, 100, 115, 58, 49, 52}), (byte)(1), (uint)(109));
@@ -167,7 +167,7 @@ public sealed partial class dendrograms_pkg
     /// Returns the stored count; no walk of the list is done, so the result is only as correct as
     /// the increments and decrements made by enqueue, dequeue and clear.
     /// </summary>
-    public override int trees_dendrograms_breadth_first_traversal_traversalGP16926_traversalR_queues_nodes_size(global::dendrograms.trees_dendrograms.breadth_first_traversal.traversalGP16926.traversalR.queues_nodes.queue_rec q)
+    public int trees_dendrograms_breadth_first_traversal_traversalGP16926_traversalR_queues_nodes_size(global::dendrograms.trees_dendrograms.breadth_first_traversal.traversalGP16926.traversalR.queues_nodes.queue_rec q)
     {
       if (q == null) {
         global::ada.exceptions_pkg.raise_exception_always(((new dendrograms.trees_dendrograms.breadth_first_traversal.traversalGP16926.traversalR.queues_nodes.uninitialized_queue_error().GetType())), (new byte[] {113, 117, 101, 117, 101, 115, 46, 97, 100, 98, 58, 49, 52, 57, 32, 105, 110, 115, 116, 97, 110, 116, 105, 97, 116, 101, 100, 32, 97, 116, 32, 116, 114, 101, 101, 115, 46, 97, 100, 98, 58, 55, 51, 52, 32, 105, 110, 115, 116, 97, 110, 116, 105, 97, 116, 101, 100, 32, 97, 116, 32, 116, 114, 101, 101, 115, 46, 97, 100, 98, 58, 55, 54, 50, 32, 105, 110, 115, 116, 97, 110, 116, 105, 97, 116, 101, 100, 32, 97, 116, 32, 100, 101, 110, 100, 114, 111, 103, 114, 97, 109, 115, 46, 97, 100, 115, 58, 49, 52}), (byte)(1), (uint)(109));
@@ -181,7 +181,7 @@ public sealed partial class dendrograms_pkg
     /// Emptiness is decided by num alone, not by first or last being null, which is what lets a
     /// one-node dequeue leave a stale last behind.
     /// </summary>
-    public override bool trees_dendrograms_breadth_first_traversal_traversalGP16926_traversalR_queues_nodes_is_empty(global::dendrograms.trees_dendrograms.breadth_first_traversal.traversalGP16926.traversalR.queues_nodes.queue_rec q)
+    public bool trees_dendrograms_breadth_first_traversal_traversalGP16926_traversalR_queues_nodes_is_empty(global::dendrograms.trees_dendrograms.breadth_first_traversal.traversalGP16926.traversalR.queues_nodes.queue_rec q)
     {
       if (q == null) {
         global::ada.exceptions_pkg.raise_exception_always(((new dendrograms.trees_dendrograms.breadth_first_traversal.traversalGP16926.traversalR.queues_nodes.uninitialized_queue_error().GetType())), (new byte[] {113, 117, 101, 117, 101, 115, 46, 97, 100, 98, 58, 49, 54, 50, 32, 105, 110, 115, 116, 97, 110, 116, 105, 97, 116, 101, 100, 32, 97, 116, 32, 116, 114, 101, 101, 115, 46, 97, 100, 98, 58, 55, 51, 52, 32, 105, 110, 115, 116, 97, 110, 116, 105, 97, 116, 101, 100, 32, 97, 116, 32, 116, 114, 101, 101, 115, 46, 97, 100, 98, 58, 55, 54, 50, 32, 105, 110, 115, 116, 97, 110, 116, 105, 97, 116, 101, 100, 32, 97, 116, 32, 100, 101, 110, 100, 114, 111, 103, 114, 97, 109, 115, 46, 97, 100, 115, 58, 49, 52}), (byte)(1), (uint)(109));
@@ -201,7 +201,7 @@ public sealed partial class dendrograms_pkg
     /// Drops every node and resets the queue to first and last null and num zero; clearing an
     /// already empty queue is allowed, only a null queue raises.
     /// </summary>
-    public override void trees_dendrograms_breadth_first_traversal_traversalGP16926_traversalR_queues_nodes_clear(global::dendrograms.trees_dendrograms.breadth_first_traversal.traversalGP16926.traversalR.queues_nodes.queue_rec q)
+    public void trees_dendrograms_breadth_first_traversal_traversalGP16926_traversalR_queues_nodes_clear(global::dendrograms.trees_dendrograms.breadth_first_traversal.traversalGP16926.traversalR.queues_nodes.queue_rec q)
     {
       global::dendrograms.trees_dendrograms.breadth_first_traversal.traversalGP16926.traversalR.queues_nodes.node current = null;
       global::dendrograms.trees_dendrograms.breadth_first_traversal.traversalGP16926.traversalR.queues_nodes.node following = null;
@@ -244,7 +244,7 @@ public sealed partial class dendrograms_pkg
     /// shared by reference, not duplicated, so the copy and the original point to the same tree
     /// nodes.
     /// </summary>
-    public override global::dendrograms.trees_dendrograms.breadth_first_traversal.traversalGP16926.traversalR.queues_nodes.queue_rec trees_dendrograms_breadth_first_traversal_traversalGP16926_traversalR_queues_nodes_clone(global::dendrograms.trees_dendrograms.breadth_first_traversal.traversalGP16926.traversalR.queues_nodes.queue_rec q)
+    public global::dendrograms.trees_dendrograms.breadth_first_traversal.traversalGP16926.traversalR.queues_nodes.queue_rec trees_dendrograms_breadth_first_traversal_traversalGP16926_traversalR_queues_nodes_clone(global::dendrograms.trees_dendrograms.breadth_first_traversal.traversalGP16926.traversalR.queues_nodes.queue_rec q)
     {
       global::dendrograms.trees_dendrograms.breadth_first_traversal.traversalGP16926.traversalR.queues_nodes.queue_rec y = null;
       global::dendrograms.trees_dendrograms.breadth_first_traversal.traversalGP16926.traversalR.queues_nodes.node p = null;
@@ -333,7 +333,7 @@ public sealed partial class dendrograms_pkg
     /// <summary>
     /// Initializer for a queue node: no value and no successor.
     /// </summary>
-    public override void trees_dendrograms_breadth_first_traversal_traversalGP16926_traversalR_queues_nodes_nodeIP(global::dendrograms.trees_dendrograms.breadth_first_traversal.traversalGP16926.traversalR.queues_nodes.node _init)
+    public void trees_dendrograms_breadth_first_traversal_traversalGP16926_traversalR_queues_nodes_nodeIP(global::dendrograms.trees_dendrograms.breadth_first_traversal.traversalGP16926.traversalR.queues_nodes.node _init)
     {
       _init.value = null;
       _init.next = null;
@@ -342,7 +342,7 @@ public sealed partial class dendrograms_pkg
     /// Initializer for a queue record: empty list and zero count, the state every other operation
     /// assumes a fresh queue is in.
     /// </summary>
-    public override void trees_dendrograms_breadth_first_traversal_traversalGP16926_traversalR_queues_nodes_queue_recIP(global::dendrograms.trees_dendrograms.breadth_first_traversal.traversalGP16926.traversalR.queues_nodes.queue_rec _init)
+    public void trees_dendrograms_breadth_first_traversal_traversalGP16926_traversalR_queues_nodes_queue_recIP(global::dendrograms.trees_dendrograms.breadth_first_traversal.traversalGP16926.traversalR.queues_nodes.queue_rec _init)
     {
       _init.first = null;
       _init.last = null;

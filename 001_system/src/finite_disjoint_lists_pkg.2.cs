@@ -225,17 +225,11 @@ public sealed partial class finite_disjoint_lists_pkg {
       ada.exceptions_pkg.raise_exception_always(typeof(finite_disjoint_lists.uninitialized_list_of_lists_error), new byte[] { 102, 105, 110, 105, 116, 101, 95, 100, 105, 115, 106, 111, 105, 110, 116, 95, 108, 105, 115, 116, 115, 46, 97, 100, 98, 58, 52, 54, 49 }, 1, 29);
     }
 
-    // Advances the cursor past leading empty lists and stops on the first non-empty one, so that
-    // position is saved below instead of a list about to be removed.
-    while (has_next_list(lol))
+    // Steps the cursor back past empty lists to the last non-empty one at or before it (0 when
+    // there is none), so the position saved below is not a list about to be removed.
+    while (lol.used.current != 0 && lol.lists.all[lol.used.current - lol.lists.first].control.num == 0)
     {
-      finite_disjoint_lists.list._deep_copy(l, get_list(lol));
-      if (number_of_elements__2(l) > 0)
-      {
-        break;
-      }
-
-      next_list__2(lol);
+      lol.used.current = lol.lists.all[lol.used.current - lol.lists.first].prev;
     }
 
     // The cursor is saved and later restored around the sweep, so the caller's iteration position

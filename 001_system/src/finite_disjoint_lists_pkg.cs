@@ -31,18 +31,6 @@ public sealed partial class finite_disjoint_lists_pkg {
     finite_disjoint_lists_pkg.default_inc = 10;
   }
   /// <summary>
-  /// This guards list indexing by raising if the lists array is missing or if index falls outside
-  /// first..last. The line argument is only reported in the raised check.
-  /// </summary>
-  private static void check_list_index(finite_disjoint_lists.list_of_lists_rec rec, int index, int line) {
-    if (rec.lists == null) {
-      ada.exceptions_pkg.__gnat_rcheck_00("finite_disjoint_lists.adb", line);
-    }
-    if (index < rec.lists.first || index > rec.lists.last) {
-      ada.exceptions_pkg.__gnat_rcheck_05("finite_disjoint_lists.adb", line);
-    }
-  }
-  /// <summary>
   /// The saved-cursor stack is passed through an Acc wrapper so that cursor_stacks_initialize can
   /// replace it, and the result is written back into control.
   /// </summary>

@@ -8,7 +8,7 @@ public sealed partial class statistics_double_pkg
         /// smaller child moves up into the hole until no child is smaller than x, and x fills the
         /// final hole.
         /// </summary>
-        public override void percentiles__2_minheaps_num_delete_minimum(statistics_double.percentiles__2.minheaps_num.minheap_rec m)
+        public void percentiles__2_minheaps_num_delete_minimum(statistics_double.percentiles__2.minheaps_num.minheap_rec m)
         {
             int i;
             int j;
@@ -155,7 +155,7 @@ public sealed partial class statistics_double_pkg
         /// Returns the smallest value and removes it. The root is read before the removal because
         /// the removal overwrites slot 1.
         /// </summary>
-        public override double percentiles__2_minheaps_num_delete_minimum__2(statistics_double.percentiles__2.minheaps_num.minheap_rec m)
+        public double percentiles__2_minheaps_num_delete_minimum__2(statistics_double.percentiles__2.minheaps_num.minheap_rec m)
         {
             double x;
             if (m == null)
@@ -189,7 +189,7 @@ public sealed partial class statistics_double_pkg
         /// Returns the smallest value without removing it. The root of the 1-based heap sits in
         /// elements[0].
         /// </summary>
-        public override double percentiles__2_minheaps_num_minimum(statistics_double.percentiles__2.minheaps_num.minheap_rec m)
+        public double percentiles__2_minheaps_num_minimum(statistics_double.percentiles__2.minheaps_num.minheap_rec m)
         {
             if (m == null)
             {
@@ -217,7 +217,7 @@ public sealed partial class statistics_double_pkg
         /// <summary>
         /// Reports how many values the heap holds, which can be less than its capacity size.
         /// </summary>
-        public override int percentiles__2_minheaps_num_number_of_elements(statistics_double.percentiles__2.minheaps_num.minheap_rec m)
+        public int percentiles__2_minheaps_num_number_of_elements(statistics_double.percentiles__2.minheaps_num.minheap_rec m)
         {
             if (m == null)
             {
@@ -234,7 +234,7 @@ public sealed partial class statistics_double_pkg
         /// True only when num is 0. A heap that has been cleared counts as empty even though its
         /// array keeps its old contents.
         /// </summary>
-        public override bool percentiles__2_minheaps_num_is_empty(statistics_double.percentiles__2.minheaps_num.minheap_rec m)
+        public bool percentiles__2_minheaps_num_is_empty(statistics_double.percentiles__2.minheaps_num.minheap_rec m)
         {
             if (m == null)
             {
@@ -251,7 +251,7 @@ public sealed partial class statistics_double_pkg
         /// Resets the count only. Capacity and array contents are kept, and later inserts overwrite
         /// the stale slots.
         /// </summary>
-        public override void percentiles__2_minheaps_num_clear(statistics_double.percentiles__2.minheaps_num.minheap_rec m)
+        public void percentiles__2_minheaps_num_clear(statistics_double.percentiles__2.minheaps_num.minheap_rec m)
         {
             if (m == null)
             {
@@ -269,7 +269,7 @@ public sealed partial class statistics_double_pkg
         /// elements[0..num-1]. The new array is separate, so changes to one heap do not affect the
         /// other.
         /// </summary>
-        public override statistics_double.percentiles__2.minheaps_num.minheap_rec percentiles__2_minheaps_num_clone(statistics_double.percentiles__2.minheaps_num.minheap_rec m)
+        public statistics_double.percentiles__2.minheaps_num.minheap_rec percentiles__2_minheaps_num_clone(statistics_double.percentiles__2.minheaps_num.minheap_rec m)
         {
             statistics_double.percentiles__2.minheaps_num.minheap_rec copy = null;
             if (m == null)
@@ -343,7 +343,7 @@ public sealed partial class statistics_double_pkg
         /// zero-length array, but size itself is stored unchanged, so the bounds checks against
         /// size elsewhere still compare with the negative value.
         /// </summary>
-        public override void percentiles__2_minheaps_num_minheap_recIP(statistics_double.percentiles__2.minheaps_num.minheap_rec _init, int size)
+        public void percentiles__2_minheaps_num_minheap_recIP(statistics_double.percentiles__2.minheaps_num.minheap_rec _init, int size)
         {
             int init0_size = size;
             if (size < 0)

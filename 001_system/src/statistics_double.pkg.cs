@@ -1,5 +1,4 @@
 using System;
-using ada = mdrun.adalib.ada;
 
 public sealed partial class statistics_double_pkg {
 
@@ -11,7 +10,7 @@ public sealed partial class statistics_double_pkg {
 		/// when num is 0. For five elements the last one is lifted, num becomes 4, and the hole
 		/// moves down until both children are not smaller.
 		/// </summary>
-		public override void percentiles_minheaps_num_delete_minimum (statistics_double.percentiles.minheaps_num.minheap_rec m) {
+		public void percentiles_minheaps_num_delete_minimum (statistics_double.percentiles.minheaps_num.minheap_rec m) {
 			int result = 0;
 			int child = 0;
 			double to_reposition = 0;
@@ -159,7 +158,7 @@ public sealed partial class statistics_double_pkg {
 		/// Returns the smallest value and removes it. The root is read before the sift-down
 		/// overwrites position 1, so this order of steps must be kept.
 		/// </summary>
-		public override double percentiles_minheaps_num_delete_minimum__2 (statistics_double.percentiles.minheaps_num.minheap_rec m) {
+		public double percentiles_minheaps_num_delete_minimum__2 (statistics_double.percentiles.minheaps_num.minheap_rec m) {
 			double result = 0;
 			if ( m == null) {
 				ada.exceptions_pkg.raise_exception_always(
@@ -195,7 +194,7 @@ public sealed partial class statistics_double_pkg {
 		/// Peeks at the smallest value without changing the heap. Both a null heap and an empty
 		/// heap raise errors.
 		/// </summary>
-		public override double percentiles_minheaps_num_minimum (statistics_double.percentiles.minheaps_num.minheap_rec m) {
+		public double percentiles_minheaps_num_minimum (statistics_double.percentiles.minheaps_num.minheap_rec m) {
 			if ( m == null) {
 				ada.exceptions_pkg.raise_exception_always(
 					typeof(statistics_double.percentiles.minheaps_num.uninitialized_minheap_error), 
@@ -221,7 +220,7 @@ public sealed partial class statistics_double_pkg {
 		}
 
 
-		public override int percentiles_minheaps_num_number_of_elements (statistics_double.percentiles.minheaps_num.minheap_rec m) {
+		public int percentiles_minheaps_num_number_of_elements (statistics_double.percentiles.minheaps_num.minheap_rec m) {
 			if ( m == null) {
 				ada.exceptions_pkg.raise_exception_always(
 					typeof(statistics_double.percentiles.minheaps_num.uninitialized_minheap_error), 
@@ -232,7 +231,7 @@ public sealed partial class statistics_double_pkg {
 		}
 
 
-		public override bool percentiles_minheaps_num_is_empty (statistics_double.percentiles.minheaps_num.minheap_rec m) {
+		public bool percentiles_minheaps_num_is_empty (statistics_double.percentiles.minheaps_num.minheap_rec m) {
 			if ( m == null) {
 				ada.exceptions_pkg.raise_exception_always(
 					typeof(statistics_double.percentiles.minheaps_num.uninitialized_minheap_error), 
@@ -245,7 +244,7 @@ public sealed partial class statistics_double_pkg {
 		}
 
 
-		public override void percentiles_minheaps_num_clear (statistics_double.percentiles.minheaps_num.minheap_rec m) {
+		public void percentiles_minheaps_num_clear (statistics_double.percentiles.minheaps_num.minheap_rec m) {
 			if ( m == null) {
 				ada.exceptions_pkg.raise_exception_always(
 					typeof(statistics_double.percentiles.minheaps_num.uninitialized_minheap_error), 
@@ -262,7 +261,7 @@ public sealed partial class statistics_double_pkg {
 		/// Builds a new heap with the same capacity and copies only the live prefix of num
 		/// elements. Slots past num in the copy stay 0.
 		/// </summary>
-		public override statistics_double.percentiles.minheaps_num.minheap_rec percentiles_minheaps_num_clone (statistics_double.percentiles.minheaps_num.minheap_rec m) {
+		public statistics_double.percentiles.minheaps_num.minheap_rec percentiles_minheaps_num_clone (statistics_double.percentiles.minheaps_num.minheap_rec m) {
 			statistics_double.percentiles.minheaps_num.minheap_rec result = null;
 			if ( m == null) {
 				ada.exceptions_pkg.raise_exception_always(
@@ -343,7 +342,7 @@ public sealed partial class statistics_double_pkg {
 		/// Initialises a heap record holding room for size values. A negative size gives an empty
 		/// array while the size field still keeps the raw value.
 		/// </summary>
-		public override void percentiles_minheaps_num_minheap_recIP (statistics_double.percentiles.minheaps_num.minheap_rec _init, int size) {
+		public void percentiles_minheaps_num_minheap_recIP (statistics_double.percentiles.minheaps_num.minheap_rec _init, int size) {
 			statistics_double.percentiles.minheaps_num.minheap_rec __anon_agg_0_0_ = _init;
 			int _check_00008 = size;
 			if (size < 0) {
@@ -365,7 +364,7 @@ public sealed partial class statistics_double_pkg {
 		/// Allocates a new heap of the given capacity and stores it through the access cell m.
 		/// Whatever m held before is replaced.
 		/// </summary>
-		public override void percentiles__2_minheaps_num_initialize (mdrun.adalib.Acc m, int size) {
+		public void percentiles__2_minheaps_num_initialize (mdrun.adalib.Acc m, int size) {
 			statistics_double.percentiles__2.minheaps_num.minheap_rec drvd_00004 = new statistics_double.percentiles__2.minheaps_num.minheap_rec();
 			__AR_percentiles__22 ___AR_percentiles__22 = this;
 			___AR_percentiles__22.percentiles__2_minheaps_num_minheap_recIP (drvd_00004, size);
@@ -378,7 +377,7 @@ public sealed partial class statistics_double_pkg {
 		/// A heap counts as initialised only when its reference is not null. All other operations
 		/// raise the uninitialised error on null.
 		/// </summary>
-		public override bool percentiles__2_minheaps_num_is_initialized (statistics_double.percentiles__2.minheaps_num.minheap_rec m) {
+		public bool percentiles__2_minheaps_num_is_initialized (statistics_double.percentiles__2.minheaps_num.minheap_rec m) {
 			int _result = ((m != null)?1:0);
 			return _result != 0;
 		}
@@ -388,7 +387,7 @@ public sealed partial class statistics_double_pkg {
 		/// Releasing only clears the reference held in m, so is_initialized reports false
 		/// afterwards. Calling it on an already null cell does nothing.
 		/// </summary>
-		public override void percentiles__2_minheaps_num_free (mdrun.adalib.Acc m) {
+		public void percentiles__2_minheaps_num_free (mdrun.adalib.Acc m) {
 			if ( ((statistics_double.percentiles__2.minheaps_num.minheap_rec)m.all != null)) {
 				if ( ((statistics_double.percentiles__2.minheaps_num.minheap_rec)m.all != null)) {
 					m.all = null;
@@ -402,7 +401,7 @@ public sealed partial class statistics_double_pkg {
 		/// <summary>
 		/// Returns the capacity, not the current count.
 		/// </summary>
-		public override int percentiles__2_minheaps_num_size (statistics_double.percentiles__2.minheaps_num.minheap_rec m) {
+		public int percentiles__2_minheaps_num_size (statistics_double.percentiles__2.minheaps_num.minheap_rec m) {
 			if ( m == null) {
 				ada.exceptions_pkg.raise_exception_always(
 					typeof(statistics_double.percentiles__2.minheaps_num.uninitialized_minheap_error), 
@@ -417,7 +416,7 @@ public sealed partial class statistics_double_pkg {
 		/// Inserts e by sifting up from the new last position. It raises the overloaded error when
 		/// num already equals size.
 		/// </summary>
-		public override void percentiles__2_minheaps_num_add (double e, statistics_double.percentiles__2.minheaps_num.minheap_rec m) {
+		public void percentiles__2_minheaps_num_add (double e, statistics_double.percentiles__2.minheaps_num.minheap_rec m) {
 			int child = 0;
 			if ( m == null) {
 				ada.exceptions_pkg.raise_exception_always(

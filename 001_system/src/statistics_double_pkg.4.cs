@@ -6,6 +6,40 @@ using arrays_double;
 
 public sealed partial class statistics_double_pkg
 {
+  /// <summary>
+  /// Sample covariance (divisor n − 1) of two data ranges of equal length, paired by offset from
+  /// each first index. An empty range or unequal lengths raise statistics_error; one pair gives
+  /// 0.0.
+  /// </summary>
+  public static double covariance(double[] v1, int v1__first, int v1__last, double[] v2, int v2__first, int v2__last)
+  {
+    double covar = 0.0;
+    if (v1__first > v1__last || v2__first > v2__last || (long)v1__last - v1__first != (long)v2__last - v2__first)
+    {
+      exceptions_pkg.raise_exception_always(new statistics_double.statistics_error().GetType(), Encoding.ASCII.GetBytes("statistics.adb:1205 instantiated at statistics_double.ads:11"), 1, 60);
+    }
+    if (v1__first + 2147483646L < v1__last)
+    {
+      exceptions_pkg.__gnat_rcheck_12("statistics.adb", 1211);
+    }
+    int n = v1__last - v1__first + 1;
+    if (n == 1)
+    {
+      return 0.0;
+    }
+    double x_mean = arithmetic_mean(v1, v1__first, v1__last);
+    double y_mean = arithmetic_mean(v2, v2__first, v2__last);
+    for (int offset = 0; offset < n; offset++)
+    {
+      covar = covar + (v1[offset] - x_mean) * (v2[offset] - y_mean);
+    }
+    if (covar == 0.0)
+    {
+      return 0.0;
+    }
+    return covar / (n - 1);
+  }
+
   public static double covariance__2(real_vector p1, real_vector p2)
   {
     int n = new int();

@@ -15,7 +15,7 @@ public sealed partial class statistics_double_pkg {
         /// uninitialized_minheap_error on null and void_minheap_error when num is 0; other failed
         /// range checks raise runtime check errors. The removed value is not returned.
         /// </summary>
-        public override void ranks__2_minheaps_pair_delete_minimum(statistics_double.ranks__2.minheaps_pair.minheap_rec m) {
+        public void ranks__2_minheaps_pair_delete_minimum(statistics_double.ranks__2.minheaps_pair.minheap_rec m) {
             bool hb = true;
             int a = 0;
             int b = 0;
@@ -221,7 +221,7 @@ public sealed partial class statistics_double_pkg {
         /// Returns a copy of the minimum and then removes it. The copy is taken before deletion
         /// because deletion overwrites slot 1.
         /// </summary>
-        public override statistics_double.ranks__2.pair ranks__2_minheaps_pair_delete_minimum__2(statistics_double.ranks__2.minheaps_pair.minheap_rec m) {
+        public statistics_double.ranks__2.pair ranks__2_minheaps_pair_delete_minimum__2(statistics_double.ranks__2.minheaps_pair.minheap_rec m) {
             statistics_double.ranks__2.pair a = new statistics_double.ranks__2.pair(this);
             if ((m == null)) {
                 ada.exceptions_pkg.raise_exception_always(new statistics_double.ranks__2.minheaps_pair.uninitialized_minheap_error().GetType(), new byte[] {109, 105, 110, 104, 101, 97, 112, 115, 46, 97, 100, 98, 58, 49, 50, 52, 32, 105, 110, 115, 116, 97, 110, 116, 105, 97, 116, 101, 100, 32, 97, 116, 32, 115, 116, 97, 116, 105, 115, 116, 105, 99, 115, 46, 97, 100, 98, 58, 50, 49, 57, 50, 32, 105, 110, 115, 116, 97, 110, 116, 105, 97, 116, 101, 100, 32, 97, 116, 32, 115, 116, 97, 116, 105, 115, 116, 105, 99, 115, 95, 100, 111, 117, 98, 108, 101, 46, 97, 100, 115, 58, 49, 49}, 1, 93);
@@ -258,7 +258,7 @@ public sealed partial class statistics_double_pkg {
         /// Returns a copy of the root without changing the heap; raises the same null and empty
         /// errors as delete_minimum.
         /// </summary>
-        public override statistics_double.ranks__2.pair ranks__2_minheaps_pair_minimum(statistics_double.ranks__2.minheaps_pair.minheap_rec m) {
+        public statistics_double.ranks__2.pair ranks__2_minheaps_pair_minimum(statistics_double.ranks__2.minheaps_pair.minheap_rec m) {
             if ((m == null)) {
                 ada.exceptions_pkg.raise_exception_always(new statistics_double.ranks__2.minheaps_pair.uninitialized_minheap_error().GetType(), new byte[] {109, 105, 110, 104, 101, 97, 112, 115, 46, 97, 100, 98, 58, 49, 52, 50, 32, 105, 110, 115, 116, 97, 110, 116, 105, 97, 116, 101, 100, 32, 97, 116, 32, 115, 116, 97, 116, 105, 115, 116, 105, 99, 115, 46, 97, 100, 98, 58, 50, 49, 57, 50, 32, 105, 110, 115, 116, 97, 110, 116, 105, 97, 116, 101, 100, 32, 97, 116, 32, 115, 116, 97, 116, 105, 115, 116, 105, 99, 115, 95, 100, 111, 117, 98, 108, 101, 46, 97, 100, 115, 58, 49, 49}, 1, 93);
             }
@@ -289,7 +289,7 @@ public sealed partial class statistics_double_pkg {
         /// <summary>
         /// Returns num, the count of live elements, not the capacity in size.
         /// </summary>
-        public override int ranks__2_minheaps_pair_number_of_elements(statistics_double.ranks__2.minheaps_pair.minheap_rec m) {
+        public int ranks__2_minheaps_pair_number_of_elements(statistics_double.ranks__2.minheaps_pair.minheap_rec m) {
             if ((m == null)) {
                 ada.exceptions_pkg.raise_exception_always(new statistics_double.ranks__2.minheaps_pair.uninitialized_minheap_error().GetType(), new byte[] {109, 105, 110, 104, 101, 97, 112, 115, 46, 97, 100, 98, 58, 49, 53, 56, 32, 105, 110, 115, 116, 97, 110, 116, 105, 97, 116, 101, 100, 32, 97, 116, 32, 115, 116, 97, 116, 105, 115, 116, 105, 99, 115, 46, 97, 100, 98, 58, 50, 49, 57, 50, 32, 105, 110, 115, 116, 97, 110, 116, 105, 97, 116, 101, 100, 32, 97, 116, 32, 115, 116, 97, 116, 105, 115, 116, 105, 99, 115, 95, 100, 111, 117, 98, 108, 101, 46, 97, 100, 115, 58, 49, 49}, 1, 93);
             }
@@ -302,7 +302,7 @@ public sealed partial class statistics_double_pkg {
         /// <summary>
         /// True exactly when num is 0; a null heap raises rather than counting as empty.
         /// </summary>
-        public override bool ranks__2_minheaps_pair_is_empty(statistics_double.ranks__2.minheaps_pair.minheap_rec m) {
+        public bool ranks__2_minheaps_pair_is_empty(statistics_double.ranks__2.minheaps_pair.minheap_rec m) {
             if ((m == null)) {
                 ada.exceptions_pkg.raise_exception_always(new statistics_double.ranks__2.minheaps_pair.uninitialized_minheap_error().GetType(), new byte[] {109, 105, 110, 104, 101, 97, 112, 115, 46, 97, 100, 98, 58, 49, 55, 49, 32, 105, 110, 115, 116, 97, 110, 116, 105, 97, 116, 101, 100, 32, 97, 116, 32, 115, 116, 97, 116, 105, 115, 116, 105, 99, 115, 46, 97, 100, 98, 58, 50, 49, 57, 50, 32, 105, 110, 115, 116, 97, 110, 116, 105, 97, 116, 101, 100, 32, 97, 116, 32, 115, 116, 97, 116, 105, 115, 116, 105, 99, 115, 95, 100, 111, 117, 98, 108, 101, 46, 97, 100, 115, 58, 49, 49}, 1, 93);
             }
@@ -323,7 +323,7 @@ public sealed partial class statistics_double_pkg {
         /// Empties the heap by resetting num only; the stored pairs and the capacity stay as they
         /// were.
         /// </summary>
-        public override void ranks__2_minheaps_pair_clear(statistics_double.ranks__2.minheaps_pair.minheap_rec m) {
+        public void ranks__2_minheaps_pair_clear(statistics_double.ranks__2.minheaps_pair.minheap_rec m) {
             if ((m == null)) {
                 ada.exceptions_pkg.raise_exception_always(new statistics_double.ranks__2.minheaps_pair.uninitialized_minheap_error().GetType(), new byte[] {109, 105, 110, 104, 101, 97, 112, 115, 46, 97, 100, 98, 58, 49, 56, 52, 32, 105, 110, 115, 116, 97, 110, 116, 105, 97, 116, 101, 100, 32, 97, 116, 32, 115, 116, 97, 116, 105, 115, 116, 105, 99, 115, 46, 97, 100, 98, 58, 50, 49, 57, 50, 32, 105, 110, 115, 116, 97, 110, 116, 105, 97, 116, 101, 100, 32, 97, 116, 32, 115, 116, 97, 116, 105, 115, 116, 105, 99, 115, 95, 100, 111, 117, 98, 108, 101, 46, 97, 100, 115, 58, 49, 49}, 1, 93);
             }
@@ -337,7 +337,7 @@ public sealed partial class statistics_double_pkg {
         /// Builds a new heap with the same capacity and count and deep-copies the live slots, so
         /// later changes to either heap do not affect the other.
         /// </summary>
-        public override statistics_double.ranks__2.minheaps_pair.minheap_rec ranks__2_minheaps_pair_clone(statistics_double.ranks__2.minheaps_pair.minheap_rec m) {
+        public statistics_double.ranks__2.minheaps_pair.minheap_rec ranks__2_minheaps_pair_clone(statistics_double.ranks__2.minheaps_pair.minheap_rec m) {
             statistics_double.ranks__2.minheaps_pair.minheap_rec a = null;
             if ((m == null)) {
                 ada.exceptions_pkg.raise_exception_always(new statistics_double.ranks__2.minheaps_pair.uninitialized_minheap_error().GetType(), new byte[] {109, 105, 110, 104, 101, 97, 112, 115, 46, 97, 100, 98, 58, 49, 57, 56, 32, 105, 110, 115, 116, 97, 110, 116, 105, 97, 116, 101, 100, 32, 97, 116, 32, 115, 116, 97, 116, 105, 115, 116, 105, 99, 115, 46, 97, 100, 98, 58, 50, 49, 57, 50, 32, 105, 110, 115, 116, 97, 110, 116, 105, 97, 116, 101, 100, 32, 97, 116, 32, 115, 116, 97, 116, 105, 115, 116, 105, 99, 115, 95, 100, 111, 117, 98, 108, 101, 46, 97, 100, 115, 58, 49, 49}, 1, 93);
@@ -415,7 +415,7 @@ public sealed partial class statistics_double_pkg {
         /// Initializes a heap record: allocates size slots, each holding its own pair object, and
         /// sets num to 0.
         /// </summary>
-        public override void ranks__2_minheaps_pair_minheap_recIP(statistics_double.ranks__2.minheaps_pair.minheap_rec _init, int size) {
+        public void ranks__2_minheaps_pair_minheap_recIP(statistics_double.ranks__2.minheaps_pair.minheap_rec _init, int size) {
             statistics_double.ranks__2.minheaps_pair.minheap_rec e = _init;
             int f;
             // A negative size gives an empty array, but the size field still stores the value as
@@ -460,7 +460,7 @@ public sealed partial class statistics_double_pkg {
         /// Heap order for ranks: pairs compare by val only, with strict less-than, so pairs with
         /// equal val are never reordered against each other.
         /// </summary>
-        public override bool ranks_Olt(statistics_double.ranks.pair e1, statistics_double.ranks.pair e2) {
+        public bool ranks_Olt(statistics_double.ranks.pair e1, statistics_double.ranks.pair e2) {
             return (e1.val < e2.val);
         }
 
@@ -468,7 +468,7 @@ public sealed partial class statistics_double_pkg {
         /// Allocates a heap of the given capacity and stores it through the access value m; any
         /// record m pointed to before is replaced.
         /// </summary>
-        public override void ranks_minheaps_pair_initialize(Acc m, int size) {
+        public void ranks_minheaps_pair_initialize(Acc m, int size) {
             statistics_double.ranks.minheaps_pair.minheap_rec a = new statistics_double.ranks.minheaps_pair.minheap_rec();
             this.ranks_minheaps_pair_minheap_recIP(a, size);
             m.all = a;
@@ -478,7 +478,7 @@ public sealed partial class statistics_double_pkg {
         /// <summary>
         /// A heap counts as initialized when it is not null; num and size are not examined.
         /// </summary>
-        public override bool ranks_minheaps_pair_is_initialized(statistics_double.ranks.minheaps_pair.minheap_rec m) {
+        public bool ranks_minheaps_pair_is_initialized(statistics_double.ranks.minheaps_pair.minheap_rec m) {
             int a;
             if ((m == null)) {
                 a = 0;
@@ -492,7 +492,7 @@ public sealed partial class statistics_double_pkg {
         /// <summary>
         /// Releases the heap by clearing the reference in m; a null m.all is left as it is.
         /// </summary>
-        public override void ranks_minheaps_pair_free(Acc m) {
+        public void ranks_minheaps_pair_free(Acc m) {
             if (m.all != null) {
                 if (m.all != null) {
                     m.all = null;
@@ -505,7 +505,7 @@ public sealed partial class statistics_double_pkg {
         /// <summary>
         /// Returns the capacity (size), not the number of stored elements.
         /// </summary>
-        public override int ranks_minheaps_pair_size(statistics_double.ranks.minheaps_pair.minheap_rec m) {
+        public int ranks_minheaps_pair_size(statistics_double.ranks.minheaps_pair.minheap_rec m) {
             if ((m == null)) {
                 ada.exceptions_pkg.raise_exception_always(new statistics_double.ranks.minheaps_pair.uninitialized_minheap_error().GetType(), new byte[] {109, 105, 110, 104, 101, 97, 112, 115, 46, 97, 100, 98, 58, 53, 55, 32, 105, 110, 115, 116, 97, 110, 116, 105, 97, 116, 101, 100, 32, 97, 116, 32, 115, 116, 97, 116, 105, 115, 116, 105, 99, 115, 46, 97, 100, 98, 58, 50, 49, 49, 49, 32, 105, 110, 115, 116, 97, 110, 116, 105, 97, 116, 101, 100, 32, 97, 116, 32, 115, 116, 97, 116, 105, 115, 116, 105, 99, 115, 95, 100, 111, 117, 98, 108, 101, 46, 97, 100, 115, 58, 49, 49}, 1, 92);
             }
@@ -519,7 +519,7 @@ public sealed partial class statistics_double_pkg {
         /// Inserts e with sift-up. Raises uninitialized_minheap_error on null and
         /// overloaded_minheap_error when num equals size, before anything is changed.
         /// </summary>
-        public override void ranks_minheaps_pair_add(statistics_double.ranks.pair e, statistics_double.ranks.minheaps_pair.minheap_rec m) {
+        public void ranks_minheaps_pair_add(statistics_double.ranks.pair e, statistics_double.ranks.minheaps_pair.minheap_rec m) {
             int a = 0;
             if ((m == null)) {
                 ada.exceptions_pkg.raise_exception_always(new statistics_double.ranks.minheaps_pair.uninitialized_minheap_error().GetType(), new byte[] {109, 105, 110, 104, 101, 97, 112, 115, 46, 97, 100, 98, 58, 55, 49, 32, 105, 110, 115, 116, 97, 110, 116, 105, 97, 116, 101, 100, 32, 97, 116, 32, 115, 116, 97, 116, 105, 115, 116, 105, 99, 115, 46, 97, 100, 98, 58, 50, 49, 49, 49, 32, 105, 110, 115, 116, 97, 110, 116, 105, 97, 116, 101, 100, 32, 97, 116, 32, 115, 116, 97, 116, 105, 115, 116, 105, 99, 115, 95, 100, 111, 117, 98, 108, 101, 46, 97, 100, 115, 58, 49, 49}, 1, 92);

@@ -10,7 +10,7 @@ public sealed partial class statistics_double_pkg
     /// lives in elements[p - 1], and its children are positions 2p and 2p+1. Raises
     /// uninitialized_minheap_error when m is null and void_minheap_error when it holds no entries.
     /// </summary>
-    public override void ranks_minheaps_pair_delete_minimum(statistics_double.ranks.minheaps_pair.minheap_rec m)
+    public void ranks_minheaps_pair_delete_minimum(statistics_double.ranks.minheaps_pair.minheap_rec m)
     {
       bool trueValue = true;
       int hole = 0;
@@ -242,7 +242,7 @@ public sealed partial class statistics_double_pkg
     /// Returns the minimum and also removes it. The root is copied out first because delete_minimum
     /// overwrites elements[0].
     /// </summary>
-    public override statistics_double.ranks.pair ranks_minheaps_pair_delete_minimum__2(statistics_double.ranks.minheaps_pair.minheap_rec m)
+    public statistics_double.ranks.pair ranks_minheaps_pair_delete_minimum__2(statistics_double.ranks.minheaps_pair.minheap_rec m)
     {
       statistics_double.ranks.pair result = new statistics_double.ranks.pair(this);
       if (m == null)
@@ -282,7 +282,7 @@ public sealed partial class statistics_double_pkg
     /// Returns a copy of the smallest entry without removing it. Raises the same errors as the
     /// delete operations when the heap is null or empty.
     /// </summary>
-    public override statistics_double.ranks.pair ranks_minheaps_pair_minimum(statistics_double.ranks.minheaps_pair.minheap_rec m)
+    public statistics_double.ranks.pair ranks_minheaps_pair_minimum(statistics_double.ranks.minheaps_pair.minheap_rec m)
     {
       if (m == null)
       {
@@ -316,7 +316,7 @@ public sealed partial class statistics_double_pkg
     /// Reports the live count num, not the capacity. Only a null heap raises an error; an empty
     /// heap returns 0.
     /// </summary>
-    public override int ranks_minheaps_pair_number_of_elements(statistics_double.ranks.minheaps_pair.minheap_rec m)
+    public int ranks_minheaps_pair_number_of_elements(statistics_double.ranks.minheaps_pair.minheap_rec m)
     {
       if (m == null)
       {
@@ -330,7 +330,7 @@ public sealed partial class statistics_double_pkg
       return m.num;
     }
 
-    public override bool ranks_minheaps_pair_is_empty(statistics_double.ranks.minheaps_pair.minheap_rec m)
+    public bool ranks_minheaps_pair_is_empty(statistics_double.ranks.minheaps_pair.minheap_rec m)
     {
       if (m == null)
       {
@@ -347,7 +347,7 @@ public sealed partial class statistics_double_pkg
     /// Clears the heap in constant time by resetting the count. Stored pairs stay in the array, but
     /// positions above num are never read again.
     /// </summary>
-    public override void ranks_minheaps_pair_clear(statistics_double.ranks.minheaps_pair.minheap_rec m)
+    public void ranks_minheaps_pair_clear(statistics_double.ranks.minheaps_pair.minheap_rec m)
     {
       if (m == null)
       {
@@ -364,7 +364,7 @@ public sealed partial class statistics_double_pkg
     /// Builds an independent heap with the same capacity and count as m. Only the first num pairs
     /// are deep-copied; the remaining slots keep the fresh pairs made by the initializer.
     /// </summary>
-    public override statistics_double.ranks.minheaps_pair.minheap_rec ranks_minheaps_pair_clone(statistics_double.ranks.minheaps_pair.minheap_rec m)
+    public statistics_double.ranks.minheaps_pair.minheap_rec ranks_minheaps_pair_clone(statistics_double.ranks.minheaps_pair.minheap_rec m)
     {
       statistics_double.ranks.minheaps_pair.minheap_rec copy = null;
       if (m == null)
@@ -451,7 +451,7 @@ public sealed partial class statistics_double_pkg
     /// pair, so later deep copies always have a target object. A negative size yields an empty
     /// array, but size is stored unchanged.
     /// </summary>
-    public override void ranks_minheaps_pair_minheap_recIP(statistics_double.ranks.minheaps_pair.minheap_rec _init, int size)
+    public void ranks_minheaps_pair_minheap_recIP(statistics_double.ranks.minheaps_pair.minheap_rec _init, int size)
     {
       int length = (size < 0 ? 0 : size);
       statistics_double.ranks.pair[] elements = new statistics_double.ranks.pair[length];
@@ -485,7 +485,7 @@ public sealed partial class statistics_double_pkg
     /// Allocates a heap of the given capacity and stores it through the access holder m. Any heap m
     /// already referenced is replaced, not reused.
     /// </summary>
-    public override void percentiles_minheaps_num_initialize(Acc m, int size)
+    public void percentiles_minheaps_num_initialize(Acc m, int size)
     {
       statistics_double.percentiles.minheaps_num.minheap_rec heap = new statistics_double.percentiles.minheaps_num.minheap_rec();
       this.percentiles_minheaps_num_minheap_recIP(heap, size);
@@ -493,7 +493,7 @@ public sealed partial class statistics_double_pkg
       ((statistics_double.percentiles.minheaps_num.minheap_rec) m.all).num = 0;
     }
 
-    public override bool percentiles_minheaps_num_is_initialized(statistics_double.percentiles.minheaps_num.minheap_rec m)
+    public bool percentiles_minheaps_num_is_initialized(statistics_double.percentiles.minheaps_num.minheap_rec m)
     {
       return (m != null ? 1 : 0) != 0;
     }
@@ -502,7 +502,7 @@ public sealed partial class statistics_double_pkg
     /// Releases the heap by dropping the reference; storage reclamation is left to the garbage
     /// collector. A holder that is already null is left untouched.
     /// </summary>
-    public override void percentiles_minheaps_num_free(Acc m)
+    public void percentiles_minheaps_num_free(Acc m)
     {
       if ((statistics_double.percentiles.minheaps_num.minheap_rec) m.all != null)
       {
@@ -518,7 +518,7 @@ public sealed partial class statistics_double_pkg
     /// <summary>
     /// Returns the capacity given at initialization, not the number of stored values.
     /// </summary>
-    public override int percentiles_minheaps_num_size(statistics_double.percentiles.minheaps_num.minheap_rec m)
+    public int percentiles_minheaps_num_size(statistics_double.percentiles.minheaps_num.minheap_rec m)
     {
       if (m == null)
       {
@@ -535,7 +535,7 @@ public sealed partial class statistics_double_pkg
     /// Inserts e by sifting a hole up from the new last position. Raises overloaded_minheap_error
     /// once num equals size, so capacity is fixed for the heap's lifetime.
     /// </summary>
-    public override void percentiles_minheaps_num_add(double e, statistics_double.percentiles.minheaps_num.minheap_rec m)
+    public void percentiles_minheaps_num_add(double e, statistics_double.percentiles.minheaps_num.minheap_rec m)
     {
       int hole = 0;
       if (m == null)

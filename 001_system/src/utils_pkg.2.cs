@@ -41,7 +41,7 @@ public sealed partial class utils_pkg {
             {
                 if (same_text(to_uppercase(s, s__first, s__last).all, "L") || same_text(to_lowercase(s, s__first, s__last).all, "longint") || same_text(to_lowercase(s, s__first, s__last).all, "long"))
                 {
-                    return 0;
+                    return 1;
                 }
                 else
                 {

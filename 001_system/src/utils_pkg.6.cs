@@ -681,9 +681,9 @@ public static bool is_integer(byte[] s, int s__first, int s__last)
     }
     
     // Last is the index of the final character the reader consumed, so this is true only when
-    // nothing trails the number. With s__first = 1 and "12345" in 1..5, last = 5 and 1 + (5 - 1) =
-    // 5 holds. For "12x", last = 2 gives 2, not 3, so the result is false.
-    r = s__first + (last - 1L) == s__last;
+    // nothing trails the number. With "12345" in 1..5, last = 5 holds. For "12x", last = 2, not 3,
+    // so the result is false.
+    r = last == s__last;
   }
   catch(SystemException error)
   {
@@ -732,9 +732,9 @@ public static bool is_real(byte[] s, int s__first, int s__last)
       last = lastHolder.all;
     }
     
-    // True only when the reader consumed the slice up to s__last. With s__first = 1 and "1.5E3" in
-    // 1..5, last = 5 gives true.
-    r = s__first + (last - 1L) == s__last;
+    // True only when the reader consumed the slice up to s__last. With "1.5E3" in 1..5, last = 5
+    // gives true.
+    r = last == s__last;
   }
   catch(SystemException error)
   {
@@ -832,7 +832,7 @@ public static int to_integer__6(float f)
     __gnat_rcheck_10("utils.adb", 497);
   }
   
-  return (int) round((double) f);
+  return (int) GNAT_libc.round((double) f);
 }
 
 /// <summary>
@@ -846,7 +846,7 @@ public static int to_integer__7(double d)
     __gnat_rcheck_10("utils.adb", 506);
   }
   
-  return (int) round(d);
+  return (int) GNAT_libc.round(d);
 }
 
 public static long to_longint(byte c)
@@ -910,7 +910,7 @@ public static long to_longint__6(float f)
     __gnat_rcheck_10("utils.adb", 563);
   }
   
-  return (long) round((double) f);
+  return (long) GNAT_libc.round((double) f);
 }
 
 public static long to_longint__7(double d)
@@ -922,7 +922,7 @@ public static long to_longint__7(double d)
     __gnat_rcheck_10("utils.adb", 572);
   }
   
-  return (long) round(d);
+  return (long) GNAT_libc.round(d);
 }
 
 public static float to_float(byte c)
@@ -1173,7 +1173,7 @@ public static ada_string to_string__3(float f, int aft, int exp)
     }
     
     {
-      rounded = to_string((int) round((double) f),
+      rounded = to_string((int) GNAT_libc.round((double) f),
         ada.integer_text_io_pkg.default_base);
     }
     
@@ -1257,7 +1257,7 @@ public static ada_string to_string__4(double d, int aft, int exp)
     }
     
     {
-      rounded = to_string((int) round(d), ada.integer_text_io_pkg.default_base);
+      rounded = to_string((int) GNAT_libc.round(d), ada.integer_text_io_pkg.default_base);
     }
     
     {

@@ -27,7 +27,7 @@ public sealed partial class utils_pkg
         }
         // The float is already floored, so rounding here only converts it to int and cannot move
         // it up a second.
-        totalSeconds = (int)round(floorSeconds);
+        totalSeconds = (int)mdrun.adalib.GNAT_libc.round(floorSeconds);
         minutes = totalSeconds / 60;
         // Whole seconds within the minute, plus the sub-second nanoseconds left over after
         // removing totalSeconds. With the example above, this is 3725 % 60 = 5, plus 0.5, giving
@@ -340,7 +340,7 @@ public sealed partial class utils_pkg
         // Rounds to the nearest whole second, not down. Hour, minute and second are each derived
         // from this same rounded count. If the rounded count reaches 86400, the computed hour is
         // 24 and the 0..23 check raises a range error.
-        int roundedForHour = (int)round((double)secondsForHour / (double)1000000000L);
+        int roundedForHour = (int)mdrun.adalib.GNAT_libc.round((double)secondsForHour / (double)1000000000L);
         if(roundedForHour < int.MinValue || roundedForHour > int.MaxValue)
         {
             {
@@ -366,7 +366,7 @@ public sealed partial class utils_pkg
                 __gnat_rcheck_12("utils.adb",802);
             }
         }
-        int roundedForMinute = (int)round((double)secondsForMinute / (double)1000000000L);
+        int roundedForMinute = (int)mdrun.adalib.GNAT_libc.round((double)secondsForMinute / (double)1000000000L);
         if(roundedForMinute < int.MinValue || roundedForMinute > int.MaxValue)
         {
             {
@@ -390,7 +390,7 @@ public sealed partial class utils_pkg
                 __gnat_rcheck_12("utils.adb",803);
             }
         }
-        int roundedForSecond = (int)round((double)secondsForSecond / (double)1000000000L);
+        int roundedForSecond = (int)mdrun.adalib.GNAT_libc.round((double)secondsForSecond / (double)1000000000L);
         if(roundedForSecond < int.MinValue || roundedForSecond > int.MaxValue)
         {
             {
@@ -622,7 +622,7 @@ public sealed partial class utils_pkg
             mdrun.adalib.standard.ada_string ada_byteArray_expr_temp_274;
             {
                 // The integer image is copied into a new array before being returned.
-                mdrun.adalib.standard.ada_string Self = to_string((int)round(f),ada.integer_text_io_pkg.default_base);
+                mdrun.adalib.standard.ada_string Self = to_string((int)mdrun.adalib.GNAT_libc.round(f),ada.integer_text_io_pkg.default_base);
                 int Length = Self.all.Length;
                 byte[] copy = Self.all;
                 System.Array.Copy(Self.all,0,copy = new byte[Length],0,Length);
@@ -747,7 +747,7 @@ public sealed partial class utils_pkg
             mdrun.adalib.standard.ada_string result;
             mdrun.adalib.standard.ada_string ada_byteArray_expr_temp_284;
             {
-                mdrun.adalib.standard.ada_string Self = to_string((int)round((double)d),ada.integer_text_io_pkg.default_base);
+                mdrun.adalib.standard.ada_string Self = to_string((int)mdrun.adalib.GNAT_libc.round((double)d),ada.integer_text_io_pkg.default_base);
                 int Length = Self.all.Length;
                 byte[] copy = Self.all;
                 System.Array.Copy(Self.all,0,copy = new byte[Length],0,Length);

@@ -476,27 +476,33 @@ public sealed partial class utils_pkg {
       if (!(spaces != null)) {
          ada.exceptions_pkg.__gnat_rcheck_00("utils.adb", 1126);
       }
-      ada_string result = spaces;
-      result.all = (byte[])result.all.Clone();
-      return result;
+      return new utils.characters {
+         all = (byte[])spaces.all.Clone()
+         , first = spaces.first
+         , last = spaces.last
+      };
    }
 
    public static utils.characters get_comments() {
       if (!(comments != null)) {
          ada.exceptions_pkg.__gnat_rcheck_00("utils.adb", 1135);
       }
-      ada_string result = comments;
-      result.all = (byte[])result.all.Clone();
-      return result;
+      return new utils.characters {
+         all = (byte[])comments.all.Clone()
+         , first = comments.first
+         , last = comments.last
+      };
    }
 
    public static utils.characters get_separators() {
       if (!(separators != null)) {
          ada.exceptions_pkg.__gnat_rcheck_00("utils.adb", 1144);
       }
-      ada_string result = separators;
-      result.all = (byte[])result.all.Clone();
-      return result;
+      return new utils.characters {
+         all = (byte[])separators.all.Clone()
+         , first = separators.first
+         , last = separators.last
+      };
    }
 
    /// <summary>

@@ -4,8 +4,7 @@ using ada;
 using mdrun.adalib;
 using mdrun.adalib.standard;
 
-[Serializable]
-public sealed class utils_pkg
+public sealed partial class utils_pkg
 {
 	public static short utils_E;
 	public static ada.strings.unbounded.unbounded_string null_ustring;

@@ -1,7 +1,5 @@
 using System;
 
-namespace MultiDendrograms
-{
 [Serializable]
 public sealed class arrays_utils_pkg
 {
@@ -28,6 +26,4 @@ public sealed class arrays_utils_pkg
     public static void _elabb()
     {
     }
-}
-
 }

@@ -1,10 +1,7 @@
 using System;
 
-namespace multidendrograms {
-namespace statistics_double {
-
 [Serializable]
-public sealed class statistics_double_pkg
+public sealed partial class statistics_double_pkg
 {
     public static short statistics_double_E;
 
@@ -93,7 +90,7 @@ public sealed class statistics_double_pkg
     /// This counts elements of p. A null p raises statistics_error.
     /// </summary>
     public static int size__2(arrays_double.real_vector p) {
-        if (p == null) ada.exceptions_pkg.raise_exception_always(typeof(multidendrograms.statistics_double.statistics_error), new byte[] { 115, 116, 97, 116, 105, 115, 116, 105, 99, 115, 46, 97, 100, 98, 58, 51, 49, 32, 105, 110, 115, 116, 97, 110, 116, 105, 97, 116, 101, 100, 32, 97, 116, 32, 115, 116, 97, 116, 105, 115, 116, 105, 99, 115, 95, 100, 111, 117, 98, 108, 101, 46, 97, 100, 115, 58, 49, 49 }, 1, 58);
+        if (p == null) ada.exceptions_pkg.raise_exception_always(typeof(statistics_double.statistics_error), new byte[] { 115, 116, 97, 116, 105, 115, 116, 105, 99, 115, 46, 97, 100, 98, 58, 51, 49, 32, 105, 110, 115, 116, 97, 110, 116, 105, 97, 116, 101, 100, 32, 97, 116, 32, 115, 116, 97, 116, 105, 115, 116, 105, 99, 115, 95, 100, 111, 117, 98, 108, 101, 46, 97, 100, 115, 58, 49, 49 }, 1, 58);
         if (p == null) ada.exceptions_pkg.__gnat_rcheck_00("statistics.adb", 34);
         long length;
         if (p.last >= p.first) length = p.last - p.first + 1;
@@ -109,7 +106,7 @@ public sealed class statistics_double_pkg
     /// least last-first+1 items. An empty range raises statistics_error.
     /// </summary>
     public static double minimum(double[] v, int v__first, int v__last) {
-        if (v__first > v__last) ada.exceptions_pkg.raise_exception_always(typeof(multidendrograms.statistics_double.statistics_error), new byte[] { 115, 116, 97, 116, 105, 115, 116, 105, 99, 115, 46, 97, 100, 98, 58, 52, 53, 32, 105, 110, 115, 116, 97, 110, 116, 105, 97, 116, 101, 100, 32, 97, 116, 32, 115, 116, 97, 116, 105, 115, 116, 105, 99, 115, 95, 100, 111, 117, 98, 108, 101, 46, 97, 100, 115, 58, 49, 49 }, 1, 58);
+        if (v__first > v__last) ada.exceptions_pkg.raise_exception_always(typeof(statistics_double.statistics_error), new byte[] { 115, 116, 97, 116, 105, 115, 116, 105, 99, 115, 46, 97, 100, 98, 58, 52, 53, 32, 105, 110, 115, 116, 97, 110, 116, 105, 97, 116, 101, 100, 32, 97, 116, 32, 115, 116, 97, 116, 105, 115, 116, 105, 99, 115, 95, 100, 111, 117, 98, 108, 101, 46, 97, 100, 115, 58, 49, 49 }, 1, 58);
 
         // MaxValue is only a seed. The emptiness check above guarantees at least one element
         // replaces it, so it is never returned. NaN elements never compare less and are skipped.
@@ -135,7 +132,7 @@ public sealed class statistics_double_pkg
     /// p.first.
     /// </summary>
     public static double minimum__2(arrays_double.real_vector p) {
-        if (p == null || p.last < p.first) ada.exceptions_pkg.raise_exception_always(typeof(multidendrograms.statistics_double.statistics_error), new byte[] { 115, 116, 97, 116, 105, 115, 116, 105, 99, 115, 46, 97, 100, 98, 58, 54, 49, 32, 105, 110, 115, 116, 97, 110, 116, 105, 97, 116, 101, 100, 32, 97, 116, 32, 115, 116, 97, 116, 105, 115, 116, 105, 99, 115, 95, 100, 111, 117, 98, 108, 101, 46, 97, 100, 115, 58, 49, 49 }, 1, 58);
+        if (p == null || p.last < p.first) ada.exceptions_pkg.raise_exception_always(typeof(statistics_double.statistics_error), new byte[] { 115, 116, 97, 116, 105, 115, 116, 105, 99, 115, 46, 97, 100, 98, 58, 54, 49, 32, 105, 110, 115, 116, 97, 110, 116, 105, 97, 116, 101, 100, 32, 97, 116, 32, 115, 116, 97, 116, 105, 115, 116, 105, 99, 115, 95, 100, 111, 117, 98, 108, 101, 46, 97, 100, 115, 58, 49, 49 }, 1, 58);
 
         double x = double.MaxValue;
         if (p == null) ada.exceptions_pkg.__gnat_rcheck_00("statistics.adb", 65);
@@ -159,7 +156,7 @@ public sealed class statistics_double_pkg
     /// element replaces.
     /// </summary>
     public static double maximum(double[] v, int v__first, int v__last) {
-        if (v__first > v__last) ada.exceptions_pkg.raise_exception_always(typeof(multidendrograms.statistics_double.statistics_error), new byte[] { 115, 116, 97, 116, 105, 115, 116, 105, 99, 115, 46, 97, 100, 98, 58, 56, 49, 32, 105, 110, 115, 116, 97, 110, 116, 105, 97, 116, 101, 100, 32, 97, 116, 32, 115, 116, 97, 116, 105, 115, 116, 105, 99, 115, 95, 100, 111, 117, 98, 108, 101, 46, 97, 100, 115, 58, 49, 49 }, 1, 58);
+        if (v__first > v__last) ada.exceptions_pkg.raise_exception_always(typeof(statistics_double.statistics_error), new byte[] { 115, 116, 97, 116, 105, 115, 116, 105, 99, 115, 46, 97, 100, 98, 58, 56, 49, 32, 105, 110, 115, 116, 97, 110, 116, 105, 97, 116, 101, 100, 32, 97, 116, 32, 115, 116, 97, 116, 105, 115, 116, 105, 99, 115, 95, 100, 111, 117, 98, 108, 101, 46, 97, 100, 115, 58, 49, 49 }, 1, 58);
 
         double x = double.MinValue;
         if (v__first <= v__last) {
@@ -180,7 +177,7 @@ public sealed class statistics_double_pkg
     /// This mirrors minimum__2 for the largest element.
     /// </summary>
     public static double maximum__2(arrays_double.real_vector p) {
-        if (p == null || p.last < p.first) ada.exceptions_pkg.raise_exception_always(typeof(multidendrograms.statistics_double.statistics_error), new byte[] { 115, 116, 97, 116, 105, 115, 116, 105, 99, 115, 46, 97, 100, 98, 58, 57, 55, 32, 105, 110, 115, 116, 97, 110, 116, 105, 97, 116, 101, 100, 32, 97, 116, 32, 115, 116, 97, 116, 105, 115, 116, 105, 99, 115, 95, 100, 111, 117, 98, 108, 101, 46, 97, 100, 115, 58, 49, 49 }, 1, 58);
+        if (p == null || p.last < p.first) ada.exceptions_pkg.raise_exception_always(typeof(statistics_double.statistics_error), new byte[] { 115, 116, 97, 116, 105, 115, 116, 105, 99, 115, 46, 97, 100, 98, 58, 57, 55, 32, 105, 110, 115, 116, 97, 110, 116, 105, 97, 116, 101, 100, 32, 97, 116, 32, 115, 116, 97, 116, 105, 115, 116, 105, 99, 115, 95, 100, 111, 117, 98, 108, 101, 46, 97, 100, 115, 58, 49, 49 }, 1, 58);
 
         double x = double.MinValue;
         if (p == null) ada.exceptions_pkg.__gnat_rcheck_00("statistics.adb", 101);
@@ -204,7 +201,7 @@ public sealed class statistics_double_pkg
     /// and an empty range raises rather than returning false.
     /// </summary>
     public static bool has_negative(double[] v, int v__first, int v__last) {
-        if (v__first > v__last) ada.exceptions_pkg.raise_exception_always(typeof(multidendrograms.statistics_double.statistics_error), new byte[] { 115, 116, 97, 116, 105, 115, 116, 105, 99, 115, 46, 97, 100, 98, 58, 49, 49, 54, 32, 105, 110, 115, 116, 97, 110, 116, 105, 97, 116, 101, 100, 32, 97, 116, 32, 115, 116, 97, 116, 105, 115, 116, 105, 99, 115, 95, 100, 111, 117, 98, 108, 101, 46, 97, 100, 115, 58, 49, 49 }, 1, 59);
+        if (v__first > v__last) ada.exceptions_pkg.raise_exception_always(typeof(statistics_double.statistics_error), new byte[] { 115, 116, 97, 116, 105, 115, 116, 105, 99, 115, 46, 97, 100, 98, 58, 49, 49, 54, 32, 105, 110, 115, 116, 97, 110, 116, 105, 97, 116, 101, 100, 32, 97, 116, 32, 115, 116, 97, 116, 105, 115, 116, 105, 99, 115, 95, 100, 111, 117, 98, 108, 101, 46, 97, 100, 115, 58, 49, 49 }, 1, 59);
 
         if (v__first <= v__last) {
             int index = v__first;
@@ -223,7 +220,7 @@ public sealed class statistics_double_pkg
     /// This is the vector form of has_negative. Null or empty input raises.
     /// </summary>
     public static bool has_negative__2(arrays_double.real_vector p) {
-        if (p == null || p.last < p.first) ada.exceptions_pkg.raise_exception_always(typeof(multidendrograms.statistics_double.statistics_error), new byte[] { 115, 116, 97, 116, 105, 115, 116, 105, 99, 115, 46, 97, 100, 98, 58, 49, 51, 48, 32, 105, 110, 115, 116, 97, 110, 116, 105, 97, 116, 101, 100, 32, 97, 116, 32, 115, 116, 97, 116, 105, 115, 116, 105, 99, 115, 95, 100, 111, 117, 98, 108, 101, 46, 97, 100, 115, 58, 49, 49 }, 1, 59);
+        if (p == null || p.last < p.first) ada.exceptions_pkg.raise_exception_always(typeof(statistics_double.statistics_error), new byte[] { 115, 116, 97, 116, 105, 115, 116, 105, 99, 115, 46, 97, 100, 98, 58, 49, 51, 48, 32, 105, 110, 115, 116, 97, 110, 116, 105, 97, 116, 101, 100, 32, 97, 116, 32, 115, 116, 97, 116, 105, 115, 116, 105, 99, 115, 95, 100, 111, 117, 98, 108, 101, 46, 97, 100, 115, 58, 49, 49 }, 1, 59);
 
         if (p == null) ada.exceptions_pkg.__gnat_rcheck_00("statistics.adb", 133);
         int last = p.last;
@@ -245,7 +242,7 @@ public sealed class statistics_double_pkg
     /// Degree 1 gives a plain sum, 5. Degree 2 gives 4 + 9 = 13. An empty range raises.
     /// </summary>
     public static double sum(double[] v, int v__first, int v__last, int degree) {
-        if (v__first > v__last) ada.exceptions_pkg.raise_exception_always(typeof(multidendrograms.statistics_double.statistics_error), new byte[] { 115, 116, 97, 116, 105, 115, 116, 105, 99, 115, 46, 97, 100, 98, 58, 49, 52, 57, 32, 105, 110, 115, 116, 97, 110, 116, 105, 97, 116, 101, 100, 32, 97, 116, 32, 115, 116, 97, 116, 105, 115, 116, 105, 99, 115, 95, 100, 111, 117, 98, 108, 101, 46, 97, 100, 115, 58, 49, 49 }, 1, 59);
+        if (v__first > v__last) ada.exceptions_pkg.raise_exception_always(typeof(statistics_double.statistics_error), new byte[] { 115, 116, 97, 116, 105, 115, 116, 105, 99, 115, 46, 97, 100, 98, 58, 49, 52, 57, 32, 105, 110, 115, 116, 97, 110, 116, 105, 97, 116, 101, 100, 32, 97, 116, 32, 115, 116, 97, 116, 105, 115, 116, 105, 99, 115, 95, 100, 111, 117, 98, 108, 101, 46, 97, 100, 115, 58, 49, 49 }, 1, 59);
 
         double x = 0d;
         // Degree 0 is answered by counting rather than raising each value to the power 0. The
@@ -287,7 +284,7 @@ public sealed class statistics_double_pkg
     /// This is the vector form of sum with the same degree rules. Null or empty p raises.
     /// </summary>
     public static double sum__2(arrays_double.real_vector p, int degree) {
-        if (p == null || p.last < p.first) ada.exceptions_pkg.raise_exception_always(typeof(multidendrograms.statistics_double.statistics_error), new byte[] { 115, 116, 97, 116, 105, 115, 116, 105, 99, 115, 46, 97, 100, 98, 58, 49, 55, 49, 32, 105, 110, 115, 116, 97, 110, 116, 105, 97, 116, 101, 100, 32, 97, 116, 32, 115, 116, 97, 116, 105, 115, 116, 105, 99, 115, 95, 100, 111, 117, 98, 108, 101, 46, 97, 100, 115, 58, 49, 49 }, 1, 59);
+        if (p == null || p.last < p.first) ada.exceptions_pkg.raise_exception_always(typeof(statistics_double.statistics_error), new byte[] { 115, 116, 97, 116, 105, 115, 116, 105, 99, 115, 46, 97, 100, 98, 58, 49, 55, 49, 32, 105, 110, 115, 116, 97, 110, 116, 105, 97, 116, 101, 100, 32, 97, 116, 32, 115, 116, 97, 116, 105, 115, 116, 105, 99, 115, 95, 100, 111, 117, 98, 108, 101, 46, 97, 100, 115, 58, 49, 49 }, 1, 59);
 
         double x = 0d;
         if (degree == 0) {
@@ -341,7 +338,7 @@ public sealed class statistics_double_pkg
           else whLength = 0;
         // Only v is tested for emptiness. The equal-length test then rules out an empty wh as
         // well.
-        if (v__first > v__last || vLength != whLength) ada.exceptions_pkg.raise_exception_always(typeof(multidendrograms.statistics_double.statistics_error), new byte[] { 115, 116, 97, 116, 105, 115, 116, 105, 99, 115, 46, 97, 100, 98, 58, 49, 57, 52, 32, 105, 110, 115, 116, 97, 110, 116, 105, 97, 116, 101, 100, 32, 97, 116, 32, 115, 116, 97, 116, 105, 115, 116, 105, 99, 115, 95, 100, 111, 117, 98, 108, 101, 46, 97, 100, 115, 58, 49, 49 }, 1, 59);
+        if (v__first > v__last || vLength != whLength) ada.exceptions_pkg.raise_exception_always(typeof(statistics_double.statistics_error), new byte[] { 115, 116, 97, 116, 105, 115, 116, 105, 99, 115, 46, 97, 100, 98, 58, 49, 57, 52, 32, 105, 110, 115, 116, 97, 110, 116, 105, 97, 116, 101, 100, 32, 97, 116, 32, 115, 116, 97, 116, 105, 115, 116, 105, 99, 115, 95, 100, 111, 117, 98, 108, 101, 46, 97, 100, 115, 58, 49, 49 }, 1, 59);
 
         double x = 0d;
         // At degree 0 each term is wh[i] * 1, so the result is the total weight. With wh = [1, 4]
@@ -415,7 +412,7 @@ public sealed class statistics_double_pkg
               else whLength = 0;
             invalid = pLength < 1 || pLength != whLength;
         }
-        if (invalid) ada.exceptions_pkg.raise_exception_always(typeof(multidendrograms.statistics_double.statistics_error), new byte[] { 115, 116, 97, 116, 105, 115, 116, 105, 99, 115, 46, 97, 100, 98, 58, 50, 50, 49, 32, 105, 110, 115, 116, 97, 110, 116, 105, 97, 116, 101, 100, 32, 97, 116, 32, 115, 116, 97, 116, 105, 115, 116, 105, 99, 115, 95, 100, 111, 117, 98, 108, 101, 46, 97, 100, 115, 58, 49, 49 }, 1, 59);
+        if (invalid) ada.exceptions_pkg.raise_exception_always(typeof(statistics_double.statistics_error), new byte[] { 115, 116, 97, 116, 105, 115, 116, 105, 99, 115, 46, 97, 100, 98, 58, 50, 50, 49, 32, 105, 110, 115, 116, 97, 110, 116, 105, 97, 116, 101, 100, 32, 97, 116, 32, 115, 116, 97, 116, 105, 115, 116, 105, 99, 115, 95, 100, 111, 117, 98, 108, 101, 46, 97, 100, 115, 58, 49, 49 }, 1, 59);
 
         double x = 0d;
         if (degree == 0) {
@@ -484,5 +481,3 @@ public sealed class statistics_double_pkg
     }
 
 } // end statistics_double_pkg
-} // end multidendrograms.statistics_double
-}

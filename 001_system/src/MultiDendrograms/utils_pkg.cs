@@ -3,8 +3,6 @@ using mdrun.adalib;
 using mdrun.adalib.standard;
 using ada.strings.unbounded;
 
-namespace MultiDendrograms
-{
 public sealed partial class utils_pkg
 {
     /// <summary>
@@ -982,7 +980,7 @@ public sealed partial class utils_pkg
         /// Formats i as at least two characters, padded on the left with byte 48. For example, 7
         /// becomes "07", while 123 stays "123".
         /// </summary>
-        public override ada_string to_string__6_rj(Int32 i)
+        public ada_string to_string__6_rj(Int32 i)
         {
             ada_string image = utils_pkg.to_string(i, ada.integer_text_io_pkg.default_base);
 
@@ -1001,6 +999,4 @@ public sealed partial class utils_pkg
     #endregion line_123
 
     #endregion More_Subprogram_Bodies
-}
-
 }

@@ -66,6 +66,34 @@ namespace utils
     }
 
     /// <summary>
+    /// Character list indexed first..last (the configured spaces, comments and separators);
+    /// element i lives at all[i - first].
+    /// </summary>
+    [Serializable]
+    public class characters
+    {
+        public byte[] all;
+        public int first;
+        public int last;
+    }
+
+    /// <summary>
+    /// Raised by to_type_id when a name matches no basic type id.
+    /// </summary>
+    [Serializable]
+    public class unknown_type_id_error : SystemException
+    {
+        public unknown_type_id_error()
+        {
+        }
+
+        public unknown_type_id_error(string message)
+          : base(message)
+        {
+        }
+    }
+
+    /// <summary>
     /// Triangular table of character rows, one ada_string per index, stored at all[index - first].
     /// </summary>
     [Serializable] 
@@ -134,7 +162,7 @@ namespace utils
         public int last;
         public int first_2;
         public int last_2;
-        public ada.strings.unbounded.unbounded_string[,] all;
+        public ada.strings.unbounded.unbounded_string[][] all;
     }
     [Serializable] 
     public class booleanss : global::mdrun.adalib.Acc
@@ -143,7 +171,7 @@ namespace utils
         public int last;
         public int first_2;
         public int last_2;
-        public bool[,] all;
+        public bool[][] all;
     }
     [Serializable] 
     public class characterss : global::mdrun.adalib.Acc
@@ -152,7 +180,7 @@ namespace utils
         public int last;
         public int first_2;
         public int last_2;
-        public byte[,] all;
+        public byte[][] all;
     }
     [Serializable] 
     public class integerss : global::mdrun.adalib.Acc
@@ -161,7 +189,7 @@ namespace utils
         public int last;
         public int first_2;
         public int last_2;
-        public int[,] all;
+        public int[][] all;
     }
     [Serializable] 
     public class longintss : global::mdrun.adalib.Acc
@@ -170,6 +198,6 @@ namespace utils
         public int last;
         public int first_2;
         public int last_2;
-        public long[,] all;
+        public long[][] all;
     }
 }

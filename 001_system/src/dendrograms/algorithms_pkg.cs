@@ -17,7 +17,7 @@ namespace dendrograms {
             public int dendrograms_algorithms_hierarchical_clustering__3_hierarchical_clustGP11457_hierarchical_clustR_L_15_B1044b_C1056b;
             public unbounded_string dendrograms_algorithms_hierarchical_clustering__3_hierarchical_clustGP11457_hierarchical_clustR_L_15_B1044b_T1053b;
             static __AR_hierarchical_clustering__3_hierarchical_clustGP11457_hierarchical_clustR5() {}
-            public override void hierarchical_clustering__3_hierarchical_clustGP11457_hierarchical_clustR__finalizer() {
+            public void hierarchical_clustering__3_hierarchical_clustGP11457_hierarchical_clustR__finalizer() {
                 bool _aw_abort_defer;
                 _aw_abort_defer = false;
                 system.soft_links_pkg.abort_defer.Invoke();
@@ -63,10 +63,10 @@ namespace dendrograms {
             /// <summary>
             /// Expects a square distance matrix with at least one row. If names is null, leaves are
             /// labelled with their numbers. Builds one cluster per leaf plus one per internal node,
-            /// runs the recursive merge, and then frees all the working storage, even though the
-            /// top cluster's tree is freed as well.
+            /// runs the recursive merge, hands the finished tree to the handler, and then frees it
+            /// and all the working storage.
             /// </summary>
-            public override void hierarchical_clustering__3_hierarchical_clustGP11457_hierarchical_clustR(arrays_double.real_matrix data, ustrings names, int pt, int ct, int precision) {
+            public void hierarchical_clustering__3_hierarchical_clustGP11457_hierarchical_clustR(arrays_double.real_matrix data, ustrings names, int pt, int ct, int precision) {
                 algorithms_pkg.__AR_hierarchical_clustering__3_hierarchical_clustGP11457_hierarchical_clustR5 _AD = new algorithms_pkg.__AR_hierarchical_clustering__3_hierarchical_clustGP11457_hierarchical_clustR5();
                 _AD.__AR_Link = this;
                 // Marks nothing as initialized yet, so an exception before setup finishes makes
@@ -384,9 +384,10 @@ namespace dendrograms {
                     if(1 < clusts.first || 1 > clusts.last) {
                         ada.exceptions_pkg.__gnat_rcheck_05("dendrograms-algorithms.adb", 354);
                     }
-                    // The top cluster's tree is freed through slot 1. This assumes the merge
-                    // leaves the finished tree there.
+                    // The merge leaves the finished tree in slot 1: the handler gets it, then it
+                    // is freed.
                     cluster_rec root = clusts.all[1 - clusts.first];
+                    this.hierarchical_clustering__3_hierarchical_clustGP11457_handler(root.st);
                     mdrun.adalib.Acc tree_acc = new mdrun.adalib.Acc();
                     tree_acc.all = root.st;
                     dendrograms_pkg.trees_dendrograms_free(tree_acc);

@@ -13,7 +13,7 @@ namespace finite_disjoint_lists
             /// null list raises uninitialized_linked_list_error. Lists with fewer than 2 elements
             /// are left as they are, along with their cursor and saved stack.
             /// </summary>
-            public override void int_linked_lists_sort_sorterGP18067_sorterR(finite_disjoint_lists.algorithms.int_linked_lists.linked_list_rec ll)
+            public void int_linked_lists_sort_sorterGP18067_sorterR(finite_disjoint_lists.algorithms.int_linked_lists.linked_list_rec ll)
             {
                 // This frame links the nested sort routines back to this object, so they can reach
                 // the comparator through __AR_Link.
@@ -94,7 +94,7 @@ namespace finite_disjoint_lists
             /// This sorts the range from left to right, which holds num nodes, in place by
             /// exchanging values. Ranges of 10 or fewer nodes are returned untouched.
             /// </summary>
-            public override void int_linked_lists_sort_sorterGP18067_sorterR_quick_sortGP17549_quick_sortR(finite_disjoint_lists.algorithms.int_linked_lists.node left, finite_disjoint_lists.algorithms.int_linked_lists.node right, System.Int32 num)
+            public void int_linked_lists_sort_sorterGP18067_sorterR_quick_sortGP17549_quick_sortR(finite_disjoint_lists.algorithms.int_linked_lists.node left, finite_disjoint_lists.algorithms.int_linked_lists.node right, System.Int32 num)
             {
                 // Each call gets its own frame, so median3 writes the pivot into this call's
                 // state, not into a caller's.
@@ -229,7 +229,7 @@ namespace finite_disjoint_lists
             /// This is a straight insertion sort over the first num nodes, starting at left. It
             /// moves values rather than relinking nodes. With num below 2 it does nothing.
             /// </summary>
-            public override void int_linked_lists_sort_sorterGP18067_sorterR_insertion_sortGP17609_insertion_sortR(finite_disjoint_lists.algorithms.int_linked_lists.node left, System.Int32 num)
+            public void int_linked_lists_sort_sorterGP18067_sorterR_insertion_sortGP17609_insertion_sortR(finite_disjoint_lists.algorithms.int_linked_lists.node left, System.Int32 num)
             {
                 finite_disjoint_lists.algorithms.int_linked_lists.node node = null;
                 finite_disjoint_lists.algorithms.int_linked_lists.node node_0 = null;
@@ -335,7 +335,7 @@ namespace finite_disjoint_lists
             /// This orders the first, middle and last values of the range. It records the median as
             /// the pivot and parks it in right.prev.
             /// </summary>
-            public override void int_linked_lists_sort_sorterGP18067_sorterR_quick_sortGP17549_quick_sortR_median3()
+            public void int_linked_lists_sort_sorterGP18067_sorterR_quick_sortGP17549_quick_sortR_median3()
             {
                 finite_disjoint_lists.algorithms.int_linked_lists.node node = ((algorithms_pkg.__AR_int_linked_lists_sort_sorterGP18067_sorterR_quick_sortGP17549_quick_sortR3)this).left;
                 System.Int32 ___AR_T11_first = 1;
@@ -419,7 +419,7 @@ namespace finite_disjoint_lists
         [Serializable]
         public sealed class __AR_size_linked_lists_sort4 : Ada_AR
         {
-            public override System.Boolean size_linked_lists_sort_sorterGP18067_lower(finite_disjoint_lists.algorithms.size_rec left, finite_disjoint_lists.algorithms.size_rec right)
+            public System.Boolean size_linked_lists_sort_sorterGP18067_lower(finite_disjoint_lists.algorithms.size_rec left, finite_disjoint_lists.algorithms.size_rec right)
             {
                 // All ordering in this sort goes through the comparator. It must be a strict "less
                 // than", because the scans depend on it being false for equal values.
@@ -432,7 +432,7 @@ namespace finite_disjoint_lists
             /// This works like the int sort above, but for lists of size records, and it has the
             /// same null, empty and reset behaviour.
             /// </summary>
-            public override void size_linked_lists_sort_sorterGP18067_sorterR(finite_disjoint_lists.algorithms.size_linked_lists.linked_list_rec ll)
+            public void size_linked_lists_sort_sorterGP18067_sorterR(finite_disjoint_lists.algorithms.size_linked_lists.linked_list_rec ll)
             {
                 algorithms_pkg.__AR_size_linked_lists_sort_sorterGP18067_sorterR5 ___AR_Link = new algorithms_pkg.__AR_size_linked_lists_sort_sorterGP18067_sorterR5();
                 ___AR_Link.__AR_Link = this;
@@ -501,7 +501,7 @@ namespace finite_disjoint_lists
             /// This is the same quicksort as the int version, over size_rec values. Values are
             /// copied with _deep_copy, not assigned.
             /// </summary>
-            public override void size_linked_lists_sort_sorterGP18067_sorterR_quick_sortGP17549_quick_sortR(finite_disjoint_lists.algorithms.size_linked_lists.node left, finite_disjoint_lists.algorithms.size_linked_lists.node right, System.Int32 num)
+            public void size_linked_lists_sort_sorterGP18067_sorterR_quick_sortGP17549_quick_sortR(finite_disjoint_lists.algorithms.size_linked_lists.node left, finite_disjoint_lists.algorithms.size_linked_lists.node right, System.Int32 num)
             {
                 algorithms_pkg.__AR_size_linked_lists_sort_sorterGP18067_sorterR_quick_sortGP17549_quick_sortR6 ___AR_Link = new algorithms_pkg.__AR_size_linked_lists_sort_sorterGP18067_sorterR_quick_sortGP17549_quick_sortR6();
                 ___AR_Link.__AR_Link = this;
@@ -608,7 +608,7 @@ namespace finite_disjoint_lists
             /// This is the same stable insertion pass as the int version. It works on a scratch
             /// record that holds the value being inserted.
             /// </summary>
-            public override void size_linked_lists_sort_sorterGP18067_sorterR_insertion_sortGP17609_insertion_sortR(finite_disjoint_lists.algorithms.size_linked_lists.node left, System.Int32 num)
+            public void size_linked_lists_sort_sorterGP18067_sorterR_insertion_sortGP17609_insertion_sortR(finite_disjoint_lists.algorithms.size_linked_lists.node left, System.Int32 num)
             {
                 finite_disjoint_lists.algorithms.size_linked_lists.node node = null;
                 finite_disjoint_lists.algorithms.size_linked_lists.node node_0 = null;
@@ -701,7 +701,7 @@ namespace finite_disjoint_lists
             public finite_disjoint_lists.algorithms.size_linked_lists.node right;
             public finite_disjoint_lists.algorithms.size_rec pivot;
 
-            public override void size_linked_lists_sort_sorterGP18067_sorterR_quick_sortGP17549_quick_sortR_median3()
+            public void size_linked_lists_sort_sorterGP18067_sorterR_quick_sortGP17549_quick_sortR_median3()
             {
                 finite_disjoint_lists.algorithms.size_linked_lists.node node = ((algorithms_pkg.__AR_size_linked_lists_sort_sorterGP18067_sorterR_quick_sortGP17549_quick_sortR6)this).left;
                 System.Int32 ___AR_T19_first = 1;
@@ -783,7 +783,7 @@ namespace finite_disjoint_lists
         {
             public finite_disjoint_lists.algorithms.list_of_lists_handler handler;
 
-            public override void all_partitions_traversal_traversalGP6405_handler(list_of_lists_rec lol)
+            public void all_partitions_traversal_traversalGP6405_handler(list_of_lists_rec lol)
             {
                 ((algorithms_pkg.__AR_all_partitions_traversal7)this).handler(lol);
             }
@@ -793,7 +793,7 @@ namespace finite_disjoint_lists
             /// working structure, fills it starting from element 1, and frees the structure once
             /// the walk is done.
             /// </summary>
-            public override void all_partitions_traversal_traversalGP6405_traversalR(System.Int32 num_elements)
+            public void all_partitions_traversal_traversalGP6405_traversalR(System.Int32 num_elements)
             {
                 algorithms_pkg.__AR_all_partitions_traversal_traversalGP6405_traversalR8 ___AR_Link = new algorithms_pkg.__AR_all_partitions_traversal_traversalGP6405_traversalR8();
                 ___AR_Link.__AR_Link = this;

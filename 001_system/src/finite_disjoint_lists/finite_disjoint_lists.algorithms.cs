@@ -1,7 +1,7 @@
 namespace finite_disjoint_lists
 {
     [System.Serializable]
-    public sealed class algorithms_pkg
+    public sealed partial class algorithms_pkg
     {
         public static int int_linked_lists_next(finite_disjoint_lists.algorithms.int_linked_lists.linked_list_rec ll)
         {

@@ -1,0 +1,29 @@
+using System;
+
+[Serializable]
+public sealed class stacks_pkg
+{
+
+    #region More_Declarations
+
+    public static Int16 stacks_E;
+
+    #endregion More_Declarations
+
+    public stacks_pkg()
+    {
+    }
+
+    /// <summary>
+    /// Resets the elaboration counter to 0. This package has no body work to run, so _elabb is
+    /// empty.
+    /// </summary>
+    public static void _elabs()
+    {
+        stacks_E = 0;
+    }
+
+    public static void _elabb()
+    {
+    }
+}
