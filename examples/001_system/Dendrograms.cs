@@ -22,16 +22,6 @@ static class DendrogramsExample
             all = Enumerable.Range(0, rows).Select(r => v.Skip(r * cols).Take(cols).ToArray()).ToArray(),
             first = 1, last = rows, first_2 = 1, last_2 = cols
         };
-        // Elaboration in adainit's order (utils, dendrograms_nodes, dendrograms, dendrograms.algorithms).
-        if (utils_pkg.utils_E == 0) { utils_pkg._elabs(); utils_pkg._elabb(); }
-        utils_pkg.utils_E++;
-        if (dendrograms_nodes_pkg.dendrograms_nodes_E == 0) { dendrograms_nodes_pkg._elabs(); dendrograms_nodes_pkg._elabb(); }
-        dendrograms_nodes_pkg.dendrograms_nodes_E++;
-        if (dendrograms_pkg.dendrograms_E == 0) { dendrograms_pkg._elabs(); dendrograms_pkg._elabb(); }
-        dendrograms_pkg.dendrograms_E++;
-        if (dendrograms.algorithms_pkg.dendrograms__algorithms_E == 0) { dendrograms.algorithms_pkg._elabs(); dendrograms.algorithms_pkg._elabb(); }
-        dendrograms.algorithms_pkg.dendrograms__algorithms_E++;
-
         string[] linkage = { "single", "complete", "average" };
         for (int ct = 0; ct < 3; ct++)
         {

@@ -11,20 +11,6 @@ static class ListsExample
     public static void Run(string[] args)
     {
         int n = args.Length > 0 ? int.Parse(args[0]) : 3;
-        // Elaboration in adainit's order (finite_disjoint_lists, then finite_disjoint_lists.algorithms).
-        if (finite_disjoint_lists_pkg.finite_disjoint_lists_E == 0)
-        {
-            finite_disjoint_lists_pkg._elabs();
-            finite_disjoint_lists_pkg._elabb();
-        }
-        finite_disjoint_lists_pkg.finite_disjoint_lists_E++;
-        if (algorithms_pkg.finite_disjoint_lists__algorithms_E == 0)
-        {
-            algorithms_pkg._elabs();
-            algorithms_pkg._elabb();
-        }
-        algorithms_pkg.finite_disjoint_lists__algorithms_E++;
-
         int count = 0;
         var walk = new algorithms_pkg.__AR_all_partitions_traversal7();
         walk.handler = lol =>

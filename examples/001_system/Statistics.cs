@@ -11,14 +11,6 @@ static class StatisticsExample
     public static void Run(string[] args)
     {
         double[] v = args.Length > 0 ? args.Select(a => double.Parse(a, CultureInfo.InvariantCulture)).ToArray() : new double[] { 1, 2, 3, 4 };
-        // Elaboration in adainit's order (utils, random_numbers, statistics_double).
-        if (utils_pkg.utils_E == 0) { utils_pkg._elabs(); utils_pkg._elabb(); }
-        utils_pkg.utils_E++;
-        if (random_numbers_pkg.random_numbers_E == 0) { random_numbers_pkg._elabs(); random_numbers_pkg._elabb(); }
-        random_numbers_pkg.random_numbers_E++;
-        if (statistics_double_pkg.statistics_double_E == 0) { statistics_double_pkg._elabs(); statistics_double_pkg._elabb(); }
-        statistics_double_pkg.statistics_double_E++;
-
         int n = v.Length;
         double[] positions = Enumerable.Range(1, n).Select(i => (double)i).ToArray();
         var c = CultureInfo.InvariantCulture;

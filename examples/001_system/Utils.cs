@@ -10,27 +10,8 @@ static class UtilsExample
     static byte[] B(string s) => Encoding.Latin1.GetBytes(s);
     static string S(ada_string a) => Encoding.Latin1.GetString(a.all);
 
-    // The units utils uses, elaborated in the order adainit does.
-    static void Elaborate()
-    {
-        ada.characters.handling_pkg._elabs(); ada.strings.maps_pkg._elabs(); ada.strings.fixed_pkg._elabs();
-        ada.exceptions_pkg._elabs();
-        ada.numerics.elementary_functions_pkg._elabs(); ada.numerics.elementary_functions_pkg._elabb();
-        ada.numerics.long_elementary_functions_pkg._elabs(); ada.numerics.long_elementary_functions_pkg._elabb();
-        ada.calendar_pkg._elabs(); ada.calendar_pkg._elabb();
-        ada.exceptions_pkg._elabb(); ada.strings.fixed_pkg._elabb(); ada.strings.maps_pkg._elabb();
-        ada.characters.handling_pkg._elabb();
-        ada.strings.unbounded_pkg._elabs(); ada.strings.unbounded_pkg._elabb();
-        ada.float_text_io_pkg._elabs(); ada.float_text_io_pkg._elabb();
-        ada.long_float_text_io_pkg._elabs(); ada.long_float_text_io_pkg._elabb();
-        ada.integer_text_io_pkg._elabs(); ada.integer_text_io_pkg._elabb();
-        ada.long_long_integer_text_io_pkg._elabs(); ada.long_long_integer_text_io_pkg._elabb();
-        utils_pkg._elabs(); utils_pkg._elabb(); utils_pkg.utils_E++;
-    }
-
     public static void Run(string[] args)
     {
-        Elaborate();
         if (args.Length == 0) args = new[] { "255", "3.14159", "  hello WORLD ", "abc" };
         foreach (string arg in args)
         {

@@ -14,15 +14,7 @@ public class DendrogramsTests
 {
     static DendrogramsTests()
     {
-        // The units' elaboration in adainit's order (ada_multidendrograms_pkg.cs).
-        utils_pkg._elabs();
-        utils_pkg._elabb();
-        dendrograms_nodes_pkg._elabs();
-        dendrograms_nodes_pkg._elabb();
-        D._elabs();
-        D._elabb();
-        A._elabs();
-        A._elabb();
+        ada_multidendrograms_pkg.adainit();
     }
 
     static string Name(node_rec t) => System.Text.Encoding.Latin1.GetString(ada.strings.unbounded.unbounded_string.df(t.value.name).all);

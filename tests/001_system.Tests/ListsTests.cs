@@ -18,11 +18,7 @@ public class ListsTests
 {
     static ListsTests()
     {
-        // adainit's order: finite_disjoint_lists spec and body, then finite_disjoint_lists.algorithms.
-        if (F.finite_disjoint_lists_E == 0) { F._elabs(); F._elabb(); }
-        F.finite_disjoint_lists_E++;
-        if (A.finite_disjoint_lists__algorithms_E == 0) { A._elabs(); A._elabb(); }
-        A.finite_disjoint_lists__algorithms_E++;
+        ada_multidendrograms_pkg.adainit();
     }
 
     static list_of_lists_rec Init(int n, int type)

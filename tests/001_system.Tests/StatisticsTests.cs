@@ -10,13 +10,7 @@ public class StatisticsTests
 {
     static StatisticsTests()
     {
-        // The units' elaboration in adainit's order (ada_multidendrograms_pkg.cs).
-        if (utils_pkg.utils_E == 0) { utils_pkg._elabs(); utils_pkg._elabb(); }
-        utils_pkg.utils_E++;
-        if (R.random_numbers_E == 0) { R._elabs(); R._elabb(); }
-        R.random_numbers_E++;
-        if (S.statistics_double_E == 0) { S._elabs(); S._elabb(); }
-        S.statistics_double_E++;
+        ada_multidendrograms_pkg.adainit();
     }
 
     static real_vector V(int first, params double[] a) => new real_vector { all = a, first = first, last = first + a.Length - 1 };

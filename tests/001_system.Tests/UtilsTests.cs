@@ -5,52 +5,9 @@ using mdrun.adalib;
 using mdrun.adalib.standard;
 using Xunit;
 
-/// <summary>
-/// Elaborates utils and the units it depends on, in the order adainit (ada_multidendrograms_pkg.cs)
-/// does, once per test run.
-/// </summary>
-public static class UtilsElaboration
-{
-    static bool done;
-
-    static void Unit(ref short e, Action spec, Action body)
-    {
-        if (e == 0) spec();
-        if (e == 0 && body != null) body();
-        e++;
-    }
-
-    public static void Run()
-    {
-        if (done) return;
-        done = true;
-        ada.characters.handling_pkg._elabs();
-        ada.strings.maps_pkg._elabs();
-        ada.strings.fixed_pkg._elabs();
-        ada.exceptions_pkg._elabs();
-        Unit(ref ada.numerics.elementary_functions_pkg.ada__numerics__elementary_functions_E,
-            ada.numerics.elementary_functions_pkg._elabs, ada.numerics.elementary_functions_pkg._elabb);
-        Unit(ref ada.numerics.long_elementary_functions_pkg.ada__numerics__long_elementary_functions_E,
-            ada.numerics.long_elementary_functions_pkg._elabs, ada.numerics.long_elementary_functions_pkg._elabb);
-        Unit(ref ada.calendar_pkg.ada__calendar_E, ada.calendar_pkg._elabs, ada.calendar_pkg._elabb);
-        Unit(ref ada.exceptions_pkg.ada__exceptions_E, () => { }, ada.exceptions_pkg._elabb);
-        Unit(ref ada.strings.fixed_pkg.ada__strings__fixed_E, () => { }, ada.strings.fixed_pkg._elabb);
-        Unit(ref ada.strings.maps_pkg.ada__strings__maps_E, () => { }, ada.strings.maps_pkg._elabb);
-        Unit(ref ada.characters.handling_pkg.ada__characters__handling_E, () => { }, ada.characters.handling_pkg._elabb);
-        Unit(ref ada.strings.unbounded_pkg.ada__strings__unbounded_E, ada.strings.unbounded_pkg._elabs, ada.strings.unbounded_pkg._elabb);
-        Unit(ref ada.float_text_io_pkg.ada__float_text_io_E, ada.float_text_io_pkg._elabs, ada.float_text_io_pkg._elabb);
-        Unit(ref ada.long_float_text_io_pkg.ada__long_float_text_io_E, ada.long_float_text_io_pkg._elabs, ada.long_float_text_io_pkg._elabb);
-        Unit(ref ada.integer_text_io_pkg.ada__integer_text_io_E, ada.integer_text_io_pkg._elabs, ada.integer_text_io_pkg._elabb);
-        Unit(ref ada.long_long_integer_text_io_pkg.ada__long_long_integer_text_io_E,
-            ada.long_long_integer_text_io_pkg._elabs, ada.long_long_integer_text_io_pkg._elabb);
-        Unit(ref utils_pkg.utils_E, utils_pkg._elabs, utils_pkg._elabb);
-        Unit(ref arrays_utils_pkg.arrays_utils_E, arrays_utils_pkg._elabs, arrays_utils_pkg._elabb);
-    }
-}
-
 public class UtilsTests
 {
-    public UtilsTests() { UtilsElaboration.Run(); }
+    public UtilsTests() { ada_multidendrograms_pkg.adainit(); }
 
     static byte[] B(string s) => Encoding.Latin1.GetBytes(s);
     static string S(ada_string a) => Encoding.Latin1.GetString(a.all, 0, Math.Max(0, a.last - a.first + 1));
