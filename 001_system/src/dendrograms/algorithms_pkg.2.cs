@@ -120,15 +120,17 @@ namespace dendrograms {
                 // The first pair tied at the extreme joins, with every cluster tied to one of its
                 // members in turn; another tied group joins in a later step at the same height.
                 bool[] member = new bool[num_clusts + 1];
+                bool seeded = false;
                 bool grown = true;
                 while(grown) {
                     grown = false;
                     for(int i = 1; i < num_clusts; i++) {
                         for(int j = i + 1; j <= num_clusts; j++) {
-                            if((member[i] != member[j] || System.Array.IndexOf(member, true) < 0)
+                            if((member[i] != member[j] || !seeded)
                                 && utils_pkg.round__4(prox(slot(i).id, slot(j).id), this.precision) == best) {
                                 member[i] = true;
                                 member[j] = true;
+                                seeded = true;
                                 grown = true;
                             }
                         }
