@@ -1053,7 +1053,7 @@ namespace IndonesianStem
 						spareFlag = true;
 						if (second == 'N')
 						{
-							firstPrefix = string.Empty;
+							secondPrefix = string.Empty;
 						}
 						else
 						{

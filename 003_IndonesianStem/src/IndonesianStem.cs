@@ -512,7 +512,7 @@ namespace IndonesianStem
         {
             int l = s.Length;
             int ri;
-            if ((l - 1) > length)
+            if (l > length)
             {
                 return false;
             }

@@ -359,10 +359,9 @@ public class ListsTests
         Assert.Throws<IL.void_linked_list_error>(() => A.int_linked_lists_remove_last(empty));
         Assert.Throws<IL.no_more_items_error>(() => A.int_linked_lists_remove__2(empty));
         var ll = Ints(1, 2, 3);
-        Assert.Throws<IL.index_out_of_bounds_error>(() => A.int_linked_lists_get(5, ll));
+        Assert.Throws<IL.index_out_of_bounds_error>(() => A.int_linked_lists_get(4, ll));   // the end position holds no node
         Assert.Throws<IL.index_out_of_bounds_error>(() => A.int_linked_lists_remove(4, ll));
         Assert.Throws<IL.index_out_of_bounds_error>(() => A.int_linked_lists_add(0, 5, ll));
-        Assert.Throws<constraint_error>(() => A.int_linked_lists_get(4, ll));   // the end position holds no node
         A.int_linked_lists_reset(ll);
         Assert.Throws<IL.no_more_items_error>(() => A.int_linked_lists_prev(ll));
         A.int_linked_lists_set_end(ll);

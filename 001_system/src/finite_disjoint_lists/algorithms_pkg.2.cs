@@ -74,7 +74,7 @@ namespace finite_disjoint_lists
         ada.exceptions_pkg.__gnat_rcheck_00("linked_lists.adb", 370);
       }
       
-      if (pos > ll.num + 1)
+      if (pos > ll.num)
       {
         ada.exceptions_pkg.raise_exception_always((new finite_disjoint_lists.algorithms.size_linked_lists.index_out_of_bounds_error()).GetType(), System.Text.Encoding.ASCII.GetBytes("linked_lists.adb:371 instantiated at finite_disjoint_lists-algorithms.adb:32"), 1, 76);
       }

@@ -27,13 +27,12 @@ namespace finite_disjoint_lists
             if (ll.num == 0) 
                 ada.exceptions_pkg.raise_exception_always(typeof(algorithms.int_linked_lists.void_linked_list_error), System.Text.Encoding.ASCII.GetBytes("linked_lists.adb:368 instantiated at finite_disjoint_lists-algorithms.adb:15"), 1, 76);
 
-            // The bound allows pos up to num + 1, one beyond the last element. Where that leads
-            // depends on what int_linked_lists_get_node returns for it.
+            // A node must sit at pos, so the bound is num.
             if (ll == null) 
                 ada.exceptions_pkg.__gnat_rcheck_00("linked_lists.adb", 370);
 
-            /* if pos > ll.num + 1 then raise index_out_of_bounds_error; end if; */
-            if (pos > ll.num + 1) 
+            /* if pos > ll.num then raise index_out_of_bounds_error; end if; */
+            if (pos > ll.num) 
                 ada.exceptions_pkg.raise_exception_always(typeof(algorithms.int_linked_lists.index_out_of_bounds_error), System.Text.Encoding.ASCII.GetBytes("linked_lists.adb:371 instantiated at finite_disjoint_lists-algorithms.adb:15"), 1, 76);
 
             /* x := int_linked_lists_get_node (pos, ll); */

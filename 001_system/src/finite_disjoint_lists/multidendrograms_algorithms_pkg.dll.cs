@@ -252,9 +252,7 @@ public sealed partial class algorithms_pkg {
 		if((ll) == null) ada.exceptions_pkg.__gnat_rcheck_00("linked_lists.adb",295);
 		if((( finite_disjoint_lists.algorithms.int_linked_lists.linked_list_rec)(ll)).num == 0) ada.exceptions_pkg.raise_exception_always(typeof( finite_disjoint_lists.algorithms.int_linked_lists.void_linked_list_error),System.Text.Encoding.ASCII.GetBytes("linked_lists.adb:296 instantiated at finite_disjoint_lists-algorithms.adb:15"), 1, 76);
 		if((ll) == null) ada.exceptions_pkg.__gnat_rcheck_00("linked_lists.adb",298);
-		// pos = num + 1 passes this check even though no node sits there; what happens then
-		// depends on int_linked_lists_get_node.
-		if(pos > (int)(( finite_disjoint_lists.algorithms.int_linked_lists.linked_list_rec)(ll)).num + (int) (1)) ada.exceptions_pkg.raise_exception_always(typeof( finite_disjoint_lists.algorithms.int_linked_lists.index_out_of_bounds_error),System.Text.Encoding.ASCII.GetBytes("linked_lists.adb:299 instantiated at finite_disjoint_lists-algorithms.adb:15"), 1, 76);
+		if(pos > (int)(( finite_disjoint_lists.algorithms.int_linked_lists.linked_list_rec)(ll)).num) ada.exceptions_pkg.raise_exception_always(typeof( finite_disjoint_lists.algorithms.int_linked_lists.index_out_of_bounds_error),System.Text.Encoding.ASCII.GetBytes("linked_lists.adb:299 instantiated at finite_disjoint_lists-algorithms.adb:15"), 1, 76);
 		 temp_node = finite_disjoint_lists.algorithms_pkg.int_linked_lists_get_node( (int)( pos), (finite_disjoint_lists.algorithms.int_linked_lists.linked_list_rec)( ll));
 		if((temp_node) == null) ada.exceptions_pkg.__gnat_rcheck_00("linked_lists.adb",303);
 		return (int)(( finite_disjoint_lists.algorithms.int_linked_lists.node)( temp_node)).value;

@@ -51,7 +51,7 @@ namespace system.file_control_block
         }
         public override ada.streams.root_stream_type _deep_clone()
         {
-            return _deep_copy(null, this);
+            return _deep_copy(afcb_allocate(), this);
         }
         /// <summary>
         /// The default size is 0.
