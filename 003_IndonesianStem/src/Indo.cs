@@ -1245,12 +1245,9 @@ namespace IndonesianStem
 				berakhiran();
 				co();
 			}
-			else
+			if (length != end + 1)
 			{
-				if (length != end + 1)
-				{
-					changed = true;
-				}
+				changed = true;
 			}
 			// The length is rebuilt from end, so any shortening of the end index during stemming
 			// shows up in length and in ToString().
