@@ -24,15 +24,15 @@ namespace ada
         public static void _elabs() { }
         public static void _elabb() { }
 
-        static void ce(string what, string file, int line)
+        static void raise_constraint_error(string what, string file, int line)
         { throw new constraint_error(file + ":" + line + " " + what); }
 
-        public static void __gnat_rcheck_00(string file, int line) { ce("access check failed", file, line); }
-        public static void __gnat_rcheck_05(string file, int line) { ce("index check failed", file, line); }
-        public static void __gnat_rcheck_06(string file, int line) { ce("invalid data", file, line); }
-        public static void __gnat_rcheck_07(string file, int line) { ce("length check failed", file, line); }
-        public static void __gnat_rcheck_10(string file, int line) { ce("overflow check failed", file, line); }
-        public static void __gnat_rcheck_12(string file, int line) { ce("range check failed", file, line); }
+        public static void __gnat_rcheck_00(string file, int line) { raise_constraint_error("access check failed", file, line); }
+        public static void __gnat_rcheck_05(string file, int line) { raise_constraint_error("index check failed", file, line); }
+        public static void __gnat_rcheck_06(string file, int line) { raise_constraint_error("invalid data", file, line); }
+        public static void __gnat_rcheck_07(string file, int line) { raise_constraint_error("length check failed", file, line); }
+        public static void __gnat_rcheck_10(string file, int line) { raise_constraint_error("overflow check failed", file, line); }
+        public static void __gnat_rcheck_12(string file, int line) { raise_constraint_error("range check failed", file, line); }
         public static void __gnat_rcheck_22(string file, int line)
         { throw new program_error(file + ":" + line + " explicit raise"); }
         public static void __gnat_rcheck_23(string file, int line)

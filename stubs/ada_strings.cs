@@ -94,13 +94,13 @@ namespace ada.strings
             public byte[] reference = Array.Empty<byte>();
 
             /// <summary>To_String: bounds 1..length, own copy.</summary>
-            public static ada_string df(unbounded_string u)
+            public static ada_string to_string(unbounded_string u)
             {
                 byte[] r = (byte[])(u.reference ?? Array.Empty<byte>()).Clone();
                 return new ada_string { all = r, first = 1, last = r.Length };
             }
             /// <summary>To_Unbounded_String(s(first..last)) into target.</summary>
-            public static unbounded_string dd(unbounded_string target, byte[] s, int first, int last)
+            public static unbounded_string to_unbounded_string(unbounded_string target, byte[] s, int first, int last)
             {
                 byte[] r = new byte[Math.Max(0, last - first + 1)];
                 if (r.Length > 0) Array.Copy(s, 0, r, 0, r.Length);
@@ -108,19 +108,19 @@ namespace ada.strings
                 return target;
             }
             /// <summary>"&gt;=": Latin-1 lexicographic comparison (a proper prefix is smaller).</summary>
-            public static bool el(unbounded_string a, unbounded_string b)
+            public static bool Oge(unbounded_string a, unbounded_string b)
             {
                 return ((ReadOnlySpan<byte>)(a.reference ?? Array.Empty<byte>())).SequenceCompareTo(b.reference ?? Array.Empty<byte>()) >= 0;
             }
             /// <summary>Assignment target := source.</summary>
-            public static void gi(unbounded_string target, unbounded_string source)
+            public static void _assign(unbounded_string target, unbounded_string source)
             { if ((object)target != source) target.reference = (byte[])(source.reference ?? Array.Empty<byte>()).Clone(); }
             /// <summary>Initialize.</summary>
-            public static void fz(unbounded_string u) { u.reference ??= Array.Empty<byte>(); }
+            public static void initialize(unbounded_string u) { u.reference ??= Array.Empty<byte>(); }
             /// <summary>Adjust: after a bitwise copy, take an own buffer.</summary>
-            public static void ga(unbounded_string u) { u.reference = (byte[])(u.reference ?? Array.Empty<byte>()).Clone(); }
+            public static void adjust(unbounded_string u) { u.reference = (byte[])(u.reference ?? Array.Empty<byte>()).Clone(); }
             /// <summary>Finalize: release the buffer.</summary>
-            public static void gb(unbounded_string u) { u.reference = Array.Empty<byte>(); }
+            public static void finalize(unbounded_string u) { u.reference = Array.Empty<byte>(); }
 
             public static unbounded_string _deep_copy(unbounded_string _target, unbounded_string _source)
             {
@@ -131,9 +131,9 @@ namespace ada.strings
                 return t;
             }
             public override system.finalization_root.root_controlled _deep_clone() { return _deep_copy(null, this); }
-            public override void adjust() { ga(this); }
-            public override void finalize() { gb(this); }
-            public override void initialize() { fz(this); }
+            public override void adjust() { adjust(this); }
+            public override void finalize() { finalize(this); }
+            public override void initialize() { initialize(this); }
         }
     }
 }

@@ -36,7 +36,7 @@ public sealed partial class dendrograms_nodes_pkg {
    /// </summary>
    public static void node_infoDI(dendrograms_nodes.node_info v)
    {
-      unbounded_string.fz(v.name);
+      unbounded_string.initialize(v.name);
    }
 
    /// <summary>
@@ -44,7 +44,7 @@ public sealed partial class dendrograms_nodes_pkg {
    /// </summary>
    public static void node_infoDF(dendrograms_nodes.node_info v, bool f)
    {
-      unbounded_string.gb(v.name);
+      unbounded_string.finalize(v.name);
    }
 
    /// <summary>
@@ -56,7 +56,7 @@ public sealed partial class dendrograms_nodes_pkg {
       {
          ada.exceptions_pkg.__gnat_rcheck_00("dendrograms_nodes.adb", 96);
       }
-      unbounded_string.gi(ni.name, name);
+      unbounded_string._assign(ni.name, name);
       ni.height = height;
       ni.bottom_height = bottom_height;
       ni.band = band;

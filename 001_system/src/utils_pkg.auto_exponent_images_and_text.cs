@@ -321,9 +321,9 @@ public sealed partial class utils_pkg {
 
    public static unbounded_string to_uppercase__2(unbounded_string u) {
       unbounded_string target = new unbounded_string();
-      ada_string text = unbounded_string.df(u);
+      ada_string text = unbounded_string.to_string(u);
       ada_string upper = ada.characters.handling_pkg.to_upper__2(text.all, text.first, text.last);
-      unbounded_string result = unbounded_string.dd(target, upper.all, upper.first, upper.last);
+      unbounded_string result = unbounded_string.to_unbounded_string(target, upper.all, upper.first, upper.last);
       return (unbounded_string)result._deep_clone();
    }
 
@@ -335,9 +335,9 @@ public sealed partial class utils_pkg {
 
    public static unbounded_string to_lowercase__2(unbounded_string u) {
       unbounded_string target = new unbounded_string();
-      ada_string text = unbounded_string.df(u);
+      ada_string text = unbounded_string.to_string(u);
       ada_string lower = ada.characters.handling_pkg.to_lower__2(text.all, text.first, text.last);
-      unbounded_string result = unbounded_string.dd(target, lower.all, lower.first, lower.last);
+      unbounded_string result = unbounded_string.to_unbounded_string(target, lower.all, lower.first, lower.last);
       return (unbounded_string)result._deep_clone();
    }
 
@@ -373,9 +373,9 @@ public sealed partial class utils_pkg {
 
    public static unbounded_string capitalize__2(unbounded_string u) {
       unbounded_string target = new unbounded_string();
-      ada_string text = unbounded_string.df(u);
+      ada_string text = unbounded_string.to_string(u);
       ada_string capitalized = capitalize(text.all, text.first, text.last);
-      unbounded_string result = unbounded_string.dd(target, capitalized.all, capitalized.first, capitalized.last);
+      unbounded_string result = unbounded_string.to_unbounded_string(target, capitalized.all, capitalized.first, capitalized.last);
       return (unbounded_string)result._deep_clone();
    }
 
@@ -426,9 +426,9 @@ public sealed partial class utils_pkg {
 
    public static unbounded_string trim_spaces__2(unbounded_string u) {
       unbounded_string target = new unbounded_string();
-      ada_string text = unbounded_string.df(u);
+      ada_string text = unbounded_string.to_string(u);
       ada_string trimmed = trim_spaces(text.all, text.first, text.last);
-      unbounded_string result = unbounded_string.dd(target, trimmed.all, trimmed.first, trimmed.last);
+      unbounded_string result = unbounded_string.to_unbounded_string(target, trimmed.all, trimmed.first, trimmed.last);
       return (unbounded_string)result._deep_clone();
    }
 

@@ -524,16 +524,16 @@ public sealed partial class utils_pkg
 
     public static unbounded_string Oadd__2(unbounded_string left, unbounded_string right)
     {
-        // Picks one of the two strings by the el comparison, deep-copies it and returns a further
+        // Picks one of the two strings by the Oge comparison, deep-copies it and returns a further
         // deep clone. The caller never shares storage with either argument.
         unbounded_string result;
 
-        if( unbounded_string.el(left, right) )
+        if( unbounded_string.Oge(left, right) )
         {
 
           unbounded_string copy = unbounded_string._deep_copy(null, left);
 
-          unbounded_string.ga(copy);
+          unbounded_string.adjust(copy);
 
           result = copy;
 
@@ -544,7 +544,7 @@ public sealed partial class utils_pkg
 
           unbounded_string copy = unbounded_string._deep_copy(null, right);
 
-          unbounded_string.ga(copy);
+          unbounded_string.adjust(copy);
 
           result = copy;
 
@@ -565,12 +565,12 @@ public sealed partial class utils_pkg
         // Same selection and copying as Oadd__2. The "*" and "+" forms behave identically.
         unbounded_string result;
 
-        if( unbounded_string.el(left, right) )
+        if( unbounded_string.Oge(left, right) )
         {
 
           unbounded_string copy = unbounded_string._deep_copy(null, left);
 
-          unbounded_string.ga(copy);
+          unbounded_string.adjust(copy);
 
           result = copy;
 
@@ -581,7 +581,7 @@ public sealed partial class utils_pkg
 
           unbounded_string copy = unbounded_string._deep_copy(null, right);
 
-          unbounded_string.ga(copy);
+          unbounded_string.adjust(copy);
 
           result = copy;
 

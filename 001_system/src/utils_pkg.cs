@@ -36,7 +36,7 @@ public sealed partial class utils_pkg
 	{
 		null_ustring = (ada.strings.unbounded.unbounded_string) ada.strings.unbounded_pkg.null_unbounded_string
 						._deep_clone ();
-		ada.strings.unbounded.unbounded_string.ga (null_ustring);
+		ada.strings.unbounded.unbounded_string.adjust (null_ustring);
 		byte[] b_temp_1;
 		byte[] b_temp_2;
 		int b_temp_3;

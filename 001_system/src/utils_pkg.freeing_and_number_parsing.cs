@@ -700,7 +700,7 @@ public static bool is_integer__2(unbounded_string u)
   ada_string  text;
   
   {
-    text = unbounded_string.df(u);
+    text = unbounded_string.to_string(u);
   }
   
   return is_integer(text.all, text.first, text.last);
@@ -751,7 +751,7 @@ public static bool is_real__2(unbounded_string u)
   ada_string  text;
   
   {
-    text = unbounded_string.df(u);
+    text = unbounded_string.to_string(u);
   }
   
   return is_real(text.all, text.first, text.last);
@@ -797,7 +797,7 @@ public static int to_integer__3(unbounded_string u)
   ada_string  text;
   
   {
-    text = unbounded_string.df(u);
+    text = unbounded_string.to_string(u);
   }
   
   return to_integer__2(text.all, text.first, text.last);
@@ -885,7 +885,7 @@ public static long to_longint__3(unbounded_string u)
   ada_string  text;
   
   {
-    text = unbounded_string.df(u);
+    text = unbounded_string.to_string(u);
   }
   
   return to_longint__2(text.all, text.first, text.last);
@@ -960,7 +960,7 @@ public static float to_float__3(unbounded_string u)
   ada_string  text;
   
   {
-    text = unbounded_string.df(u);
+    text = unbounded_string.to_string(u);
   }
   
   return to_float__2(text.all, text.first, text.last);
@@ -1022,7 +1022,7 @@ public static double to_double__3(unbounded_string u)
   ada_string  text;
   
   {
-    text = unbounded_string.df(u);
+    text = unbounded_string.to_string(u);
   }
   
   return to_double__2(text.all, text.first, text.last);

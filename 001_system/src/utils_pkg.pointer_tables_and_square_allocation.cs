@@ -13,7 +13,7 @@ while (column <= v__last_2) {
 // Bounds are the table's own index range, so the cell at (row, column) sits at offset (row -
 // v__first, column - v__first_2). With v__first = 1 and row = 3, the offset is 2.
 try {
-ada.strings.unbounded.unbounded_string.ga(v[row - v__first][column - v__first_2]);
+ada.strings.unbounded.unbounded_string.adjust(v[row - v__first][column - v__first_2]);
 } catch (System.SystemException error) {
 // The exception is passed on to the runtime here and is not rethrown, so the remaining cells are
 // still visited.
@@ -51,7 +51,7 @@ while (v__first <= row) {
 int column = v__last_2;
 while (v__first_2 <= column) {
 try {
-ada.strings.unbounded.unbounded_string.gb(v[row - v__first][column - v__first_2]);
+ada.strings.unbounded.unbounded_string.finalize(v[row - v__first][column - v__first_2]);
 } catch (System.SystemException error) {
 system.soft_links_pkg.update_exception.Invoke(error);
 abort_undefer = true;

@@ -488,7 +488,7 @@ public sealed partial class utils_pkg
         {
           try
           {
-            ada.strings.unbounded.unbounded_string.fz(v[index]);
+            ada.strings.unbounded.unbounded_string.initialize(v[index]);
             ++done;
           }
           catch (SystemException ex1)
@@ -516,7 +516,7 @@ public sealed partial class utils_pkg
                 {
                   try
                   {
-                    ada.strings.unbounded.unbounded_string.gb(v[back]);
+                    ada.strings.unbounded.unbounded_string.finalize(v[back]);
                   }
                   catch (SystemException ex2)
                   {
@@ -548,7 +548,7 @@ public sealed partial class utils_pkg
   }
 
   /// <summary>
-  /// Applies ga to every element. A failure does not stop the loop; it is recorded and raised once
+  /// Applies adjust to every element. A failure does not stop the loop; it is recorded and raised once
   /// at the end.
   /// </summary>
   public static void ustringsDA(ada.strings.unbounded.unbounded_string[] v, int v__first, int v__last, bool f)
@@ -564,7 +564,7 @@ public sealed partial class utils_pkg
         {
           try
           {
-            ada.strings.unbounded.unbounded_string.ga(v[index]);
+            ada.strings.unbounded.unbounded_string.adjust(v[index]);
           }
           catch (SystemException ex)
           {
@@ -599,7 +599,7 @@ public sealed partial class utils_pkg
       {
         try
         {
-          ada.strings.unbounded.unbounded_string.gb(v[num]);
+          ada.strings.unbounded.unbounded_string.finalize(v[num]);
         }
         catch (SystemException ex)
         {
@@ -647,7 +647,7 @@ public sealed partial class utils_pkg
         // Abort is deferred around each element assignment and undeferred on both the normal and
         // the exceptional path before continuing or re-raising.
         system.soft_links_pkg.abort_defer();
-        ada.strings.unbounded.unbounded_string.gi(A38s[source - A38s__first], R39s[target - R39s__first]);
+        ada.strings.unbounded.unbounded_string._assign(A38s[source - A38s__first], R39s[target - R39s__first]);
       }
       catch (Exception ex)
       {
@@ -1049,7 +1049,7 @@ public sealed partial class utils_pkg
             {
               try
               {
-                ada.strings.unbounded.unbounded_string.fz(v[index1][index2]);
+                ada.strings.unbounded.unbounded_string.initialize(v[index1][index2]);
                 ++done;
               }
               catch (SystemException ex1)
@@ -1085,7 +1085,7 @@ public sealed partial class utils_pkg
                         {
                           try
                           {
-                            ada.strings.unbounded.unbounded_string.gb(v[back1][back2]);
+                            ada.strings.unbounded.unbounded_string.finalize(v[back1][back2]);
                           }
                           catch (SystemException ex2)
                           {

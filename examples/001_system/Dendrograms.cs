@@ -33,7 +33,7 @@ static class DendrogramsExample
     }
 
     static string Label(dendrograms.trees_dendrograms.node_rec t) => t.value.is_leaf
-        ? System.Text.Encoding.Latin1.GetString(ada.strings.unbounded.unbounded_string.df(t.value.name).all).Trim()
+        ? System.Text.Encoding.Latin1.GetString(ada.strings.unbounded.unbounded_string.to_string(t.value.name).all).Trim()
         : "join " + t.value.id;
 
     // Children first, so each join is printed after the joins it contains.

@@ -17,7 +17,7 @@ public class DendrogramsTests
         ada_multidendrograms_pkg.adainit();
     }
 
-    static string Name(node_rec t) => System.Text.Encoding.Latin1.GetString(ada.strings.unbounded.unbounded_string.df(t.value.name).all);
+    static string Name(node_rec t) => System.Text.Encoding.Latin1.GetString(ada.strings.unbounded.unbounded_string.to_string(t.value.name).all);
 
     // "(child,child,...)@height" for a join, the name for a leaf; the children through the list cursor.
     static string Show(node_rec t)
@@ -36,7 +36,7 @@ public class DendrogramsTests
 
     static utils.ustrings Names(params string[] s) => new utils.ustrings
     {
-        all = s.Select(x => { var b = System.Text.Encoding.Latin1.GetBytes(x); return ada.strings.unbounded.unbounded_string.dd(new ada.strings.unbounded.unbounded_string(), b, 1, b.Length); }).ToArray(),
+        all = s.Select(x => { var b = System.Text.Encoding.Latin1.GetBytes(x); return ada.strings.unbounded.unbounded_string.to_unbounded_string(new ada.strings.unbounded.unbounded_string(), b, 1, b.Length); }).ToArray(),
         first = 1, last = s.Length
     };
 

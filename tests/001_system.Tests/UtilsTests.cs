@@ -11,8 +11,8 @@ public class UtilsTests
 
     static byte[] B(string s) => Encoding.Latin1.GetBytes(s);
     static string S(ada_string a) => Encoding.Latin1.GetString(a.all, 0, Math.Max(0, a.last - a.first + 1));
-    static string S(unbounded_string u) => S(unbounded_string.df(u));
-    static unbounded_string U(string s) => unbounded_string.dd(new unbounded_string(), B(s), 1, s.Length);
+    static string S(unbounded_string u) => S(unbounded_string.to_string(u));
+    static unbounded_string U(string s) => unbounded_string.to_unbounded_string(new unbounded_string(), B(s), 1, s.Length);
 
     // ---- jobs ----
 

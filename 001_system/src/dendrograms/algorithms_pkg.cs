@@ -30,7 +30,7 @@ namespace dendrograms {
                 // the order in which they were set up.
                 if(state == 2) {
                     try {
-                        unbounded_string.gb(this.name);
+                        unbounded_string.finalize(this.name);
                     }
                     catch(System.SystemException ex) {
                         system.soft_links_pkg.update_exception.Invoke(ex);
@@ -120,7 +120,7 @@ namespace dendrograms {
                     try {
                         system.soft_links_pkg.abort_defer.Invoke();
                         ada.strings.unbounded_pkg.unbounded_stringIP(name_1, true);
-                        unbounded_string.fz(name_1);
+                        unbounded_string.initialize(name_1);
                         // Raising the state to 2 tells the finalizer that the name buffer now
                         // needs releasing as well.
                         _AD.C1071b = 2;
@@ -240,7 +240,7 @@ namespace dendrograms {
                             }
                             try {
                                 system.soft_links_pkg.abort_defer.Invoke();
-                                unbounded_string.gi(name_1, names.all[name_index - names.first]);
+                                unbounded_string._assign(name_1, names.all[name_index - names.first]);
                             }
                             catch(System.Exception ex) {
                                 system.soft_links_pkg.update_exception.Invoke(ex);
@@ -261,11 +261,11 @@ namespace dendrograms {
                                 // fails, the block finalizer then finds nothing to release.
                                 _AD.dendrograms_algorithms_hierarchical_clustering__3_hierarchical_clustGP11457_hierarchical_clustR_L_15_B1044b_T1053b = null;
                                 mdrun.adalib.standard.ada_string image = utils_pkg.to_string(leaf, ada.integer_text_io_pkg.default_base);
-                                unbounded_string leaf_name = unbounded_string.dd(new unbounded_string(), image.all, image.first, image.last);
+                                unbounded_string leaf_name = unbounded_string.to_unbounded_string(new unbounded_string(), image.all, image.first, image.last);
                                 _AD.dendrograms_algorithms_hierarchical_clustering__3_hierarchical_clustGP11457_hierarchical_clustR_L_15_B1044b_T1053b = leaf_name;
                                 try {
                                     system.soft_links_pkg.abort_defer.Invoke();
-                                    unbounded_string.gi(name_1, leaf_name);
+                                    unbounded_string._assign(name_1, leaf_name);
                                 }
                                 catch(System.Exception ex) {
                                     system.soft_links_pkg.update_exception.Invoke(ex);
@@ -282,7 +282,7 @@ namespace dendrograms {
                                     // The temporary is detached before release, so the block
                                     // finalizer that runs next cannot release it a second time.
                                     _AD.dendrograms_algorithms_hierarchical_clustering__3_hierarchical_clustGP11457_hierarchical_clustR_L_15_B1044b_T1053b = null;
-                                    unbounded_string.gb(leaf_name);
+                                    unbounded_string.finalize(leaf_name);
                                 }
                                 catch(System.SystemException ex) {
                                     system.soft_links_pkg.update_exception.Invoke(ex);

@@ -58,7 +58,7 @@ namespace dendrograms {
                 if(this.dendrograms_algorithms_hierarchical_clustering__3_hierarchical_clustGP11457_hierarchical_clustR_L_15_B1044b_C1056b == 1
                    && this.dendrograms_algorithms_hierarchical_clustering__3_hierarchical_clustGP11457_hierarchical_clustR_L_15_B1044b_T1053b != null) {
                     try {
-                        ada.strings.unbounded.unbounded_string.gb(this.dendrograms_algorithms_hierarchical_clustering__3_hierarchical_clustGP11457_hierarchical_clustR_L_15_B1044b_T1053b);
+                        ada.strings.unbounded.unbounded_string.finalize(this.dendrograms_algorithms_hierarchical_clustering__3_hierarchical_clustGP11457_hierarchical_clustR_L_15_B1044b_T1053b);
                     }
                     catch(System.SystemException ex) {
                         system.soft_links_pkg.update_exception.Invoke(ex);

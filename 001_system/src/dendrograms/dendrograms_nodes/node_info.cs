@@ -28,7 +28,7 @@ namespace dendrograms_nodes
         public static node_info _deep_copy(node_info _target, node_info _source)
         {
             if (_source == null) return null; node_info _t; if ((_t = _target) == null) _t = new node_info();
-            if (_source.name == null) _t.name = null; else { _t.name = (unbounded_string)_source.name._deep_clone(); unbounded_string.ga(_t.name); }
+            if (_source.name == null) _t.name = null; else { _t.name = (unbounded_string)_source.name._deep_clone(); unbounded_string.adjust(_t.name); }
             _t.height = _source.height;
             _t.bottom_height = _source.bottom_height;
             _t.band = _source.band;

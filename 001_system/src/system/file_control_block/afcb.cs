@@ -56,13 +56,13 @@ namespace system.file_control_block
         /// <summary>
         /// The default size is 0.
         /// </summary>
-        public static Int64 bg(afcb self) { return 0;}
-        public override Int64 _size() {return bg((afcb)this);}
+        public static Int64 _size(afcb self) { return 0;}
+        public override Int64 _size() {return _size(this);}
         /// <summary>
         /// Does nothing when finalizing.
         /// </summary>
-        public static void bh(afcb self,bool f) {}
-        public override void _DF(bool f) {bh((afcb)this,f);}
+        public static void _DF(afcb self,bool f) {}
+        public override void _DF(bool f) {_DF(this,f);}
 
         /// <summary>
         /// Subclasses create the concrete block.

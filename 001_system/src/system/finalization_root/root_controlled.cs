@@ -41,96 +41,96 @@ namespace system.finalization_root
         /// before it is called.
         /// </summary>
         public static void
-          bi(root_controlled self) {
+          adjust(root_controlled self) {
               ada.exceptions_pkg.__gnat_rcheck_22("s-finroo.adb",42);
             throw new program_error();
         }
         public virtual void
-          adjust() {bi((root_controlled)this);}
+          adjust() {adjust(this);}
 
         /// <summary>
         /// The base finalize always raises program_error, so subclasses must override finalize.
         /// </summary>
         public static void
-          bj(root_controlled self) {
+          finalize(root_controlled self) {
               ada.exceptions_pkg.__gnat_rcheck_22("s-finroo.adb",51);
             throw new program_error();
         }
         public virtual void
-          finalize() {bj((root_controlled)this);}
+          finalize() {finalize(this);}
 
         /// <summary>
         /// The base initialize always raises program_error, so subclasses must override initialize.
         /// </summary>
         public static void
-          bk(root_controlled self) {
+          initialize(root_controlled self) {
               ada.exceptions_pkg.__gnat_rcheck_22("s-finroo.adb",60);
             throw new program_error();
         }
         public virtual void
-          initialize() {bk((root_controlled)this);}
+          initialize() {initialize(this);}
 
         /// <summary>
         /// The default size is 0.
         /// </summary>
-        public static Int64 bl(root_controlled self) { return 0;}
-        public virtual Int64 _size() {return bl((root_controlled)this);}
+        public static Int64 _size(root_controlled self) { return 0;}
+        public virtual Int64 _size() {return _size(this);}
         /// <summary>
         /// The default stream read does nothing and reads no data from s.
         /// </summary>
         public static void
-          bm(root_controlled self,
+          _SR(root_controlled self,
              ada_streams.root_stream_type s,
              Int32 sL) {}
         public virtual void
           _SR(ada_streams.root_stream_type s,
-              Int32 sL) {bm((root_controlled)this, s, sL);}
+              Int32 sL) {_SR(this, s, sL);}
         /// <summary>
         /// The default stream write does nothing and writes no data to s.
         /// </summary>
         public static void
-          bn(root_controlled self,
+          _SW(root_controlled self,
              ada_streams.root_stream_type s,
              Int32 sL) {}
         public virtual void
           _SW(ada_streams.root_stream_type s,
-              Int32 sL) {bn((root_controlled)this, s, sL);}
+              Int32 sL) {_SW(this, s, sL);}
         /// <summary>
         /// Builds a new object, runs its init procedure, reads it from the stream, then returns a
         /// clone of that object instead of the object itself.
         /// </summary>
         public static root_controlled
-          bo(root_controlled self,
+          _SI(root_controlled self,
              ada_streams.root_stream_type s,
              Int32 sL) {
             root_controlled result;
             result = new root_controlled();
             finalization_root_pkg.root_controlledIP(result, true);
-           // Calls bm directly, so an override of _SR on a subclass is not used here.
-           bm(result,s,sL);
+           // Calls the base _SR directly, so an override of _SR on a subclass is not used here.
+           _SR(result,s,sL);
             return result._deep_clone();
         }
-        public virtual              root_controlled _SI(ada_streams.root_stream_type s,Int32 sL) {return bo((root_controlled)this, s, sL);}
+        public virtual              root_controlled _SI(ada_streams.root_stream_type s,Int32 sL) {return _SI(this, s, sL);}
         /// <summary>
         /// Output goes straight to the write routine bn.
         /// </summary>
         public static void
-          bp(root_controlled self,
+          _SO(root_controlled self,
              ada_streams.root_stream_type s,
-             Int32 sL) {bn(self, s, sL);}
-        public virtual void          _SO(ada_streams.root_stream_type s,Int32 sL) {bp((root_controlled)this, s, sL);}
+             Int32 sL) {_SW(self, s, sL);}
+        public virtual void          _SO(ada_streams.root_stream_type s,Int32 sL) {_SO(this, s, sL);}
         /// <summary>
         /// Two objects are equal only when both prev and next refer to the same objects; other
         /// fields are not compared.
         /// </summary>
-        public static bool bq(root_controlled self, root_controlled y) {return (((object) self.prev == (object) y.prev) && ((object) self.next == (object) y.next) ? 1 : 0) != 0;}
-        public virtual bool           Oeq(root_controlled y) {return bq((root_controlled)this, y);}
+        public static bool Oeq(root_controlled self, root_controlled y) {return (((object) self.prev == (object) y.prev) && ((object) self.next == (object) y.next) ? 1 : 0) != 0;}
+        public virtual bool           Oeq(root_controlled y) {return Oeq(this, y);}
         /// <summary>
         /// Assignment: assigning an object to itself is skipped, otherwise the link fields are
         /// copied.
         /// </summary>
         public static void
-          br(root_controlled self,
+          _assign(root_controlled self,
              root_controlled y) {
             try {if ((object) self != (object) y) _deep_copy(self,y);}
             catch (SystemException E)
@@ -149,12 +149,12 @@ namespace system.finalization_root
                 ada.exceptions_pkg.raise_from_controlled_operation(occurrence);
             }
         }
-        public virtual void          _assign(root_controlled y) {br((root_controlled)this, y);}
+        public virtual void          _assign(root_controlled y) {_assign(this, y);}
         /// <summary>
         /// Default asynchronous select does nothing except clear the flag F to 0.
         /// </summary>
         public static void
-          bt(root_controlled self,
+          _disp_asynchronous_select(root_controlled self,
              Int32 S,
              Object P,
              system.soft_links.dummy_communication_block B,
@@ -163,12 +163,12 @@ namespace system.finalization_root
           _disp_asynchronous_select(Int32 S,
                                     Object P,
                                     system.soft_links.dummy_communication_block B,
-                                    Int F) {bt((root_controlled)this, S, P, B, F);}
+                                    Int F) {_disp_asynchronous_select(this, S, P, B, F);}
         /// <summary>
         /// Default conditional select clears both the count C and the flag F to 0.
         /// </summary>
         public static void
-          bv(root_controlled self,
+          _disp_conditional_select(root_controlled self,
              Int32 S,
              Object P,
              Int C,
@@ -177,35 +177,35 @@ namespace system.finalization_root
           _disp_conditional_select(Int32 S,
                                    Object P,
                                    Int C,
-                                   Int F) {bv((root_controlled)this, S, P, C, F);}
+                                   Int F) {_disp_conditional_select(this, S, P, C, F);}
         /// <summary>
         /// Looks up the primitive operation kind for slot S using this base type, not the runtime
         /// subclass.
         /// </summary>
         public static void
-          bw(root_controlled self,
+          _disp_get_prim_op_kind(root_controlled self,
              Int32 S,
              Int C) {C.all = ada.tags_pkg.get_prim_op_kind(Type.GetType("system.finalization_root.root_controlled"), S);}
-        public virtual void _disp_get_prim_op_kind(Int32 S,Int C) {bw((root_controlled)this, S, C);}
+        public virtual void _disp_get_prim_op_kind(Int32 S,Int C) {_disp_get_prim_op_kind(this, S, C);}
         /// <summary>
         /// This base type has no task, so it reports a null task id.
         /// </summary>
-        public static Object bx(root_controlled self) {return null;}
-        public virtual Object         _disp_get_task_id() {return bx((root_controlled)this);}
+        public static Object _disp_get_task_id(root_controlled self) {return null;}
+        public virtual Object         _disp_get_task_id() {return _disp_get_task_id(this);}
         /// <summary>
         /// Requeue does nothing here; every argument is ignored.
         /// </summary>
         public static void
-          bz(root_controlled self,
+          _disp_requeue(root_controlled self,
              bool F,
              Object P,
              Int32 I,
-             bool A) {} public virtual void          _disp_requeue(bool F,Object P,Int32 I,bool A) {bz((root_controlled)this, F, P, I, A);}
+             bool A) {} public virtual void          _disp_requeue(bool F,Object P,Int32 I,bool A) {_disp_requeue(this, F, P, I, A);}
         /// <summary>
         /// Default timed select clears both C and F to 0, whatever delay D or mode M is given.
         /// </summary>
         public static void
-          ca(root_controlled self,
+          _disp_timed_select(root_controlled self,
              Int32 S,
              Object P,
              Int64 D,
@@ -218,16 +218,16 @@ namespace system.finalization_root
                              Int64 D,
                              Int32 M,
                              Int C,
-                             Int F) {ca((root_controlled)this, S, P, D, M, C, F);}
+                             Int F) {_disp_timed_select(this, S, P, D, M, C, F);}
         /// <summary>
         /// The default adjust hook does nothing.
         /// </summary>
-        public static void cb(root_controlled self,bool f) {}
-        public virtual void _DA(bool f) {cb((root_controlled)this,f);}
+        public static void _DA(root_controlled self,bool f) {}
+        public virtual void _DA(bool f) {_DA(this,f);}
         /// <summary>
         /// The default finalization hook does nothing.
         /// </summary>
-        public static void cc(root_controlled self,bool f) {}
-        public virtual void _DF(bool f) {cc((root_controlled)this,f);}
+        public static void _DF(root_controlled self,bool f) {}
+        public virtual void _DF(bool f) {_DF(this,f);}
     }
 }
