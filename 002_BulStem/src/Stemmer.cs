@@ -76,8 +76,7 @@ namespace BulStem
                     var match = _stemregex.Match(line);
                     if (match.Success)
                     {
-                        var parts = match.Groups.Count;
-                        if (parts == 4)
+                        if (match.Groups.Count == 4)
                         {
                             var count = int.Parse(match.Groups[3].Value);
                             // The count must be strictly greater than the threshold, so with the
@@ -96,9 +95,7 @@ namespace BulStem
 
         public string Stem(string word)
         {
-            string result;
-
-            result = word.ToLower();
+            string result = word.ToLower();
 
             var m = _vowelregex.Match(result, 0);
             if (!m.Success)
