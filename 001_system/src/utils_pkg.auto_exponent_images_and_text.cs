@@ -109,7 +109,7 @@ public sealed partial class utils_pkg {
          } else {
             // Non-compact path only strips the blanks at both ends; trailing zeros and the
             // exponent stay.
-            ada_string trimmed = ada.strings.fixed_pkg.trim(s, 1, 30, 2);
+            ada_string trimmed = ada.strings.fixed_pkg.trim(s, 1, 30, ada.strings.trim_end.both);
             trimmed.all = (byte[])trimmed.all.Clone();
             return trimmed;
          }
@@ -206,7 +206,7 @@ public sealed partial class utils_pkg {
                , last = last
             };
          } else {
-            ada_string trimmed = ada.strings.fixed_pkg.trim(s, 1, 30, 2);
+            ada_string trimmed = ada.strings.fixed_pkg.trim(s, 1, 30, ada.strings.trim_end.both);
             trimmed.all = (byte[])trimmed.all.Clone();
             return trimmed;
          }
@@ -218,7 +218,7 @@ public sealed partial class utils_pkg {
    /// is returned whole, never cut.
    /// </summary>
    public static ada_string left_justify(byte[] s, int s__first, int s__last, int width, byte pad) {
-      ada_string s1 = ada.strings.fixed_pkg.trim(s, s__first, s__last, 2);
+      ada_string s1 = ada.strings.fixed_pkg.trim(s, s__first, s__last, ada.strings.trim_end.both);
       if (s1.last >= s1.first && s1.first < 1) {
          ada.exceptions_pkg.__gnat_rcheck_12("utils.adb", 935);
       }
@@ -263,7 +263,7 @@ public sealed partial class utils_pkg {
    /// Mirror of left_justify: padding goes in front, and text longer than width is returned uncut.
    /// </summary>
    public static ada_string right_justify(byte[] s, int s__first, int s__last, int width, byte pad) {
-      ada_string s1 = ada.strings.fixed_pkg.trim(s, s__first, s__last, 2);
+      ada_string s1 = ada.strings.fixed_pkg.trim(s, s__first, s__last, ada.strings.trim_end.both);
       if (s1.last >= s1.first && s1.first < 1) {
          ada.exceptions_pkg.__gnat_rcheck_12("utils.adb", 946);
       }

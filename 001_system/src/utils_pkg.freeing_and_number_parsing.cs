@@ -22,8 +22,6 @@ using static mdrun.adalib.GNAT_libc;
 [Serializable()]
 public sealed partial class utils_pkg
 {
-private const byte trimBoth = 2;
-
 //==========
 //
 // Unit Subprogram Bodies
@@ -1067,7 +1065,7 @@ public static ada_string to_string(int i, int @base)
   ada_string  r;
   
   {
-    t = ada.strings.fixed_pkg.trim(s, 1, 16, trimBoth);
+    t = ada.strings.fixed_pkg.trim(s, 1, 16, ada.strings.trim_end.both);
   }
   
   byte[]  chars;
@@ -1106,7 +1104,7 @@ public static ada_string to_string__2(long l, int @base)
   ada_string  r;
   
   {
-    trimmed = ada.strings.fixed_pkg.trim(s, 1, 32, trimBoth);
+    trimmed = ada.strings.fixed_pkg.trim(s, 1, 32, ada.strings.trim_end.both);
   }
   
   byte[]  chars;
@@ -1194,7 +1192,7 @@ public static ada_string to_string__3(float f, int aft, int exp)
   ada.float_text_io_pkg.put__3(s, 1, 30, f, aft, exp);
   
   {
-    t = ada.strings.fixed_pkg.trim(s, 1, 30, trimBoth);
+    t = ada.strings.fixed_pkg.trim(s, 1, 30, ada.strings.trim_end.both);
   }
   
   {
@@ -1277,7 +1275,7 @@ public static ada_string to_string__4(double d, int aft, int exp)
   ada.long_float_text_io_pkg.put__3(s, 1, 40, d, aft, exp);
   
   {
-    t = ada.strings.fixed_pkg.trim(s, 1, 40, trimBoth);
+    t = ada.strings.fixed_pkg.trim(s, 1, 40, ada.strings.trim_end.both);
   }
   
   {
