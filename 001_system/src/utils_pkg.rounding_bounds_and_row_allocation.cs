@@ -12,15 +12,15 @@ public sealed partial class utils_pkg
   public static double round__4(double d, int decimals)
   {
     double Result = 0.0;
-    double sign = 0.0001;
+    double nudge = 0.0001;
     double intv = 0.0;
     double num = 0.0;
     double pow = 0.0;
     double r = 0.0;
-    double x = 0.0;
+    double scale = 0.0;
     double i = 0.0;
     double j = 0.0;
-    double k = 0.0;
+    double scaled = 0.0;
     // With decimals 0, d is rounded directly. The other branch works on d scaled by 10^decimals.
     if (decimals == 0)
     {
@@ -34,14 +34,14 @@ public sealed partial class utils_pkg
         int tmp = (int) GNAT_libc.round(d);
         if (tmp < int.MinValue || tmp > int.MaxValue) exceptions_pkg.__gnat_rcheck_12("utils.adb", 138);
         i = (double) tmp;
-        // If rounding landed below d, d is nudged up by sign (0.0001). The higher integer is taken
+        // If rounding landed below d, d is raised by nudge (0.0001). The higher integer is taken
         // when the nudge reaches it. For example, 2.49995 rounds to 2, but 2.50005 rounds to 3,
         // and since 3 - 2 > 0.5 the result is 3. The comparison j - i > 0.5 only accepts a whole
         // step up.
         if (i < d)
         {
-          if (!(d + sign > -2147483648.5 && d + sign < 2147483647.5)) exceptions_pkg.__gnat_rcheck_10("utils.adb", 140);
-          int tmp_0 = (int) GNAT_libc.round(d + sign);
+          if (!(d + nudge > -2147483648.5 && d + nudge < 2147483647.5)) exceptions_pkg.__gnat_rcheck_10("utils.adb", 140);
+          int tmp_0 = (int) GNAT_libc.round(d + nudge);
           if (tmp_0 < int.MinValue || tmp_0 > int.MaxValue) exceptions_pkg.__gnat_rcheck_12("utils.adb", 140);
           j = (double) tmp_0;
           if (j - i > 0.5)
@@ -65,8 +65,8 @@ public sealed partial class utils_pkg
         i = (double) tmp_1;
         if (i < r)
         {
-          if (!(r + sign > -2147483648.5 && r + sign < 2147483647.5)) exceptions_pkg.__gnat_rcheck_10("utils.adb", 152);
-          int tmp_2 = (int) GNAT_libc.round(r + sign);
+          if (!(r + nudge > -2147483648.5 && r + nudge < 2147483647.5)) exceptions_pkg.__gnat_rcheck_10("utils.adb", 152);
+          int tmp_2 = (int) GNAT_libc.round(r + nudge);
           if (tmp_2 < int.MinValue || tmp_2 > int.MaxValue) exceptions_pkg.__gnat_rcheck_12("utils.adb", 152);
           j = (double) tmp_2;
           if (j - i > 0.5)
@@ -78,23 +78,23 @@ public sealed partial class utils_pkg
     }
     else
     {
-      // x = 10^decimals. For d = 3.14159 and decimals 2, k = 314.159, which rounds to 314, and 314
-      // / x gives 3.14.
-      x = system.exn_llf_pkg.exn_long_long_float(10.0, decimals);
-      k = d * x;
-      double intA_1 = k;
-      if (k < 0.0) intA_1 = -intA_1;
-      // The same int-range split as above, applied to the scaled value k rather than to d.
+      // scale = 10^decimals. For d = 3.14159 and decimals 2, scaled = 314.159, which rounds to
+      // 314, and 314 / scale gives 3.14.
+      scale = system.exn_llf_pkg.exn_long_long_float(10.0, decimals);
+      scaled = d * scale;
+      double intA_1 = scaled;
+      if (scaled < 0.0) intA_1 = -intA_1;
+      // The same int-range split as above, applied to scaled rather than to d.
       if (intA_1 < 2147483646.0)
       {
-        if (!(k > -2147483648.5 && k < 2147483647.5)) exceptions_pkg.__gnat_rcheck_10("utils.adb", 163);
-        int tmp_3 = (int) GNAT_libc.round(k);
+        if (!(scaled > -2147483648.5 && scaled < 2147483647.5)) exceptions_pkg.__gnat_rcheck_10("utils.adb", 163);
+        int tmp_3 = (int) GNAT_libc.round(scaled);
         if (tmp_3 < int.MinValue || tmp_3 > int.MaxValue) exceptions_pkg.__gnat_rcheck_12("utils.adb", 163);
         i = (double) tmp_3;
-        if (i < k)
+        if (i < scaled)
         {
-          if (!(k + sign > -2147483648.5 && k + sign < 2147483647.5)) exceptions_pkg.__gnat_rcheck_10("utils.adb", 165);
-          int tmp_4 = (int) GNAT_libc.round(k + sign);
+          if (!(scaled + nudge > -2147483648.5 && scaled + nudge < 2147483647.5)) exceptions_pkg.__gnat_rcheck_10("utils.adb", 165);
+          int tmp_4 = (int) GNAT_libc.round(scaled + nudge);
           if (tmp_4 < int.MinValue || tmp_4 > int.MaxValue) exceptions_pkg.__gnat_rcheck_12("utils.adb", 165);
           j = (double) tmp_4;
           if (j - i > 0.5)
@@ -104,19 +104,19 @@ public sealed partial class utils_pkg
       }
       else
       {
-        double intA_2 = k;
-        if (k < 0.0) intA_2 = -intA_2;
+        double intA_2 = scaled;
+        if (scaled < 0.0) intA_2 = -intA_2;
         num = system.fat_lflt_pkg.attr_long_float_ceiling(ada.numerics.long_elementary_functions_pkg.log__2(intA_2, 10.0)) - system.fat_lflt_pkg.attr_long_float_floor(ada.numerics.long_elementary_functions_pkg.log__2(2147483647.0, 10.0));
         pow = ada.numerics.long_elementary_functions_pkg.Oexpon(10.0, num);
-        r = k / pow;
+        r = scaled / pow;
         if (!(r > -2147483648.5 && r < 2147483647.5)) exceptions_pkg.__gnat_rcheck_10("utils.adb", 175);
         int tmp_5 = (int) GNAT_libc.round(r);
         if (tmp_5 < int.MinValue || tmp_5 > int.MaxValue) exceptions_pkg.__gnat_rcheck_12("utils.adb", 175);
         i = (double) tmp_5;
         if (i < r)
         {
-          if (!(r + sign > -2147483648.5 && r + sign < 2147483647.5)) exceptions_pkg.__gnat_rcheck_10("utils.adb", 177);
-          int tmp_6 = (int) GNAT_libc.round(r + sign);
+          if (!(r + nudge > -2147483648.5 && r + nudge < 2147483647.5)) exceptions_pkg.__gnat_rcheck_10("utils.adb", 177);
+          int tmp_6 = (int) GNAT_libc.round(r + nudge);
           if (tmp_6 < int.MinValue || tmp_6 > int.MaxValue) exceptions_pkg.__gnat_rcheck_12("utils.adb", 177);
           j = (double) tmp_6;
           if (j - i > 0.5)
@@ -125,7 +125,7 @@ public sealed partial class utils_pkg
         intv = i * pow;
       }
       // Undoes the 10^decimals scaling for both the small and the large branch.
-      intv = intv / x;
+      intv = intv / scale;
     }
     Result = intv;
     return Result;
@@ -155,8 +155,7 @@ public sealed partial class utils_pkg
     float fr = 0.0f;
     fr = utils_pkg.floor(f);
     if (!((double) fr >= -2147483648.0 && (double) fr < 2147483648.0)) exceptions_pkg.__gnat_rcheck_10("utils.adb", 212);
-    int rnd = (int) GNAT_libc.round((double) fr);
-    return rnd;
+    return (int) GNAT_libc.round((double) fr);
   }
 
   /// <summary>
@@ -182,8 +181,7 @@ public sealed partial class utils_pkg
     double fr = 0.0;
     fr = utils_pkg.floor__3(d);
     if (!(fr > -2147483648.5 && fr < 2147483647.5)) exceptions_pkg.__gnat_rcheck_10("utils.adb", 238);
-    int rnd = (int) GNAT_libc.round(fr);
-    return rnd;
+    return (int) GNAT_libc.round(fr);
   }
 
   /// <summary>
@@ -208,8 +206,7 @@ public sealed partial class utils_pkg
     float cei = 0.0f;
     cei = utils_pkg.ceiling(f);
     if (!((double) cei >= -2147483648.0 && (double) cei < 2147483648.0)) exceptions_pkg.__gnat_rcheck_10("utils.adb", 264);
-    int snd = (int) GNAT_libc.round((double) cei);
-    return snd;
+    return (int) GNAT_libc.round((double) cei);
   }
 
   /// <summary>
@@ -233,8 +230,7 @@ public sealed partial class utils_pkg
     double cei = 0.0;
     cei = utils_pkg.ceiling__3(d);
     if (!(cei > -2147483648.5 && cei < 2147483647.5)) exceptions_pkg.__gnat_rcheck_10("utils.adb", 290);
-    int snd = (int) GNAT_libc.round(cei);
-    return snd;
+    return (int) GNAT_libc.round(cei);
   }
 
   /// <summary>

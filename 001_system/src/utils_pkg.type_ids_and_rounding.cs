@@ -103,13 +103,13 @@ public sealed partial class utils_pkg {
         /// </summary>
         public static int round(float f)
         {
-            float discard = (float)0;
-            discard = utils_pkg.round__3(f, 0);
-            if (!(-2147483648.0f <= discard && discard < 2147483648.0f))
+            float rounded = (float)0;
+            rounded = utils_pkg.round__3(f, 0);
+            if (!(-2147483648.0f <= rounded && rounded < 2147483648.0f))
             {
                 ada.exceptions_pkg.__gnat_rcheck_10("utils.adb", 53);
             }
-            return (int)mdrun.adalib.GNAT_libc.round((double)discard);
+            return (int)mdrun.adalib.GNAT_libc.round((double)rounded);
         }
         /// <summary>
         /// The bounds are half-open around the int range. Anything that rounds to a value inside
@@ -117,13 +117,13 @@ public sealed partial class utils_pkg {
         /// </summary>
         public static int round__2(double d)
         {
-            double discard = (double)0;
-            discard = utils_pkg.round__4(d, 0);
-            if (!(-2147483648.5d < discard && discard < 2147483647.5d))
+            double rounded = (double)0;
+            rounded = utils_pkg.round__4(d, 0);
+            if (!(-2147483648.5d < rounded && rounded < 2147483647.5d))
             {
                 ada.exceptions_pkg.__gnat_rcheck_10("utils.adb", 64);
             }
-            return (int)mdrun.adalib.GNAT_libc.round(discard);
+            return (int)mdrun.adalib.GNAT_libc.round(rounded);
         }
         /// <summary>
         /// Rounds f to the given number of decimals. If the scaled value does not fit an int, it is
@@ -132,7 +132,7 @@ public sealed partial class utils_pkg {
         public static float round__3(float f, int decimals)
         {
             float result = (float)0;
-            float d = (float)0, power = (float)0, pwr = (float)0, discard = (float)0, discard1 = (float)0, rounded = (float)0, nudged = (float)0;
+            float d = (float)0, power = (float)0, pwr = (float)0, scale = (float)0, scaled = (float)0, rounded = (float)0, nudged = (float)0;
             int whole = 0, whole_nudged = 0;
             // When decimals is zero there is no scaling. The value is rounded directly, or reduced
             // first if it is too large for an int.
@@ -220,17 +220,17 @@ public sealed partial class utils_pkg {
             {
                 // The scale factor is 10^decimals. For decimals = 2 it is 100, so 1.2345 becomes
                 // 123.45, which rounds to 123 and returns 1.23.
-                discard = (float)system.exn_llf_pkg.exn_long_long_float(10d, decimals);
-                discard1 = f * discard;
+                scale = (float)system.exn_llf_pkg.exn_long_long_float(10d, decimals);
+                scaled = f * scale;
                 // The size test is made on the scaled value, because scaling by 10^decimals can
                 // push a small f past the int range.
-                if ((discard1 < 0.0f ? -discard1 : discard1) < 2147483648.0f)
+                if ((scaled < 0.0f ? -scaled : scaled) < 2147483648.0f)
                 {
-                    if (!(-2147483648.0f <= discard1 && discard1 < 2147483648.0f))
+                    if (!(-2147483648.0f <= scaled && scaled < 2147483648.0f))
                     {
                         ada.exceptions_pkg.__gnat_rcheck_10("utils.adb", 102);
                     }
-                    whole = (int)mdrun.adalib.GNAT_libc.round((double)discard1);
+                    whole = (int)mdrun.adalib.GNAT_libc.round((double)scaled);
                     if (whole < System.Int32.MinValue || whole > System.Int32.MaxValue)
                     {
                         ada.exceptions_pkg.__gnat_rcheck_12("utils.adb", 102);
@@ -238,13 +238,13 @@ public sealed partial class utils_pkg {
                     rounded = (float)whole;
                     // Uses the same nudge-up rule as the decimals = 0 case, applied to the scaled
                     // value.
-                    if (rounded < discard1)
+                    if (rounded < scaled)
                     {
-                        if (!(-2147483648.0f <= discard1 + 0.0001f && discard1 + 0.0001f < 2147483648.0f))
+                        if (!(-2147483648.0f <= scaled + 0.0001f && scaled + 0.0001f < 2147483648.0f))
                         {
                             ada.exceptions_pkg.__gnat_rcheck_10("utils.adb", 104);
                         }
-                        whole_nudged = (int)mdrun.adalib.GNAT_libc.round((double)(discard1 + 0.0001f));
+                        whole_nudged = (int)mdrun.adalib.GNAT_libc.round((double)(scaled + 0.0001f));
                         if (whole_nudged < System.Int32.MinValue || whole_nudged > System.Int32.MaxValue)
                         {
                             ada.exceptions_pkg.__gnat_rcheck_12("utils.adb", 104);
@@ -261,9 +261,9 @@ public sealed partial class utils_pkg {
                 {
                     // Uses the same power-of-ten reduction as above, applied to the scaled value
                     // and not to f.
-                    d = (float)(system.fat_flt_pkg.attr_float_ceiling(ada.numerics.elementary_functions_pkg.log__2((discard1 < 0.0f ? -discard1 : discard1), (float)10.0f)) - system.fat_flt_pkg.attr_float_floor(ada.numerics.elementary_functions_pkg.log__2(2147483648.0f, (float)10.0f)));
+                    d = (float)(system.fat_flt_pkg.attr_float_ceiling(ada.numerics.elementary_functions_pkg.log__2((scaled < 0.0f ? -scaled : scaled), (float)10.0f)) - system.fat_flt_pkg.attr_float_floor(ada.numerics.elementary_functions_pkg.log__2(2147483648.0f, (float)10.0f)));
                     power = ada.numerics.elementary_functions_pkg.Oexpon((float)10.0f, d);
-                    pwr = discard1 / power;
+                    pwr = scaled / power;
                     if (!(-2147483648.0f <= pwr && pwr < 2147483648.0f))
                     {
                         ada.exceptions_pkg.__gnat_rcheck_10("utils.adb", 114);
@@ -296,7 +296,7 @@ public sealed partial class utils_pkg {
                 // Dividing by 10^decimals undoes the scaling in both branches. Because of float
                 // precision, the quotient may not be exactly representable to the requested number
                 // of decimals.
-                result = result / (float)discard;
+                result = result / scale;
             }
             return result;
         }
