@@ -41,9 +41,9 @@ public sealed partial class utils_pkg {
          byte[] s = new byte[30];
          int first = 0;
          int last = 0;
-         int res = 2;
+         int exp = 2;
          if (f == 0.0F) {
-            res = 0;
+            exp = 0;
          } else {
             float ff = f;
             if (ff < 0.0F) {
@@ -52,15 +52,15 @@ public sealed partial class utils_pkg {
             // aft indexes a 256-entry table, so aft above 255 or below 0 throws
             // IndexOutOfRangeException before any formatting.
             if ((min_values[aft] <= ff) && (ff <= max_values[aft])) {
-               res = 0;
+               exp = 0;
             }
          }
          // Exponent 2 picks scientific notation; it is cleared to 0 (fixed form) only for zero or
          // when |f| lies within the band for this aft.
-         ada.float_text_io_pkg.put__3(s, 1, 30, f, aft, res);
+         ada.float_text_io_pkg.put__3(s, 1, 30, f, aft, exp);
          // Compaction only applies to fixed form, since stripping trailing zeros from an exponent
          // form would cut digits off the exponent.
-         if (@short && (res == 0)) {
+         if (@short && (exp == 0)) {
             first = 1;
             while (true) {
                if ((1 <= first & first <= 30) == false) {
@@ -151,20 +151,20 @@ public sealed partial class utils_pkg {
          byte[] s = new byte[30];
          int first = 0;
          int last = 0;
-         int res = 2;
+         int exp = 2;
          if (d == 0.0e+00) {
-            res = 0;
+            exp = 0;
          } else {
             double ff = d;
             if (ff < 0.0e+00) {
                ff = -ff;
             }
             if ((min_values[aft] <= ff) && (ff <= max_values[aft])) {
-               res = 0;
+               exp = 0;
             }
          }
-         ada.long_float_text_io_pkg.put__3(s, 1, 30, d, aft, res);
-         if (@short && (res == 0)) {
+         ada.long_float_text_io_pkg.put__3(s, 1, 30, d, aft, exp);
+         if (@short && (exp == 0)) {
             first = 1;
             while (true) {
                if ((1 <= first & first <= 30) == false) {
@@ -225,32 +225,32 @@ public sealed partial class utils_pkg {
       if (s1.first + 2147483646L < s1.last) {
          ada.exceptions_pkg.__gnat_rcheck_12("utils.adb", 936);
       }
-      int n1 = (s1.last >= s1.first) ? s1.last - s1.first + 1 : 0;
+      int text_length = (s1.last >= s1.first) ? s1.last - s1.first + 1 : 0;
       // A negative shortfall means the text already exceeds width, so no padding is added.
-      int n2 = width - n1;
-      if (n2 < 0) {
-         n2 = 0;
+      int pad_length = width - text_length;
+      if (pad_length < 0) {
+         pad_length = 0;
       }
-      byte[] n = new byte[n2];
-      for (int i = 1; i <= n2; i++) {
-         n[i - 1] = pad;
+      byte[] padding = new byte[pad_length];
+      for (int i = 1; i <= pad_length; i++) {
+         padding[i - 1] = pad;
       }
-      int r = n1 + n2;
+      int total_length = text_length + pad_length;
       // The result keeps the trimmed text's lower bound, e.g. trimmed "ab" at 3..4 padded to width
       // 5 gives bounds 3..7.
-      int first = (r != 0 && n1 != 0) ? s1.first : 1;
+      int first = (total_length != 0 && text_length != 0) ? s1.first : 1;
       // With no text and width 0 this gives 1..0, an empty string.
-      int last = (r != 0) ? first + (r - 1) : width - n1;
+      int last = (total_length != 0) ? first + (total_length - 1) : width - text_length;
       int length = checked(last - first + 1);
       if (length < 0) {
          length = 0;
       }
       byte[] res = new byte[length];
-      if (n1 != 0) {
-         Array.Copy(s1.all, 0, res, 0, n1);
+      if (text_length != 0) {
+         Array.Copy(s1.all, 0, res, 0, text_length);
       }
-      if (n2 != 0) {
-         Array.Copy(n, 0, res, n1, n2);
+      if (pad_length != 0) {
+         Array.Copy(padding, 0, res, text_length, pad_length);
       }
       return new ada_string {
          all = res
@@ -270,30 +270,30 @@ public sealed partial class utils_pkg {
       if (s1.first + 2147483646L < s1.last) {
          ada.exceptions_pkg.__gnat_rcheck_12("utils.adb", 947);
       }
-      int n2 = (s1.last >= s1.first) ? s1.last - s1.first + 1 : 0;
-      int n1 = width - n2;
-      if (n1 < 0) {
-         n1 = 0;
+      int text_length = (s1.last >= s1.first) ? s1.last - s1.first + 1 : 0;
+      int pad_length = width - text_length;
+      if (pad_length < 0) {
+         pad_length = 0;
       }
-      byte[] n = new byte[n1];
-      for (int i = 1; i <= n1; i++) {
-         n[i - 1] = pad;
+      byte[] padding = new byte[pad_length];
+      for (int i = 1; i <= pad_length; i++) {
+         padding[i - 1] = pad;
       }
-      int r = n1 + n2;
+      int total_length = pad_length + text_length;
       // Bounds restart at 1 once any padding is present; with no padding the trimmed text's own
       // bounds are kept.
-      int first = (r != 0) ? ((n1 == 0) ? s1.first : 1) : s1.first;
-      int last = (r != 0) ? first + (r - 1) : s1.last;
+      int first = (total_length != 0) ? ((pad_length == 0) ? s1.first : 1) : s1.first;
+      int last = (total_length != 0) ? first + (total_length - 1) : s1.last;
       int length = checked(last - first + 1);
       if (length < 0) {
          length = 0;
       }
       byte[] res = new byte[length];
-      if (n1 != 0) {
-         Array.Copy(n, 0, res, 0, n1);
+      if (pad_length != 0) {
+         Array.Copy(padding, 0, res, 0, pad_length);
       }
-      if (n2 != 0) {
-         Array.Copy(s1.all, 0, res, n1, n2);
+      if (text_length != 0) {
+         Array.Copy(s1.all, 0, res, pad_length, text_length);
       }
       return new ada_string {
          all = res
