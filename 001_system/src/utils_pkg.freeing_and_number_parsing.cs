@@ -808,12 +808,8 @@ public static int to_integer__4(int i)
 
 public static int to_integer__5(long l)
 {
-  long  value;
-  
-  value = l;
-  
   // Values outside the 32-bit range raise instead of being truncated by the cast below.
-  if (value < -2147483648L || value > 2147483647L)
+  if (l < -2147483648L || l > 2147483647L)
   {
     __gnat_rcheck_12("utils.adb", 488);
   }

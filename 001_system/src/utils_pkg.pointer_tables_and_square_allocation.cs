@@ -5,7 +5,7 @@ public sealed partial class utils_pkg {
 /// finalized before a single error is raised at the end.
 /// </summary>
 public static void ustringssDA(ada.strings.unbounded.unbounded_string[][] v, int v__first, int v__last, int v__first_2, int v__last_2, bool f) {
-bool abort_undefer = false;
+bool failed = false;
 int row = v__first;
 while (row <= v__last) {
 int column = v__first_2;
@@ -18,7 +18,7 @@ ada.strings.unbounded.unbounded_string.adjust(v[row - v__first][column - v__firs
 // The exception is passed on to the runtime here and is not rethrown, so the remaining cells are
 // still visited.
 system.soft_links_pkg.update_exception.Invoke(error);
-abort_undefer = true;
+failed = true;
 }
 // The loop breaks on the last index instead of testing after the increment. This keeps column from
 // stepping past v__last_2 when that bound is int.MaxValue.
@@ -34,7 +34,7 @@ row++;
 }
 // One deferred error covers any number of failed cells. Only the flag is kept, not which cell
 // failed.
-if (abort_undefer) {
+if (failed) {
 ada.exceptions_pkg.__gnat_rcheck_23("utils.ads", 83);
 }
 }
@@ -45,7 +45,7 @@ ada.exceptions_pkg.__gnat_rcheck_23("utils.ads", 83);
 /// cells are done.
 /// </summary>
 public static void ustringssDF(ada.strings.unbounded.unbounded_string[][] v, int v__first, int v__last, int v__first_2, int v__last_2, bool f) {
-bool abort_undefer = false;
+bool failed = false;
 int row = v__last;
 while (v__first <= row) {
 int column = v__last_2;
@@ -54,7 +54,7 @@ try {
 ada.strings.unbounded.unbounded_string.finalize(v[row - v__first][column - v__first_2]);
 } catch (System.SystemException error) {
 system.soft_links_pkg.update_exception.Invoke(error);
-abort_undefer = true;
+failed = true;
 }
 // The loop stops on the lower bound before decrementing. This keeps column from going below
 // v__first_2 when that bound is int.MinValue.
@@ -68,7 +68,7 @@ break;
 }
 row--;
 }
-if (abort_undefer) {
+if (failed) {
 ada.exceptions_pkg.__gnat_rcheck_23("utils.ads", 83);
 }
 }
