@@ -18,8 +18,7 @@ namespace dendrograms {
             public unbounded_string dendrograms_algorithms_hierarchical_clustering__3_hierarchical_clustGP11457_hierarchical_clustR_L_15_B1044b_T1053b;
             static __AR_hierarchical_clustering__3_hierarchical_clustGP11457_hierarchical_clustR5() {}
             public void hierarchical_clustering__3_hierarchical_clustGP11457_hierarchical_clustR__finalizer() {
-                bool _aw_abort_defer;
-                _aw_abort_defer = false;
+                bool failed = false;
                 system.soft_links_pkg.abort_defer.Invoke();
                 // C1071b records how far setup got: 0 means nothing is initialized, 1 means the
                 // node info is ready, and 2 means the name buffer is ready too. The finalizer uses
@@ -34,7 +33,7 @@ namespace dendrograms {
                     }
                     catch(System.SystemException ex) {
                         system.soft_links_pkg.update_exception.Invoke(ex);
-                        _aw_abort_defer = true;
+                        failed = true;
                     }
                 }
                 // Node info is finalized once its initialization has finished (state 1), and also
@@ -46,7 +45,7 @@ namespace dendrograms {
                     }
                     catch(System.SystemException ex) {
                         system.soft_links_pkg.update_exception.Invoke(ex);
-                        _aw_abort_defer = true;
+                        failed = true;
                     }
                 }
                 // Abort stays deferred for the whole teardown so that an abort cannot leave either
@@ -54,7 +53,7 @@ namespace dendrograms {
                 system.soft_links_pkg.abort_undefer.Invoke();
                 // A failure in either step is noted but does not stop the other step. Only after
                 // both steps have run is a single error raised.
-                if(_aw_abort_defer) {
+                if(failed) {
                     ada.exceptions_pkg.__gnat_rcheck_23("dendrograms-algorithms.adb", 261);
                 }
             }
@@ -84,7 +83,7 @@ namespace dendrograms {
                     int levels = 0;
                     int d_first_1 = 0;
                     int d_first_2 = 0;
-                    int max_p2 = 0;
+                    int names_offset = 0;
                     psdoubles dis = null;
                     clusters clusts = null;
                     dendrograms_nodes.node_info nod_inf = new dendrograms_nodes.node_info();
@@ -143,11 +142,11 @@ namespace dendrograms {
                     // Only the row count is used as the number of leaves. For example, a matrix
                     // with rows 1 to 4 gives num_leaves = 4. An empty matrix, with last below
                     // first, gives 0 and is rejected.
-                    long index = data.last >= data.first ? data.last - data.first + 1 : 0;
-                    if(index < 1L || index > 2147483647L) {
+                    long rows = data.last >= data.first ? data.last - data.first + 1 : 0;
+                    if(rows < 1L || rows > 2147483647L) {
                         ada.exceptions_pkg.__gnat_rcheck_12("dendrograms-algorithms.adb", 309);
                     }
-                    num_leaves = (int)index;
+                    num_leaves = (int)rows;
                     if(data == null) {
                         ada.exceptions_pkg.__gnat_rcheck_00("dendrograms-algorithms.adb", 312);
                     }
@@ -209,8 +208,8 @@ namespace dendrograms {
                     }
                     // The recursion starts with both bounds at num_leaves, so the first cluster it
                     // creates can take index num_leaves + 1.
-                    int max_p1 = num_leaves;
-                    int min_p1 = num_leaves;
+                    int last_id = num_leaves;
+                    int num_clusts = num_leaves;
                     // The total number of cluster slots is 2n - 1. For n = 1 this is 1, and for n
                     // = 4 it is 7.
                     int count = 2 * num_leaves - 1;
@@ -228,13 +227,13 @@ namespace dendrograms {
                     algorithms_pkg.clustersIP(tmp_47.all, tmp_47.first, tmp_47.last);
                     clusts = tmp_47;
                     if(names != null) {
-                        max_p2 = names.first - 1;
+                        names_offset = names.first - 1;
                     }
                     // Leaf i is labelled with the i-th name counted from names.first, so the names
                     // array must have at least num_leaves entries.
                     for(int leaf = 1; leaf <= num_leaves; leaf++) {
                         if(names != null) {
-                            int name_index = max_p2 + leaf;
+                            int name_index = names_offset + leaf;
                             if(name_index < names.first || name_index > names.last) {
                                 ada.exceptions_pkg.__gnat_rcheck_05("dendrograms-algorithms.adb", 338);
                             }
@@ -276,8 +275,7 @@ namespace dendrograms {
                                     mdrun.adalib.GNAT_libc.reraise_occurrence_no_defer(ada_acc.all);
                                 }
                                 system.standard_library_pkg.abort_undefer_direct();
-                                bool ada__assign_suppress;
-                                ada__assign_suppress = false;
+                                bool failed = false;
                                 try {
                                     // The temporary is detached before release, so the block
                                     // finalizer that runs next cannot release it a second time.
@@ -286,9 +284,9 @@ namespace dendrograms {
                                 }
                                 catch(System.SystemException ex) {
                                     system.soft_links_pkg.update_exception.Invoke(ex);
-                                    ada__assign_suppress = true;
+                                    failed = true;
                                 }
-                                if(ada__assign_suppress) {
+                                if(failed) {
                                     ada.exceptions_pkg.__gnat_rcheck_23("dendrograms-algorithms.adb", 340);
                                 }
                             }
@@ -331,7 +329,7 @@ namespace dendrograms {
                         // Each slot gets its own single-node tree built from the current node
                         // info. The new record is deep copied into the preallocated slot, not
                         // stored by reference.
-                        rec.st = dendrograms_pkg.trees_dendrograms_new_tree(nod_inf);
+                        rec.tree = dendrograms_pkg.trees_dendrograms_new_tree(nod_inf);
                         rec.num_leaves = 1;
                         cluster_rec._deep_copy(target, rec);
                     }
@@ -360,22 +358,22 @@ namespace dendrograms {
                         cluster_rec target = clusts.all[node - clusts.first];
                         cluster_rec rec = new cluster_rec();
                         rec.id = node;
-                        rec.st = dendrograms_pkg.trees_dendrograms_new_tree(nod_inf);
+                        rec.tree = dendrograms_pkg.trees_dendrograms_new_tree(nod_inf);
                         rec.num_leaves = 0;
                         cluster_rec._deep_copy(target, rec);
                     }
                     // Both bounds must be at least 1 because they are used as cluster indices.
                     // This cannot fail once num_leaves is 1 or more.
-                    if(min_p1 < 1) {
+                    if(num_clusts < 1) {
                         ada.exceptions_pkg.__gnat_rcheck_12("dendrograms-algorithms.adb", 351);
                     }
-                    if(max_p1 < 1) {
+                    if(last_id < 1) {
                         ada.exceptions_pkg.__gnat_rcheck_12("dendrograms-algorithms.adb", 351);
                     }
                     _AD.hierarchical_clustering__3_hierarchical_clustGP11457_hierarchical_clustR_recursive_clustering(
                         clusts,
-                        min_p1,
-                        max_p1,
+                        num_clusts,
+                        last_id,
                         dis
                     );
                     if(clusts == null) {
@@ -387,11 +385,11 @@ namespace dendrograms {
                     // The merge leaves the finished tree in slot 1: the handler gets it, then it
                     // is freed.
                     cluster_rec root = clusts.all[1 - clusts.first];
-                    this.hierarchical_clustering__3_hierarchical_clustGP11457_handler(root.st);
+                    this.hierarchical_clustering__3_hierarchical_clustGP11457_handler(root.tree);
                     mdrun.adalib.Acc tree_acc = new mdrun.adalib.Acc();
-                    tree_acc.all = root.st;
+                    tree_acc.all = root.tree;
                     dendrograms_pkg.trees_dendrograms_free(tree_acc);
-                    root.st = (dendrograms.trees_dendrograms.node_rec)tree_acc.all;
+                    root.tree = (dendrograms.trees_dendrograms.node_rec)tree_acc.all;
                     mdrun.adalib.Acc clusts_acc = new mdrun.adalib.Acc();
                     clusts_acc.all = clusts;
                     algorithms_pkg.free(clusts_acc);

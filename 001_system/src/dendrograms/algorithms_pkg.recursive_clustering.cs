@@ -35,7 +35,7 @@ namespace dendrograms {
         /// </summary>
         public static void clustersIP(cluster_rec[] _init, int _init__first, int _init__last) {
             for(int i = _init__first; i <= _init__last; i++) {
-                _init[i - _init__first].st = null;
+                _init[i - _init__first].tree = null;
             }
         }
 
@@ -144,12 +144,12 @@ namespace dendrograms {
                 int leaves = 0;
                 for(int m = 1; m <= num_clusts; m++) {
                     if(member[m]) {
-                        dendrograms_pkg.trees_dendrograms_add_child(joined.st, slot(m).st);
+                        dendrograms_pkg.trees_dendrograms_add_child(joined.tree, slot(m).tree);
                         leaves += slot(m).num_leaves;
                     }
                 }
                 joined.num_leaves = leaves;
-                dendrograms_nodes_pkg.set_node_info__2(joined.st.value, utils_pkg.null_ustring, best, 0D, 0D, 0D, 0D, false, leaves, new_id);
+                dendrograms_nodes_pkg.set_node_info__2(joined.tree.value, utils_pkg.null_ustring, best, 0D, 0D, 0D, 0D, false, leaves, new_id);
                 // Proximities from the new cluster to the others.
                 for(int k = 1; k <= num_clusts; k++) {
                     if(member[k]) {
@@ -200,7 +200,7 @@ namespace dendrograms {
             public dendrograms.algorithms.dendrogram_handler handler;
 
             public void hierarchical_clustering__3_hierarchical_clustGP11457_handler(dendrograms.trees_dendrograms.node_rec t) {
-                ((algorithms_pkg.__AR_hierarchical_clustering__34)this).handler(t);
+                this.handler(t);
             }
         }
     }
