@@ -45,10 +45,10 @@ namespace ada.strings
         public static void _elabb() { }
 
         /// <summary>Mapping from(i) -> to(i); raises translation_error on unequal lengths or a repeated from character.</summary>
-        public static maps.character_mapping to_mapping(byte[] from, int ff, int fl, byte[] to, int tf, int tl)
+        public static maps.character_mapping to_mapping(byte[] from, int from_first, int from_last, byte[] to, int to_first, int to_last)
         {
-            int n = Math.Max(0, fl - ff + 1);
-            if (n != Math.Max(0, tl - tf + 1)) throw new translation_error("to_mapping: lengths differ");
+            int n = Math.Max(0, from_last - from_first + 1);
+            if (n != Math.Max(0, to_last - to_first + 1)) throw new translation_error("to_mapping: lengths differ");
             var m = new maps.character_mapping();
             bool[] seen = new bool[256];
             for (int i = 0; i < n; i++)

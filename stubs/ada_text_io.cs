@@ -49,10 +49,10 @@ namespace ada.text_io
             string sign = item < 0 ? "-" : "";
             // |item| = mant * 2^e2 exactly
             long bits = BitConverter.DoubleToInt64Bits(Math.Abs(item));
-            int be = (int)((bits >> 52) & 0x7FF);
+            int biased_exponent = (int)((bits >> 52) & 0x7FF);
             BigInteger mant = bits & 0xFFFFFFFFFFFFFL;
-            if (be != 0) mant += 1L << 52; else be = 1;
-            int e2 = be - 1075;
+            if (biased_exponent != 0) mant += 1L << 52; else biased_exponent = 1;
+            int e2 = biased_exponent - 1075;
             // round(|item| * 10^p), half away from zero
             BigInteger scaled(int p)
             {
@@ -75,9 +75,9 @@ namespace ada.text_io
                 while (v >= hi) { k++; v = scaled(aft - k); }
                 while (v < lo) { k--; v = scaled(aft - k); if (v >= hi) { k++; v = scaled(aft - k); break; } }
             }
-            string ed = Math.Abs(k).ToString(CultureInfo.InvariantCulture);
-            if (ed.Length < exp - 1) ed = new string('0', exp - 1 - ed.Length) + ed;
-            return sign + digits_of(v, aft) + "E" + (k < 0 ? "-" : "+") + ed;
+            string exponent_digits = Math.Abs(k).ToString(CultureInfo.InvariantCulture);
+            if (exponent_digits.Length < exp - 1) exponent_digits = new string('0', exp - 1 - exponent_digits.Length) + exponent_digits;
+            return sign + digits_of(v, aft) + "E" + (k < 0 ? "-" : "+") + exponent_digits;
         }
 
         /// <summary>A scanned literal: decimal text or based parts, and the Ada index of its last character.</summary>
@@ -105,7 +105,7 @@ namespace ada.text_io
                 var sb = new StringBuilder();
                 while (true)
                 {
-                    if (p >= n || digit(from[p]) < 0 || digit(from[p]) >= b) throw bad(from, first, p);
+                    if (p >= n || digit(from[p]) < 0 || digit(from[p]) >= b) throw not_a_literal(from, first, p);
                     sb.Append((char)from[p]); p++;
                     if (p < n && from[p] == '_') { p++; continue; }
                     if (p < n && digit(from[p]) >= 0 && digit(from[p]) < b) continue;
@@ -121,7 +121,7 @@ namespace ada.text_io
                 lit.based = true;
                 lit.whole = numeral(lit.@base);
                 if (real && p < n && from[p] == '.') { p++; lit.has_point = true; lit.fraction = numeral(lit.@base); }
-                if (p >= n || from[p] != mark) throw bad(from, first, p);
+                if (p >= n || from[p] != mark) throw not_a_literal(from, first, p);
                 p++;
             }
             else if (real && p < n && from[p] == '.') { p++; lit.has_point = true; lit.fraction = numeral(10); }
@@ -146,7 +146,7 @@ namespace ada.text_io
             return -1;
         }
 
-        static data_error bad(byte[] from, int first, int p)
+        static data_error not_a_literal(byte[] from, int first, int p)
         { return new data_error("not a numeric literal at index " + (first + p)); }
 
         /// <summary>Value of an integer literal; data_error if it is outside lo .. hi.</summary>
@@ -228,7 +228,7 @@ namespace ada
         public static void _elabb() { }
         public static int default_aft = 5, default_exp = 3;
         public static void put__3(byte[] to, int first, int last, float item, int aft, int exp)
-        { text_io.number_io.put_field(to, first, last, text_io.number_io.real_image((double)item, aft, exp)); }
+        { text_io.number_io.put_field(to, first, last, text_io.number_io.real_image(item, aft, exp)); }
         public static void get__3(byte[] from, int first, int last, Flt item, Int lastOut)
         {
             var lit = text_io.number_io.scan(from, first, last, true);

@@ -30,12 +30,12 @@ namespace mdrun.adalib
         public static string type_name;
         public static object make_array(int n1, int n2)
         {
-            Type e = Type.GetType(type_name) ?? typeof(array_constructor).Assembly.GetType(type_name);
-            if (e == null) throw new program_error("array_constructor: unknown type " + type_name);
+            Type element_type = Type.GetType(type_name) ?? typeof(array_constructor).Assembly.GetType(type_name);
+            if (element_type == null) throw new program_error("array_constructor: unknown type " + type_name);
             if (n1 < 0) n1 = 0;
             if (n2 < 0) n2 = 0;
-            Array rows = Array.CreateInstance(e.MakeArrayType(), n1);
-            for (int i = 0; i < n1; i++) rows.SetValue(Array.CreateInstance(e, n2), i);
+            Array rows = Array.CreateInstance(element_type.MakeArrayType(), n1);
+            for (int i = 0; i < n1; i++) rows.SetValue(Array.CreateInstance(element_type, n2), i);
             return rows;
         }
     }
