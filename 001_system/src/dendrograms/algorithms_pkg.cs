@@ -80,7 +80,7 @@ namespace dendrograms {
                     // rows for internal nodes, keep this as a sentinel.
                     double min = System.Double.MinValue;
                     int num_leaves = 0;
-                    int levels = 0;
+                    int num_slots = 0;
                     int d_first_1 = 0;
                     int d_first_2 = 0;
                     int names_offset = 0;
@@ -216,11 +216,11 @@ namespace dendrograms {
                     if(count < 1) {
                         ada.exceptions_pkg.__gnat_rcheck_12("dendrograms-algorithms.adb", 329);
                     }
-                    levels = count;
+                    num_slots = count;
                     clusters tmp_47 = new clusters();
-                    tmp_47.all = new cluster_rec[levels];
+                    tmp_47.all = new cluster_rec[num_slots];
                     tmp_47.first = 1;
-                    tmp_47.last = levels;
+                    tmp_47.last = num_slots;
                     for(int i = 0; i < tmp_47.all.Length; i++) {
                         tmp_47.all[i] = new cluster_rec();
                     }
@@ -336,7 +336,7 @@ namespace dendrograms {
                     // Internal slots start out empty, with no label, not marked as a leaf, and
                     // with zero leaves, and they are numbered after the leaves. For n = 4 they are
                     // 5 to 7. The merge fills them in.
-                    for(int node = num_leaves + 1; node <= levels; node++) {
+                    for(int node = num_leaves + 1; node <= num_slots; node++) {
                         dendrograms_nodes_pkg.set_node_info__2(
                             nod_inf,
                             utils_pkg.null_ustring,

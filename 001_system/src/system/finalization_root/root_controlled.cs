@@ -112,7 +112,7 @@ namespace system.finalization_root
         }
         public virtual              root_controlled _SI(ada_streams.root_stream_type s,Int32 sL) {return _SI(this, s, sL);}
         /// <summary>
-        /// Output goes straight to the write routine bn.
+        /// Output goes straight to the write routine _SW.
         /// </summary>
         public static void
           _SO(root_controlled self,
