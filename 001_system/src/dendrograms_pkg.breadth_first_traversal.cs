@@ -117,7 +117,7 @@ public sealed partial class dendrograms_pkg
     /// </summary>
     public global::dendrograms.trees_dendrograms.node_rec trees_dendrograms_breadth_first_traversal_traversalGP16926_traversalR_queues_nodes_dequeue__2(global::dendrograms.trees_dendrograms.breadth_first_traversal.traversalGP16926.traversalR.queues_nodes.queue_rec q)
     {
-      global::dendrograms.trees_dendrograms.node_rec x = null;
+      global::dendrograms.trees_dendrograms.node_rec head = null;
       if (q == null) {
         global::ada.exceptions_pkg.raise_exception_always(((new dendrograms.trees_dendrograms.breadth_first_traversal.traversalGP16926.traversalR.queues_nodes.uninitialized_queue_error().GetType())), (new byte[] {113, 117, 101, 117, 101, 115, 46, 97, 100, 98, 58, 49, 49, 52, 32, 105, 110, 115, 116, 97, 110, 116, 105, 97, 116, 101, 100, 32, 97, 116, 32, 116, 114, 101, 101, 115, 46, 97, 100, 98, 58, 55, 51, 52, 32, 105, 110, 115, 116, 97, 110, 116, 105, 97, 116, 101, 100, 32, 97, 116, 32, 116, 114, 101, 101, 115, 46, 97, 100, 98, 58, 55, 54, 50, 32, 105, 110, 115, 116, 97, 110, 116, 105, 97, 116, 101, 100, 32, 97, 116, 32, 100, 101, 110, 100, 114, 111, 103, 114, 97, 109, 115, 46, 97, 100, 115, 58, 49, 52}), (byte)(1), (uint)(109));
       }
@@ -135,10 +135,10 @@ public sealed partial class dendrograms_pkg
       if (q.first == null) {
         global::ada.exceptions_pkg.__gnat_rcheck_00("queues.adb", 120);
       }
-      x = q.first.value;
+      head = q.first.value;
       // Delegating keeps a single place that unlinks the head and updates num.
       trees_dendrograms_breadth_first_traversal_traversalGP16926_traversalR_queues_nodes_dequeue(q);
-      return x;
+      return head;
     }
     /// <summary>
     /// Returns the head value without removing it; num, first and last are left as they are. Raises
@@ -246,9 +246,9 @@ public sealed partial class dendrograms_pkg
     /// </summary>
     public global::dendrograms.trees_dendrograms.breadth_first_traversal.traversalGP16926.traversalR.queues_nodes.queue_rec trees_dendrograms_breadth_first_traversal_traversalGP16926_traversalR_queues_nodes_clone(global::dendrograms.trees_dendrograms.breadth_first_traversal.traversalGP16926.traversalR.queues_nodes.queue_rec q)
     {
-      global::dendrograms.trees_dendrograms.breadth_first_traversal.traversalGP16926.traversalR.queues_nodes.queue_rec y = null;
-      global::dendrograms.trees_dendrograms.breadth_first_traversal.traversalGP16926.traversalR.queues_nodes.node p = null;
-      global::dendrograms.trees_dendrograms.breadth_first_traversal.traversalGP16926.traversalR.queues_nodes.node z = null;
+      global::dendrograms.trees_dendrograms.breadth_first_traversal.traversalGP16926.traversalR.queues_nodes.queue_rec copy = null;
+      global::dendrograms.trees_dendrograms.breadth_first_traversal.traversalGP16926.traversalR.queues_nodes.node source_node = null;
+      global::dendrograms.trees_dendrograms.breadth_first_traversal.traversalGP16926.traversalR.queues_nodes.node copy_tail = null;
       if (q == null) {
         global::ada.exceptions_pkg.raise_exception_always(((new dendrograms.trees_dendrograms.breadth_first_traversal.traversalGP16926.traversalR.queues_nodes.uninitialized_queue_error().GetType())), (new byte[] {113, 117, 101, 117, 101, 115, 46, 97, 100, 98, 58, 49, 57, 57, 32, 105, 110, 115, 116, 97, 110, 116, 105, 97, 116, 101, 100, 32, 97, 116, 32, 116, 114, 101, 101, 115, 46, 97, 100, 98, 58, 55, 51, 52, 32, 105, 110, 115, 116, 97, 110, 116, 105, 97, 116, 101, 100, 32, 97, 116, 32, 116, 114, 101, 101, 115, 46, 97, 100, 98, 58, 55, 54, 50, 32, 105, 110, 115, 116, 97, 110, 116, 105, 97, 116, 101, 100, 32, 97, 116, 32, 100, 101, 110, 100, 114, 111, 103, 114, 97, 109, 115, 46, 97, 100, 115, 58, 49, 52}), (byte)(1), (uint)(109));
       }
@@ -256,42 +256,42 @@ public sealed partial class dendrograms_pkg
       // The new record goes through its initializer so first, last and num start out null, null
       // and zero before being filled.
       trees_dendrograms_breadth_first_traversal_traversalGP16926_traversalR_queues_nodes_queue_recIP(created);
-      y = created;
+      copy = created;
       if (q == null) {
         global::ada.exceptions_pkg.__gnat_rcheck_00("queues.adb", 203);
       }
       // The count is copied directly instead of being counted while walking; with a count of 3 and
       // three links the copy gets num 3 and three new nodes.
-      y.num = q.num;
+      copy.num = q.num;
       if (q == null) {
         global::ada.exceptions_pkg.__gnat_rcheck_00("queues.adb", 204);
       }
       // An empty source gives an empty copy with both ends null, so the walk below always starts
       // on a real head node.
       if (q.num == 0) {
-        y.first = null;
-        y.last = null;
+        copy.first = null;
+        copy.last = null;
       } else {
         if (q == null) {
           global::ada.exceptions_pkg.__gnat_rcheck_00("queues.adb", 208);
         }
-        p = q.first;
-        if (p == null) {
+        source_node = q.first;
+        if (source_node == null) {
           global::ada.exceptions_pkg.__gnat_rcheck_00("queues.adb", 209);
         }
         dendrograms.trees_dendrograms.breadth_first_traversal.traversalGP16926.traversalR.queues_nodes.node firstCopy = new dendrograms.trees_dendrograms.breadth_first_traversal.traversalGP16926.traversalR.queues_nodes.node();
-        firstCopy.value = p.value;
+        firstCopy.value = source_node.value;
         firstCopy.next = null;
-        z = firstCopy;
-        y.first = z;
-        // Walks the source with p and the tail of the copy with z together, one step per source
-        // node, stopping when p has no successor.
+        copy_tail = firstCopy;
+        copy.first = copy_tail;
+        // Walks the source with source_node and the tail of the copy with copy_tail together, one
+        // step per source node, stopping when source_node has no successor.
         while (true) {
-          if (p == null) {
+          if (source_node == null) {
             global::ada.exceptions_pkg.__gnat_rcheck_00("queues.adb", 211);
           }
           int hasNext;
-          if (p.next == null) {
+          if (source_node.next == null) {
             hasNext = 0;
           } else {
             hasNext = 1;
@@ -299,36 +299,36 @@ public sealed partial class dendrograms_pkg
           if ((hasNext ^ 1) != 0) {
             break;
           }
-          if (p == null) {
+          if (source_node == null) {
             global::ada.exceptions_pkg.__gnat_rcheck_00("queues.adb", 212);
           }
-          p = p.next;
-          if (z == null) {
+          source_node = source_node.next;
+          if (copy_tail == null) {
             global::ada.exceptions_pkg.__gnat_rcheck_00("queues.adb", 213);
           }
-          if (p == null) {
+          if (source_node == null) {
             global::ada.exceptions_pkg.__gnat_rcheck_00("queues.adb", 213);
           }
-          dendrograms.trees_dendrograms.breadth_first_traversal.traversalGP16926.traversalR.queues_nodes.node tail = z;
+          dendrograms.trees_dendrograms.breadth_first_traversal.traversalGP16926.traversalR.queues_nodes.node tail = copy_tail;
           dendrograms.trees_dendrograms.breadth_first_traversal.traversalGP16926.traversalR.queues_nodes.node nextCopy = new dendrograms.trees_dendrograms.breadth_first_traversal.traversalGP16926.traversalR.queues_nodes.node();
-          nextCopy.value = p.value;
+          nextCopy.value = source_node.value;
           nextCopy.next = null;
-          // The new node is hung on the current tail before z moves forward, so z always names the
-          // last node of the copy.
+          // The new node is hung on the current tail before copy_tail moves forward, so copy_tail
+          // always names the last node of the copy.
           tail.next = nextCopy;
-          if (z == null) {
+          if (copy_tail == null) {
             global::ada.exceptions_pkg.__gnat_rcheck_00("queues.adb", 214);
           }
-          z = z.next;
+          copy_tail = copy_tail.next;
         }
-        if (y == null) {
+        if (copy == null) {
           global::ada.exceptions_pkg.__gnat_rcheck_00("queues.adb", 216);
         }
-        // After the loop z is the last copied node, which becomes the tail; for a one-node source
+        // After the loop copy_tail, the last copied node, becomes the tail; for a one-node source
         // it is the head copy itself.
-        y.last = z;
+        copy.last = copy_tail;
       }
-      return y;
+      return copy;
     }
     /// <summary>
     /// Initializer for a queue node: no value and no successor.
