@@ -147,12 +147,12 @@ namespace ada
         public static void _elabs() { }
         public static void _elabb() { }
         /// <summary>Plain procedure kind for every slot (no tasking).</summary>
-        public static int get_prim_op_kind(Type t, int s) { return 0; }
-        public static void ada_tags_interfaces_array_deep_copy(ada.tags.interface_data_element[] t, int tf,
-            ada.tags.interface_data_element[] s, int n, int sf)
-        { for (int i = 0; i < n; i++) t[tf + i] = ada.tags.interface_data_element._deep_copy(t[tf + i], s[sf + i]); }
-        public static void ada_tags_select_specific_data_array_deep_copy(ada.tags.select_specific_data_element[] t, int tf,
-            ada.tags.select_specific_data_element[] s, int n, int sf)
-        { for (int i = 0; i < n; i++) t[tf + i] = ada.tags.select_specific_data_element._deep_copy(t[tf + i], s[sf + i]); }
+        public static int get_prim_op_kind(Type type, int slot) { return 0; }
+        public static void ada_tags_interfaces_array_deep_copy(ada.tags.interface_data_element[] target, int target_first,
+            ada.tags.interface_data_element[] source, int count, int source_first)
+        { for (int i = 0; i < count; i++) target[target_first + i] = ada.tags.interface_data_element._deep_copy(target[target_first + i], source[source_first + i]); }
+        public static void ada_tags_select_specific_data_array_deep_copy(ada.tags.select_specific_data_element[] target, int target_first,
+            ada.tags.select_specific_data_element[] source, int count, int source_first)
+        { for (int i = 0; i < count; i++) target[target_first + i] = ada.tags.select_specific_data_element._deep_copy(target[target_first + i], source[source_first + i]); }
     }
 }
