@@ -305,7 +305,7 @@ public sealed partial class statistics_double_pkg
             // Only errorType 2 reaches here, because the range check above has already rejected
             // everything outside 0..2. This method uses only corr and size, not the resampled
             // data.
-            error = fisher_tranform_sigma(corr, size);
+            error = fisher_transform_sigma(corr, size);
             break;
         }
         return error;

@@ -167,7 +167,7 @@ public sealed partial class statistics_double_pkg
             break;
         }
         default:
-            result = fisher_tranform_sigma(correlation, size);
+            result = fisher_transform_sigma(correlation, size);
             break;
         }
         return result;

@@ -170,7 +170,7 @@ public sealed partial class statistics_double_pkg
     /// the same half 16-84 % width the bootstrap gives. A perfect correlation (r = +-1)
     /// gives 0.
     /// </summary>
-    public static double fisher_tranform_sigma(double r, int n)
+    public static double fisher_transform_sigma(double r, int n)
     {
         if (Math.Abs(r) >= 1.0) {
             return 0.0;

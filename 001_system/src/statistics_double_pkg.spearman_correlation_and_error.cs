@@ -246,7 +246,7 @@ case  1:
 default:
   {
   // Any cetk other than 0 or 1 reaching here is 2, which uses the transform formula on r and n.
-  e = fisher_tranform_sigma( r, full_length);
+  e = fisher_transform_sigma( r, full_length);
   break;
 }
 }
@@ -563,7 +563,7 @@ case  1:
 }
 default:
   {
-  e = fisher_tranform_sigma( r, full_length);
+  e = fisher_transform_sigma( r, full_length);
   break;
 }
 }
