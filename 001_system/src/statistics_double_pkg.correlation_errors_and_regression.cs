@@ -219,43 +219,43 @@ public sealed partial class statistics_double_pkg
 
     public static void simple_linear_regression(double[] x, int x__first, int x__last, double[] y, int y__first, int y__last, mdrun.adalib.Dbl slope, mdrun.adalib.Dbl intercept)
     {
-        double num = covariance(x, x__first, x__last, y, y__first, y__last);
-        double num2 = variance(x, x__first, x__last);
-        double num3 = arithmetic_mean(x, x__first, x__last);
-        double num4 = arithmetic_mean(y, y__first, y__last);
+        double covariance_xy = covariance(x, x__first, x__last, y, y__first, y__last);
+        double variance_x = variance(x, x__first, x__last);
+        double mean_x = arithmetic_mean(x, x__first, x__last);
+        double mean_y = arithmetic_mean(y, y__first, y__last);
         // If x has zero variance the slope is undefined. The fit then falls back to a horizontal
         // line at the mean of y.
-        if (num2 == 0.0)
+        if (variance_x == 0.0)
         {
             slope.all = 0.0;
-            intercept.all = num4;
+            intercept.all = mean_y;
         }
         else
         {
-            slope.all = num / num2;
+            slope.all = covariance_xy / variance_x;
             // The intercept makes the line pass through (mean x, mean y). For a mean x of 2, a
             // mean y of 5 and a slope of 1.5, this gives 5 − 3 = 2.
-            intercept.all = num4 - slope.all * num3;
+            intercept.all = mean_y - slope.all * mean_x;
         }
     }
 
     public static void simple_linear_regression__2(real_vector x, real_vector y, mdrun.adalib.Dbl slope, mdrun.adalib.Dbl intercept)
     {
-        double num = covariance__2(x, y);
-        double num2 = variance__2(x);
-        double num3 = arithmetic_mean__2(x);
-        double num4 = arithmetic_mean__2(y);
+        double covariance_xy = covariance__2(x, y);
+        double variance_x = variance__2(x);
+        double mean_x = arithmetic_mean__2(x);
+        double mean_y = arithmetic_mean__2(y);
         // Same zero-variance fallback as the array-bounds overload: slope 0, intercept at the mean
         // of y.
-        if (num2 == 0.0)
+        if (variance_x == 0.0)
         {
             slope.all = 0.0;
-            intercept.all = num4;
+            intercept.all = mean_y;
         }
         else
         {
-            slope.all = num / num2;
-            intercept.all = num4 - slope.all * num3;
+            slope.all = covariance_xy / variance_x;
+            intercept.all = mean_y - slope.all * mean_x;
         }
     }
 }
