@@ -163,7 +163,7 @@ public sealed partial class statistics_double_pkg
     double y_mean = new double();
     double covar = new double();
     double sum_w = new double();
-    double sum_w_squ_w = new double();
+    double sum_squared_w = new double();
     int length1 = (v1__last >= v1__first ? v1__last - v1__first + 1 : 0);
     int length2 = (v2__last >= v2__first ? v2__last - v2__first + 1 : 0);
     int length3 = (wh__last >= wh__first ? wh__last - wh__first + 1 : 0);
@@ -179,7 +179,7 @@ public sealed partial class statistics_double_pkg
       exceptions_pkg.raise_exception_always(new statistics_double.negative_value_error().GetType(), Encoding.ASCII.GetBytes("statistics.adb:1265 instantiated at statistics_double.ads:11"), 1, 60);
 
     sum_w = statistics_double_pkg.sum(wh, wh__first, wh__last, 1);
-    sum_w_squ_w = statistics_double_pkg.sum(wh, wh__first, wh__last, 2);
+    sum_squared_w = statistics_double_pkg.sum(wh, wh__first, wh__last, 2);
 
     // All-zero weights fall back to the plain covariance, so zero weights behave as no weighting
     // and never reach the weighted factor below.
@@ -233,7 +233,7 @@ public sealed partial class statistics_double_pkg
     if (covar == 0.0)
       return 0.0;
     else
-      return sum_w / (sum_w * sum_w - sum_w_squ_w) * covar;
+      return sum_w / (sum_w * sum_w - sum_squared_w) * covar;
   }
 
   public static double covariance__4(real_vector p1, real_vector p2, real_vector wh)
@@ -243,7 +243,7 @@ public sealed partial class statistics_double_pkg
     double y_mean = new double();
     double covar = new double();
     double sum_w = new double();
-    double sum_w_squ_w = new double();
+    double sum_squared_w = new double();
     long length1;
     long length2;
     long length3;
@@ -279,7 +279,7 @@ public sealed partial class statistics_double_pkg
       exceptions_pkg.raise_exception_always(new statistics_double.statistics_error().GetType(), Encoding.ASCII.GetBytes("statistics.adb:1311 instantiated at statistics_double.ads:11"), 1, 60);
 
     sum_w = statistics_double_pkg.sum__2(wh, 1);
-    sum_w_squ_w = statistics_double_pkg.sum__2(wh, 2);
+    sum_squared_w = statistics_double_pkg.sum__2(wh, 2);
 
     // Zero total weight falls back to the unweighted covariance of the same vectors.
     if (sum_w == 0.0)
@@ -378,7 +378,7 @@ public sealed partial class statistics_double_pkg
 
     // Same weighting factor as the array form: weights 2, 2 give 4 / (16 − 8) = 0.5 times the
     // weighted sum of products.
-    return sum_w / (sum_w * sum_w - sum_w_squ_w) * covar;
+    return sum_w / (sum_w * sum_w - sum_squared_w) * covar;
   }
 
   public static double correlation(double[] v1, int v1__first, int v1__last, double[] v2, int v2__first, int v2__last, int ct)

@@ -90,7 +90,7 @@ public sealed partial class statistics_double_pkg {
         int n = 0;
         double m1 = 0d;
         double m = 0d;
-        double wm = 0d;
+        double sum_w = 0d;
         int start_v = 0;
         int start_wh = 0;
         if (v__first > v__last) {
@@ -109,10 +109,10 @@ public sealed partial class statistics_double_pkg {
             ada.exceptions_pkg.raise_exception_always(typeof(statistics_double.negative_value_error), System.Text.Encoding.ASCII.GetBytes("statistics.adb:745 instantiated at statistics_double.ads:11"), 1, 59);
         }
 
-        wm = sum(wh, wh__first, wh__last, 1);
+        sum_w = sum(wh, wh__first, wh__last, 1);
         // All weights are zero, so the weighted form has no meaning and the unweighted moment is
         // used instead.
-        if (wm == 0d) {
+        if (sum_w == 0d) {
             return central_moment(v, v__first, v__last, degree);
         }
 
@@ -171,14 +171,14 @@ public sealed partial class statistics_double_pkg {
 
         // Weighted moment: each deviation power is scaled by its weight and the total is divided
         // by the weight sum.
-        return m / wm;
+        return m / sum_w;
     }
 
     public static double central_moment__4(arrays_double.real_vector p, arrays_double.real_vector wh, int degree) {
         int n = 0;
         double m1 = 0d;
         double m = 0d;
-        double wm = 0d;
+        double sum_w = 0d;
         int n_p = 0;
         int n_wh = 0;
         bool _bad = p == null || wh == null;
@@ -198,10 +198,10 @@ public sealed partial class statistics_double_pkg {
             ada.exceptions_pkg.raise_exception_always(typeof(statistics_double.negative_value_error), System.Text.Encoding.ASCII.GetBytes("statistics.adb:785 instantiated at statistics_double.ads:11"), 1, 59);
         }
 
-        wm = sum__2(wh, 1);
+        sum_w = sum__2(wh, 1);
         // Every weight is zero, because negatives were rejected above, so this falls back to the
         // unweighted moment.
-        if (wm == 0d) {
+        if (sum_w == 0d) {
             return central_moment__2(p, degree);
         }
 
@@ -295,7 +295,7 @@ public sealed partial class statistics_double_pkg {
             return 0d;
         }
 
-        return m / wm;
+        return m / sum_w;
     }
 
     public static double variance(double[] v, int v__first, int v__last) {
@@ -366,8 +366,8 @@ public sealed partial class statistics_double_pkg {
 
     public static double variance__3(double[] v, int v__first, int v__last, double[] wh, int wh__first, int wh__last) {
         double m2 = 0d;
-        double wm = 0d;
-        double wm2 = 0d;
+        double sum_w = 0d;
+        double sum_squared_w = 0d;
         if (v__first > v__last) {
             ada.exceptions_pkg.raise_exception_always(typeof(statistics_double.statistics_error), System.Text.Encoding.ASCII.GetBytes("statistics.adb:851 instantiated at statistics_double.ads:11"), 1, 59);
         }
@@ -380,28 +380,28 @@ public sealed partial class statistics_double_pkg {
             ada.exceptions_pkg.raise_exception_always(typeof(statistics_double.negative_value_error), System.Text.Encoding.ASCII.GetBytes("statistics.adb:855 instantiated at statistics_double.ads:11"), 1, 59);
         }
 
-        wm = sum(wh, wh__first, wh__last, 1);
+        sum_w = sum(wh, wh__first, wh__last, 1);
         // All-zero weights give the unweighted sample variance rather than dividing by zero.
-        if (wm == 0d) {
+        if (sum_w == 0d) {
             return variance(v, v__first, v__last);
         }
 
-        wm2 = sum(wh, wh__first, wh__last, 2);
+        sum_squared_w = sum(wh, wh__first, wh__last, 2);
         m2 = central_moment__3(v, v__first, v__last, wh, wh__first, wh__last, 2);
         if (m2 == 0d) {
             return 0d;
         }
 
-        // Bias correction for reliability weights: wm*wm/(wm*wm - wm2). With equal weights it
-        // reduces to n/(n-1); for weights 1,1,1, wm=3 and wm2=3, so 9/(9-3)=1.5=3/2. A zero second
-        // moment returns early above, so a single element never divides by wm*wm - wm2 = 0.
-        return wm * wm / (wm * wm - wm2) * m2;
+        // Bias correction for reliability weights: sum_w*sum_w/(sum_w*sum_w - sum_squared_w). With equal weights it
+        // reduces to n/(n-1); for weights 1,1,1, sum_w=3 and sum_squared_w=3, so 9/(9-3)=1.5=3/2. A zero second
+        // moment returns early above, so a single element never divides by sum_w*sum_w - sum_squared_w = 0.
+        return sum_w * sum_w / (sum_w * sum_w - sum_squared_w) * m2;
     }
 
     public static double variance__4(arrays_double.real_vector p, arrays_double.real_vector wh) {
         double variance = 0d;
-        double wm = 0d;
-        double wm2 = 0d;
+        double sum_w = 0d;
+        double sum_squared_w = 0d;
         bool _bad = p == null || wh == null;
         if (!_bad) {
             int _len_p = p.last >= p.first ? p.last - p.first + 1 : 0;
@@ -417,22 +417,22 @@ public sealed partial class statistics_double_pkg {
             ada.exceptions_pkg.raise_exception_always(typeof(statistics_double.negative_value_error), System.Text.Encoding.ASCII.GetBytes("statistics.adb:879 instantiated at statistics_double.ads:11"), 1, 59);
         }
 
-        wm = sum__2(wh, 1);
+        sum_w = sum__2(wh, 1);
         // A zero weight total falls back to the unweighted variance of p.
-        if (wm == 0d) {
+        if (sum_w == 0d) {
             return variance__2(p);
         }
 
-        wm2 = sum__2(wh, 2);
+        sum_squared_w = sum__2(wh, 2);
         variance = central_moment__4(p, wh, 2);
         if (variance == 0d) {
             return 0d;
         }
 
-        // Same correction as the array form: wm squared over (wm squared minus the sum of squared
+        // Same correction as the array form: sum_w squared over (sum_w squared minus the sum of squared
         // weights), times the weighted second central moment. Weights 2,2 give 16/(16-8)=2, which
         // is n/(n-1) for n=2.
-        return wm * wm / (wm * wm - wm2) * variance;
+        return sum_w * sum_w / (sum_w * sum_w - sum_squared_w) * variance;
     }
 
     public static double standard_deviation(double[] v, int v__first, int v__last) {
