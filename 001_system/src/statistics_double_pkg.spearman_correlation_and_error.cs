@@ -69,9 +69,9 @@ return Result;
 /// is 0.0 when there are at most two points.
 /// </summary>
 public static double correlation_error(double[] v1, int v1__first, int v1__last, double[] v2, int v2__first, int v2__last, int ct, int cet)   {
-statistics_double.correlation_error.calculation cf = null;
+statistics_double.correlation_error.calculation calculation = null;
 int full_length = 0;
-int cetk = 0;
+int error_type = 0;
 double r = 0.0;
 double e = 0.0;
 // ct must be 0 or 1. The switch below maps every value other than 0 to Spearman, so this check is
@@ -83,19 +83,19 @@ ada.exceptions_pkg.__gnat_rcheck_06( "statistics.adb", 1519);
 switch( ct)   {
 case  0: 
   {
-  cf = new statistics_double.correlation_error.calculation(pearson_correlation);
+  calculation = new statistics_double.correlation_error.calculation(pearson_correlation);
   break;
 }
 default:  
   {
-  cf = new statistics_double.correlation_error.calculation(spearman_correlation);
+  calculation = new statistics_double.correlation_error.calculation(spearman_correlation);
   break;
 }
 }
-if ( cf == null)   {
+if ( calculation == null)   {
 ada.exceptions_pkg.__gnat_rcheck_00( "statistics.adb", 1526);
 }
-r = cf(v1, v1__first, v1__last, v2, v2__first, v2__last);
+r = calculation(v1, v1__first, v1__last, v2, v2__first, v2__last);
 // The length v1__last - v1__first + 1 must fit in an int, so the span may be at most 2147483646. A
 // longer span raises here instead of wrapping.
 if ( !(v1__first+2147483646L >= v1__last))   {
@@ -104,7 +104,7 @@ ada.exceptions_pkg.__gnat_rcheck_12( "statistics.adb", 1528);
 // An empty range (last < first) gives a length of 0, which the next check turns into a zero error.
 full_length = v1__last >= v1__first ? v1__last-v1__first+1 : 0;
 // With two or fewer points every error estimate is left out and 0.0 is returned. r has still been
-// computed above, so a failure inside cf is raised even for short input.
+// computed above, so a failure inside calculation is raised even for short input.
 if ( full_length <= 2 )   {
 return 0.0;
  }
@@ -113,8 +113,8 @@ switch( cet)   {
 case  3: 
   {
   // cet 3 lets select_correlation_error_subtype pick the method from the length. Values above 3
-  // raise below, and negative values fail the cetk range check.
-  cetk = select_correlation_error_subtype(full_length);
+  // raise below, and negative values fail the error_type range check.
+  error_type = select_correlation_error_subtype(full_length);
   break;
 }
 default:  
@@ -122,15 +122,15 @@ default:
   if ( cet >3)   {
   ada.exceptions_pkg.__gnat_rcheck_12( "statistics.adb", 1536);
    }
-  cetk = cet;
+  error_type = cet;
   break;
 }
 }
-if ( cetk <0 || cetk >2)   {
+if ( error_type <0 || error_type >2)   {
 ada.exceptions_pkg.__gnat_rcheck_06( "statistics.adb", 1539);
  }
-// case cetk
-switch( cetk)   {
+// case error_type
+switch( error_type)   {
 case  0: 
   {
   // Leave-one-out buffers hold n-1 items, indexed from first+1. Copying from offset 1 fills them
@@ -169,10 +169,10 @@ case  0:
    }
   vv2r[iranv2-(v2__first+1)] = v2[iranv2-1-v2__first];
    }
-  if ( cf == null)   {
+  if ( calculation == null)   {
   ada.exceptions_pkg.__gnat_rcheck_00( "statistics.adb", 1557);
    }
-  re = cf(vv1r, v1__first+1, v1__last, vv2r, v2__first+1, v2__last);
+  re = calculation(vv1r, v1__first+1, v1__last, vv2r, v2__first+1, v2__last);
   // A sample equal to r would add zero, so skipping it changes nothing.
   if ( re != r)   {
   e = e+(re-r)*(re-r);
@@ -224,10 +224,10 @@ case  1:
    }
   vv2[v2__first+ieij-v2__first] = v2[v2__first+iei-v2__first];
    }
-  if ( cf == null)   {
+  if ( calculation == null)   {
   ada.exceptions_pkg.__gnat_rcheck_00( "statistics.adb", 1587);
    }
-  corpbs[ien-1] = cf(vv1, v1__first, v1__last, vv2, v2__first, v2__last);
+  corpbs[ien-1] = calculation(vv1, v1__first, v1__last, vv2, v2__first, v2__last);
   }
   arrays_double.real_vector percentile_values = percentiles(corpbs, 1, bootstrap_size);
   // percentiles must return exactly 100 values, or this raises. Anything else would break the
@@ -245,7 +245,7 @@ case  1:
 }
 default:
   {
-  // Any cetk other than 0 or 1 reaching here is 2, which uses the transform formula on r and n.
+  // Any error_type other than 0 or 1 reaching here is 2, which uses the transform formula on r and n.
   e = fisher_transform_sigma( r, full_length);
   break;
 }
@@ -257,9 +257,9 @@ return e;
 /// vector it allocates before leaving each branch.
 /// </summary>
 public static double correlation_error__2(arrays_double.real_vector p1, arrays_double.real_vector p2, int ct, int cet)   {
-statistics_double.correlation_error__2.calculation cf = null;
+statistics_double.correlation_error__2.calculation calculation = null;
 int full_length = 0;
-int cetk = 0;
+int error_type = 0;
 double r = 0.0;
 double e = 0.0;
 if ( ct <0 || ct >1)   {
@@ -269,20 +269,20 @@ ada.exceptions_pkg.__gnat_rcheck_06( "statistics.adb", 1607);
 switch( ct)   {
 case  0: 
   {
-  cf = new statistics_double.correlation_error__2.calculation(pearson_correlation__2);
+  calculation = new statistics_double.correlation_error__2.calculation(pearson_correlation__2);
   break;
 }
 default:  
   {
-  cf = new statistics_double.correlation_error__2.calculation(spearman_correlation__2);
+  calculation = new statistics_double.correlation_error__2.calculation(spearman_correlation__2);
   break;
 }
 }
-if ( cf == null)   {
+if ( calculation == null)   {
 ada.exceptions_pkg.__gnat_rcheck_00( "statistics.adb", 1614);
 }
-r = cf(p1, p2);
-// p1 is checked only after cf has already used it. The length is taken from p1 alone, so p2 is
+r = calculation(p1, p2);
+// p1 is checked only after calculation has already used it. The length is taken from p1 alone, so p2 is
 // expected to have at least as many items.
 if ( p1 == null)   {
 ada.exceptions_pkg.__gnat_rcheck_00( "statistics.adb", 1616);
@@ -301,7 +301,7 @@ return 0.0;
 switch( cet)   {
 case  3: 
   {
-  cetk = select_correlation_error_subtype(full_length);
+  error_type = select_correlation_error_subtype(full_length);
   break;
 }
 default:  
@@ -309,15 +309,15 @@ default:
   if ( cet >3)   {
   ada.exceptions_pkg.__gnat_rcheck_12( "statistics.adb", 1624);
    }
-  cetk = cet;
+  error_type = cet;
   break;
 }
 }
-if ( cetk <0 || cetk >2)   {
+if ( error_type <0 || error_type >2)   {
 ada.exceptions_pkg.__gnat_rcheck_06( "statistics.adb", 1627);
  }
-// case cetk
-switch( cetk)   {
+// case error_type
+switch( error_type)   {
 case  0: 
   {
   arrays_double.real_vector vv1r = null;
@@ -402,10 +402,10 @@ case  0:
    }
   vv2r.all[iranv2-vv2r.first] = p2.all[iranv2-1-p2.first];
    }
-  if ( cf == null)   {
+  if ( calculation == null)   {
   ada.exceptions_pkg.__gnat_rcheck_00( "statistics.adb", 1647);
    }
-  re = cf(vv1r, vv2r);
+  re = calculation(vv1r, vv2r);
   if ( re != r)   {
   e = e+(re-r)*(re-r);
    }
@@ -513,10 +513,10 @@ case  1:
   if ( !( corpbs.first <= ien && ien <= corpbs.last))   {
   ada.exceptions_pkg.__gnat_rcheck_05( "statistics.adb", 1681);
    }
-  if ( cf == null)   {
+  if ( calculation == null)   {
   ada.exceptions_pkg.__gnat_rcheck_00( "statistics.adb", 1681);
    }
-  corpbs.all[ien-corpbs.first] = cf(vv1, vv2);
+  corpbs.all[ien-corpbs.first] = calculation(vv1, vv2);
   // Stops explicitly at the last index so ien is never incremented past ien__end.
   if ( ien == ien__end) break;
   }
