@@ -137,7 +137,7 @@ case  0:
   // with every element except element 0, which is the sample for i = 0.
   double[] vv1r = new double[Math.Max(0, v1__last-(v1__first+1)+1)];
   double[] vv2r = new double[Math.Max(0, v2__last-(v2__first+1)+1)];
-  double re = 0.0;
+  double jack_corr = 0.0;
   int iranv1 = 0;
   int iranv2 = 0;
   if ( vv1r.Length >0 && v1 != null)   {
@@ -172,13 +172,13 @@ case  0:
   if ( calculation == null)   {
   ada.exceptions_pkg.__gnat_rcheck_00( "statistics.adb", 1557);
    }
-  re = calculation(vv1r, v1__first+1, v1__last, vv2r, v2__first+1, v2__last);
+  jack_corr = calculation(vv1r, v1__first+1, v1__last, vv2r, v2__first+1, v2__last);
   // A sample equal to r would add zero, so skipping it changes nothing.
-  if ( re != r)   {
-  e = e+(re-r)*(re-r);
+  if ( jack_corr != r)   {
+  e = e+(jack_corr-r)*(jack_corr-r);
    }
   }
-  // Jackknife standard error: sqrt((n-1)/n * sum of (re - r)^2). If every sample equals r, e stays
+  // Jackknife standard error: sqrt((n-1)/n * sum of (jack_corr - r)^2). If every sample equals r, e stays
   // at 0 and the square root is skipped.
   if ( e >0.0)   {
   double length_minus_one = full_length-1;
@@ -195,12 +195,12 @@ case  1:
   // resamples.
   double[] vv1 = new double[Math.Max(0, v1__last-v1__first+1)];
   double[] vv2 = new double[Math.Max(0, v2__last-v2__first+1)];
-  double[] corpbs = new double[Math.Max(0, bootstrap_size)];
+  double[] sample_corrs = new double[Math.Max(0, bootstrap_size)];
   double[] pce = new double[100];
   int iei = 0;
   int ienrand = 0;
   e = 0.0;
-  for( int ien = 1; ien <= bootstrap_size; ien++)   {
+  for( int sample = 1; sample <= bootstrap_size; sample++)   {
   for( int ieij = 0; ieij <= full_length-1; ieij++)   {
   // One draw with replacement per slot. The same index is used for both series so the pairs stay
   // together. The result depends on the state of bootstrap_g, so repeated calls differ.
@@ -227,9 +227,9 @@ case  1:
   if ( calculation == null)   {
   ada.exceptions_pkg.__gnat_rcheck_00( "statistics.adb", 1587);
    }
-  corpbs[ien-1] = calculation(vv1, v1__first, v1__last, vv2, v2__first, v2__last);
+  sample_corrs[sample-1] = calculation(vv1, v1__first, v1__last, vv2, v2__first, v2__last);
   }
-  arrays_double.real_vector percentile_values = percentiles(corpbs, 1, bootstrap_size);
+  arrays_double.real_vector percentile_values = percentiles(sample_corrs, 1, bootstrap_size);
   // percentiles must return exactly 100 values, or this raises. Anything else would break the
   // fixed 83 and 15 offsets below.
   if ( percentile_values.first+99L != percentile_values.last)   {
@@ -322,7 +322,7 @@ case  0:
   {
   arrays_double.real_vector vv1r = null;
   arrays_double.real_vector vv2r = null;
-  double re = 0.0;
+  double jack_corr = 0.0;
   int iranv1 = 0;
   int iranv2 = 0;
   if ( p1 == null)   {
@@ -405,9 +405,9 @@ case  0:
   if ( calculation == null)   {
   ada.exceptions_pkg.__gnat_rcheck_00( "statistics.adb", 1647);
    }
-  re = calculation(vv1r, vv2r);
-  if ( re != r)   {
-  e = e+(re-r)*(re-r);
+  jack_corr = calculation(vv1r, vv2r);
+  if ( jack_corr != r)   {
+  e = e+(jack_corr-r)*(jack_corr-r);
    }
   }
   if ( e >0.0)   {
@@ -436,7 +436,7 @@ case  1:
   {
   arrays_double.real_vector vv1 = null;
   arrays_double.real_vector vv2 = null;
-  arrays_double.real_vector corpbs = null;
+  arrays_double.real_vector sample_corrs = null;
   arrays_double.real_vector pce = null;
   int irand = 0;
   int indx_1 = 0;
@@ -452,12 +452,12 @@ case  1:
    }
   vv2 = utils_pkg.allocGP10074_allocR(p2.first, p2.last);
   // One slot per resample, indexed from 1 to bootstrap_size.
-  corpbs = utils_pkg.allocGP10074_allocR(1, bootstrap_size);
-  if ( corpbs == null)   {
+  sample_corrs = utils_pkg.allocGP10074_allocR(1, bootstrap_size);
+  if ( sample_corrs == null)   {
   ada.exceptions_pkg.__gnat_rcheck_00( "statistics.adb", 1671);
    }
-  int ien__end = corpbs.last;
-  for( int ien =corpbs.first; ien <= ien__end; ien++)   {
+  int last_sample = sample_corrs.last;
+  for( int sample =sample_corrs.first; sample <= last_sample; sample++)   {
   for( int ieij = 0; ieij <= full_length-1; ieij++)   {
   // A single draw feeds both series at the same offset so each pair is kept intact.
   irand = random_numbers_pkg.random_uniform__3(bootstrap_g, 0, full_length-1);
@@ -507,20 +507,20 @@ case  1:
    }
   vv2.all[indx_2-vv2.first] = p2.all[indxr_2-p2.first];
   }
-  if ( corpbs == null)   {
+  if ( sample_corrs == null)   {
   ada.exceptions_pkg.__gnat_rcheck_00( "statistics.adb", 1681);
    }
-  if ( !( corpbs.first <= ien && ien <= corpbs.last))   {
+  if ( !( sample_corrs.first <= sample && sample <= sample_corrs.last))   {
   ada.exceptions_pkg.__gnat_rcheck_05( "statistics.adb", 1681);
    }
   if ( calculation == null)   {
   ada.exceptions_pkg.__gnat_rcheck_00( "statistics.adb", 1681);
    }
-  corpbs.all[ien-corpbs.first] = calculation(vv1, vv2);
-  // Stops explicitly at the last index so ien is never incremented past ien__end.
-  if ( ien == ien__end) break;
+  sample_corrs.all[sample-sample_corrs.first] = calculation(vv1, vv2);
+  // Stops explicitly at the last index so sample is never incremented past last_sample.
+  if ( sample == last_sample) break;
   }
-  pce = percentiles__2(corpbs);
+  pce = percentiles__2(sample_corrs);
   if ( pce == null)   {
   ada.exceptions_pkg.__gnat_rcheck_00( "statistics.adb", 1684);
    }
@@ -535,7 +535,7 @@ case  1:
   // Half the 16th-to-84th percentile spread is taken as the one-sigma error.
   e = (pce.all[84-pce.first]-pce.all[16-pce.first])*0.5;
   {
-  // pce and corpbs are released only after e has been read from pce.
+  // pce and sample_corrs are released only after e has been read from pce.
   mdrun.adalib.Acc acc = new mdrun.adalib.Acc();
   acc.all = pce;
   utils_pkg.freeGP17507_freeR( acc);
@@ -543,9 +543,9 @@ case  1:
   }
   {
   mdrun.adalib.Acc acc = new mdrun.adalib.Acc();
-  acc.all = corpbs;
+  acc.all = sample_corrs;
   utils_pkg.freeGP17507_freeR( acc);
-  corpbs = (arrays_double.real_vector)acc.all;
+  sample_corrs = (arrays_double.real_vector)acc.all;
   }
   {
   mdrun.adalib.Acc acc = new mdrun.adalib.Acc();
