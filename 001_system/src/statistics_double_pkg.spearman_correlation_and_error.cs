@@ -193,15 +193,15 @@ case  1:
   {
   // Bootstrap buffers have the full length and are refilled for each of the bootstrap_size
   // resamples.
-  double[] vv1 = new double[Math.Max(0, v1__last-v1__first+1)];
-  double[] vv2 = new double[Math.Max(0, v2__last-v2__first+1)];
+  double[] sample_v1 = new double[Math.Max(0, v1__last-v1__first+1)];
+  double[] sample_v2 = new double[Math.Max(0, v2__last-v2__first+1)];
   double[] sample_corrs = new double[Math.Max(0, bootstrap_size)];
   double[] pce = new double[100];
   int iei = 0;
   int ienrand = 0;
   e = 0.0;
   for( int sample = 1; sample <= bootstrap_size; sample++)   {
-  for( int ieij = 0; ieij <= full_length-1; ieij++)   {
+  for( int k = 0; k <= full_length-1; k++)   {
   // One draw with replacement per slot. The same index is used for both series so the pairs stay
   // together. The result depends on the state of bootstrap_g, so repeated calls differ.
   ienrand = random_numbers_pkg.random_uniform__3(bootstrap_g, 0, full_length-1);
@@ -209,25 +209,25 @@ case  1:
   ada.exceptions_pkg.__gnat_rcheck_12( "statistics.adb", 1579);
    }
   iei = ienrand;
-  if ( !( v1__first <= v1__first+ieij && v1__first+ieij <= v1__last))   {
+  if ( !( v1__first <= v1__first+k && v1__first+k <= v1__last))   {
   ada.exceptions_pkg.__gnat_rcheck_05( "statistics.adb", 1584);
    }
   if ( !( v1__first <= v1__first+iei && v1__first+iei <= v1__last))   {
   ada.exceptions_pkg.__gnat_rcheck_05( "statistics.adb", 1584);
    }
-  vv1[v1__first+ieij-v1__first] = v1[v1__first+iei-v1__first];
-  if ( !( v2__first <= v2__first+ieij && v2__first+ieij <= v2__last))   {
+  sample_v1[v1__first+k-v1__first] = v1[v1__first+iei-v1__first];
+  if ( !( v2__first <= v2__first+k && v2__first+k <= v2__last))   {
   ada.exceptions_pkg.__gnat_rcheck_05( "statistics.adb", 1585);
    }
   if ( !( v2__first <= v2__first+iei && v2__first+iei <= v2__last))   {
   ada.exceptions_pkg.__gnat_rcheck_05( "statistics.adb", 1585);
    }
-  vv2[v2__first+ieij-v2__first] = v2[v2__first+iei-v2__first];
+  sample_v2[v2__first+k-v2__first] = v2[v2__first+iei-v2__first];
    }
   if ( calculation == null)   {
   ada.exceptions_pkg.__gnat_rcheck_00( "statistics.adb", 1587);
    }
-  sample_corrs[sample-1] = calculation(vv1, v1__first, v1__last, vv2, v2__first, v2__last);
+  sample_corrs[sample-1] = calculation(sample_v1, v1__first, v1__last, sample_v2, v2__first, v2__last);
   }
   arrays_double.real_vector percentile_values = percentiles(sample_corrs, 1, bootstrap_size);
   // percentiles must return exactly 100 values, or this raises. Anything else would break the
@@ -434,8 +434,8 @@ case  0:
 }
 case  1: 
   {
-  arrays_double.real_vector vv1 = null;
-  arrays_double.real_vector vv2 = null;
+  arrays_double.real_vector sample_v1 = null;
+  arrays_double.real_vector sample_v2 = null;
   arrays_double.real_vector sample_corrs = null;
   arrays_double.real_vector pce = null;
   int irand = 0;
@@ -446,11 +446,11 @@ case  1:
   if ( p1 == null)   {
   ada.exceptions_pkg.__gnat_rcheck_00( "statistics.adb", 1668);
    }
-  vv1 = utils_pkg.allocGP10074_allocR(p1.first, p1.last);
+  sample_v1 = utils_pkg.allocGP10074_allocR(p1.first, p1.last);
   if ( p2 == null)   {
   ada.exceptions_pkg.__gnat_rcheck_00( "statistics.adb", 1669);
    }
-  vv2 = utils_pkg.allocGP10074_allocR(p2.first, p2.last);
+  sample_v2 = utils_pkg.allocGP10074_allocR(p2.first, p2.last);
   // One slot per resample, indexed from 1 to bootstrap_size.
   sample_corrs = utils_pkg.allocGP10074_allocR(1, bootstrap_size);
   if ( sample_corrs == null)   {
@@ -458,20 +458,20 @@ case  1:
    }
   int last_sample = sample_corrs.last;
   for( int sample =sample_corrs.first; sample <= last_sample; sample++)   {
-  for( int ieij = 0; ieij <= full_length-1; ieij++)   {
+  for( int k = 0; k <= full_length-1; k++)   {
   // A single draw feeds both series at the same offset so each pair is kept intact.
   irand = random_numbers_pkg.random_uniform__3(bootstrap_g, 0, full_length-1);
   if ( irand < 0)   {
   ada.exceptions_pkg.__gnat_rcheck_12( "statistics.adb", 1673);
    }
-  if ( vv1 == null)   {
+  if ( sample_v1 == null)   {
   ada.exceptions_pkg.__gnat_rcheck_00( "statistics.adb", 1674);
    }
-  indx_1 = vv1.first+ieij;
-  if ( vv2 == null)   {
+  indx_1 = sample_v1.first+k;
+  if ( sample_v2 == null)   {
   ada.exceptions_pkg.__gnat_rcheck_00( "statistics.adb", 1675);
    }
-  indx_2 = vv2.first+ieij;
+  indx_2 = sample_v2.first+k;
   if ( p1 == null)   {
   ada.exceptions_pkg.__gnat_rcheck_00( "statistics.adb", 1676);
    }
@@ -480,10 +480,10 @@ case  1:
   ada.exceptions_pkg.__gnat_rcheck_00( "statistics.adb", 1677);
    }
   indxr_2 = p2.first+irand;
-  if ( vv1 == null)   {
+  if ( sample_v1 == null)   {
   ada.exceptions_pkg.__gnat_rcheck_00( "statistics.adb", 1678);
    }
-  if ( !( vv1.first <= indx_1 && indx_1 <= vv1.last))   {
+  if ( !( sample_v1.first <= indx_1 && indx_1 <= sample_v1.last))   {
   ada.exceptions_pkg.__gnat_rcheck_05( "statistics.adb", 1678);
    }
   if ( p1 == null)   {
@@ -492,11 +492,11 @@ case  1:
   if ( !( p1.first <= indxr_1 && indxr_1 <= p1.last))   {
   ada.exceptions_pkg.__gnat_rcheck_05( "statistics.adb", 1678);
    }
-  vv1.all[indx_1-vv1.first] = p1.all[indxr_1-p1.first];
-  if ( vv2 == null)   {
+  sample_v1.all[indx_1-sample_v1.first] = p1.all[indxr_1-p1.first];
+  if ( sample_v2 == null)   {
   ada.exceptions_pkg.__gnat_rcheck_00( "statistics.adb", 1679);
    }
-  if ( !( vv2.first <= indx_2 && indx_2 <= vv2.last))   {
+  if ( !( sample_v2.first <= indx_2 && indx_2 <= sample_v2.last))   {
   ada.exceptions_pkg.__gnat_rcheck_05( "statistics.adb", 1679);
    }
   if ( p2 == null)   {
@@ -505,7 +505,7 @@ case  1:
   if ( !( p2.first <= indxr_2 && indxr_2 <= p2.last))   {
   ada.exceptions_pkg.__gnat_rcheck_05( "statistics.adb", 1679);
    }
-  vv2.all[indx_2-vv2.first] = p2.all[indxr_2-p2.first];
+  sample_v2.all[indx_2-sample_v2.first] = p2.all[indxr_2-p2.first];
   }
   if ( sample_corrs == null)   {
   ada.exceptions_pkg.__gnat_rcheck_00( "statistics.adb", 1681);
@@ -516,7 +516,7 @@ case  1:
   if ( calculation == null)   {
   ada.exceptions_pkg.__gnat_rcheck_00( "statistics.adb", 1681);
    }
-  sample_corrs.all[sample-sample_corrs.first] = calculation(vv1, vv2);
+  sample_corrs.all[sample-sample_corrs.first] = calculation(sample_v1, sample_v2);
   // Stops explicitly at the last index so sample is never incremented past last_sample.
   if ( sample == last_sample) break;
   }
@@ -549,15 +549,15 @@ case  1:
   }
   {
   mdrun.adalib.Acc acc = new mdrun.adalib.Acc();
-  acc.all = vv1;
+  acc.all = sample_v1;
   utils_pkg.freeGP17507_freeR( acc);
-  vv1 = (arrays_double.real_vector)acc.all;
+  sample_v1 = (arrays_double.real_vector)acc.all;
   }
   {
   mdrun.adalib.Acc acc = new mdrun.adalib.Acc();
-  acc.all = vv2;
+  acc.all = sample_v2;
   utils_pkg.freeGP17507_freeR( acc);
-  vv2 = (arrays_double.real_vector)acc.all;
+  sample_v2 = (arrays_double.real_vector)acc.all;
   }
   break;
 }
