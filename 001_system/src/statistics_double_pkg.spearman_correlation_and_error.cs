@@ -69,9 +69,9 @@ return Result;
 /// is 0.0 when there are at most two points.
 /// </summary>
 public static double correlation_error(double[] v1, int v1__first, int v1__last, double[] v2, int v2__first, int v2__last, int ct, int cet)   {
-statistics_double.correlation_error.calculation cf = null;
+statistics_double.correlation_error.calculation calculation = null;
 int full_length = 0;
-int cetk = 0;
+int error_type = 0;
 double r = 0.0;
 double e = 0.0;
 // ct must be 0 or 1. The switch below maps every value other than 0 to Spearman, so this check is
@@ -83,19 +83,19 @@ ada.exceptions_pkg.__gnat_rcheck_06( "statistics.adb", 1519);
 switch( ct)   {
 case  0: 
   {
-  cf = new statistics_double.correlation_error.calculation(pearson_correlation);
+  calculation = new statistics_double.correlation_error.calculation(pearson_correlation);
   break;
 }
 default:  
   {
-  cf = new statistics_double.correlation_error.calculation(spearman_correlation);
+  calculation = new statistics_double.correlation_error.calculation(spearman_correlation);
   break;
 }
 }
-if ( cf == null)   {
+if ( calculation == null)   {
 ada.exceptions_pkg.__gnat_rcheck_00( "statistics.adb", 1526);
 }
-r = cf(v1, v1__first, v1__last, v2, v2__first, v2__last);
+r = calculation(v1, v1__first, v1__last, v2, v2__first, v2__last);
 // The length v1__last - v1__first + 1 must fit in an int, so the span may be at most 2147483646. A
 // longer span raises here instead of wrapping.
 if ( !(v1__first+2147483646L >= v1__last))   {
@@ -104,7 +104,7 @@ ada.exceptions_pkg.__gnat_rcheck_12( "statistics.adb", 1528);
 // An empty range (last < first) gives a length of 0, which the next check turns into a zero error.
 full_length = v1__last >= v1__first ? v1__last-v1__first+1 : 0;
 // With two or fewer points every error estimate is left out and 0.0 is returned. r has still been
-// computed above, so a failure inside cf is raised even for short input.
+// computed above, so a failure inside calculation is raised even for short input.
 if ( full_length <= 2 )   {
 return 0.0;
  }
@@ -113,8 +113,8 @@ switch( cet)   {
 case  3: 
   {
   // cet 3 lets select_correlation_error_subtype pick the method from the length. Values above 3
-  // raise below, and negative values fail the cetk range check.
-  cetk = select_correlation_error_subtype(full_length);
+  // raise below, and negative values fail the error_type range check.
+  error_type = select_correlation_error_subtype(full_length);
   break;
 }
 default:  
@@ -122,22 +122,22 @@ default:
   if ( cet >3)   {
   ada.exceptions_pkg.__gnat_rcheck_12( "statistics.adb", 1536);
    }
-  cetk = cet;
+  error_type = cet;
   break;
 }
 }
-if ( cetk <0 || cetk >2)   {
+if ( error_type <0 || error_type >2)   {
 ada.exceptions_pkg.__gnat_rcheck_06( "statistics.adb", 1539);
  }
-// case cetk
-switch( cetk)   {
+// case error_type
+switch( error_type)   {
 case  0: 
   {
   // Leave-one-out buffers hold n-1 items, indexed from first+1. Copying from offset 1 fills them
   // with every element except element 0, which is the sample for i = 0.
   double[] vv1r = new double[Math.Max(0, v1__last-(v1__first+1)+1)];
   double[] vv2r = new double[Math.Max(0, v2__last-(v2__first+1)+1)];
-  double re = 0.0;
+  double jack_corr = 0.0;
   int iranv1 = 0;
   int iranv2 = 0;
   if ( vv1r.Length >0 && v1 != null)   {
@@ -169,16 +169,16 @@ case  0:
    }
   vv2r[iranv2-(v2__first+1)] = v2[iranv2-1-v2__first];
    }
-  if ( cf == null)   {
+  if ( calculation == null)   {
   ada.exceptions_pkg.__gnat_rcheck_00( "statistics.adb", 1557);
    }
-  re = cf(vv1r, v1__first+1, v1__last, vv2r, v2__first+1, v2__last);
+  jack_corr = calculation(vv1r, v1__first+1, v1__last, vv2r, v2__first+1, v2__last);
   // A sample equal to r would add zero, so skipping it changes nothing.
-  if ( re != r)   {
-  e = e+(re-r)*(re-r);
+  if ( jack_corr != r)   {
+  e = e+(jack_corr-r)*(jack_corr-r);
    }
   }
-  // Jackknife standard error: sqrt((n-1)/n * sum of (re - r)^2). If every sample equals r, e stays
+  // Jackknife standard error: sqrt((n-1)/n * sum of (jack_corr - r)^2). If every sample equals r, e stays
   // at 0 and the square root is skipped.
   if ( e >0.0)   {
   double length_minus_one = full_length-1;
@@ -193,15 +193,15 @@ case  1:
   {
   // Bootstrap buffers have the full length and are refilled for each of the bootstrap_size
   // resamples.
-  double[] vv1 = new double[Math.Max(0, v1__last-v1__first+1)];
-  double[] vv2 = new double[Math.Max(0, v2__last-v2__first+1)];
-  double[] corpbs = new double[Math.Max(0, bootstrap_size)];
+  double[] sample_v1 = new double[Math.Max(0, v1__last-v1__first+1)];
+  double[] sample_v2 = new double[Math.Max(0, v2__last-v2__first+1)];
+  double[] sample_corrs = new double[Math.Max(0, bootstrap_size)];
   double[] pce = new double[100];
   int iei = 0;
   int ienrand = 0;
   e = 0.0;
-  for( int ien = 1; ien <= bootstrap_size; ien++)   {
-  for( int ieij = 0; ieij <= full_length-1; ieij++)   {
+  for( int sample = 1; sample <= bootstrap_size; sample++)   {
+  for( int k = 0; k <= full_length-1; k++)   {
   // One draw with replacement per slot. The same index is used for both series so the pairs stay
   // together. The result depends on the state of bootstrap_g, so repeated calls differ.
   ienrand = random_numbers_pkg.random_uniform__3(bootstrap_g, 0, full_length-1);
@@ -209,27 +209,27 @@ case  1:
   ada.exceptions_pkg.__gnat_rcheck_12( "statistics.adb", 1579);
    }
   iei = ienrand;
-  if ( !( v1__first <= v1__first+ieij && v1__first+ieij <= v1__last))   {
+  if ( !( v1__first <= v1__first+k && v1__first+k <= v1__last))   {
   ada.exceptions_pkg.__gnat_rcheck_05( "statistics.adb", 1584);
    }
   if ( !( v1__first <= v1__first+iei && v1__first+iei <= v1__last))   {
   ada.exceptions_pkg.__gnat_rcheck_05( "statistics.adb", 1584);
    }
-  vv1[v1__first+ieij-v1__first] = v1[v1__first+iei-v1__first];
-  if ( !( v2__first <= v2__first+ieij && v2__first+ieij <= v2__last))   {
+  sample_v1[v1__first+k-v1__first] = v1[v1__first+iei-v1__first];
+  if ( !( v2__first <= v2__first+k && v2__first+k <= v2__last))   {
   ada.exceptions_pkg.__gnat_rcheck_05( "statistics.adb", 1585);
    }
   if ( !( v2__first <= v2__first+iei && v2__first+iei <= v2__last))   {
   ada.exceptions_pkg.__gnat_rcheck_05( "statistics.adb", 1585);
    }
-  vv2[v2__first+ieij-v2__first] = v2[v2__first+iei-v2__first];
+  sample_v2[v2__first+k-v2__first] = v2[v2__first+iei-v2__first];
    }
-  if ( cf == null)   {
+  if ( calculation == null)   {
   ada.exceptions_pkg.__gnat_rcheck_00( "statistics.adb", 1587);
    }
-  corpbs[ien-1] = cf(vv1, v1__first, v1__last, vv2, v2__first, v2__last);
+  sample_corrs[sample-1] = calculation(sample_v1, v1__first, v1__last, sample_v2, v2__first, v2__last);
   }
-  arrays_double.real_vector percentile_values = percentiles(corpbs, 1, bootstrap_size);
+  arrays_double.real_vector percentile_values = percentiles(sample_corrs, 1, bootstrap_size);
   // percentiles must return exactly 100 values, or this raises. Anything else would break the
   // fixed 83 and 15 offsets below.
   if ( percentile_values.first+99L != percentile_values.last)   {
@@ -245,8 +245,8 @@ case  1:
 }
 default:
   {
-  // Any cetk other than 0 or 1 reaching here is 2, which uses the transform formula on r and n.
-  e = fisher_tranform_sigma( r, full_length);
+  // Any error_type other than 0 or 1 reaching here is 2, which uses the transform formula on r and n.
+  e = fisher_transform_sigma( r, full_length);
   break;
 }
 }
@@ -257,9 +257,9 @@ return e;
 /// vector it allocates before leaving each branch.
 /// </summary>
 public static double correlation_error__2(arrays_double.real_vector p1, arrays_double.real_vector p2, int ct, int cet)   {
-statistics_double.correlation_error__2.calculation cf = null;
+statistics_double.correlation_error__2.calculation calculation = null;
 int full_length = 0;
-int cetk = 0;
+int error_type = 0;
 double r = 0.0;
 double e = 0.0;
 if ( ct <0 || ct >1)   {
@@ -269,20 +269,20 @@ ada.exceptions_pkg.__gnat_rcheck_06( "statistics.adb", 1607);
 switch( ct)   {
 case  0: 
   {
-  cf = new statistics_double.correlation_error__2.calculation(pearson_correlation__2);
+  calculation = new statistics_double.correlation_error__2.calculation(pearson_correlation__2);
   break;
 }
 default:  
   {
-  cf = new statistics_double.correlation_error__2.calculation(spearman_correlation__2);
+  calculation = new statistics_double.correlation_error__2.calculation(spearman_correlation__2);
   break;
 }
 }
-if ( cf == null)   {
+if ( calculation == null)   {
 ada.exceptions_pkg.__gnat_rcheck_00( "statistics.adb", 1614);
 }
-r = cf(p1, p2);
-// p1 is checked only after cf has already used it. The length is taken from p1 alone, so p2 is
+r = calculation(p1, p2);
+// p1 is checked only after calculation has already used it. The length is taken from p1 alone, so p2 is
 // expected to have at least as many items.
 if ( p1 == null)   {
 ada.exceptions_pkg.__gnat_rcheck_00( "statistics.adb", 1616);
@@ -301,7 +301,7 @@ return 0.0;
 switch( cet)   {
 case  3: 
   {
-  cetk = select_correlation_error_subtype(full_length);
+  error_type = select_correlation_error_subtype(full_length);
   break;
 }
 default:  
@@ -309,20 +309,20 @@ default:
   if ( cet >3)   {
   ada.exceptions_pkg.__gnat_rcheck_12( "statistics.adb", 1624);
    }
-  cetk = cet;
+  error_type = cet;
   break;
 }
 }
-if ( cetk <0 || cetk >2)   {
+if ( error_type <0 || error_type >2)   {
 ada.exceptions_pkg.__gnat_rcheck_06( "statistics.adb", 1627);
  }
-// case cetk
-switch( cetk)   {
+// case error_type
+switch( error_type)   {
 case  0: 
   {
   arrays_double.real_vector vv1r = null;
   arrays_double.real_vector vv2r = null;
-  double re = 0.0;
+  double jack_corr = 0.0;
   int iranv1 = 0;
   int iranv2 = 0;
   if ( p1 == null)   {
@@ -402,12 +402,12 @@ case  0:
    }
   vv2r.all[iranv2-vv2r.first] = p2.all[iranv2-1-p2.first];
    }
-  if ( cf == null)   {
+  if ( calculation == null)   {
   ada.exceptions_pkg.__gnat_rcheck_00( "statistics.adb", 1647);
    }
-  re = cf(vv1r, vv2r);
-  if ( re != r)   {
-  e = e+(re-r)*(re-r);
+  jack_corr = calculation(vv1r, vv2r);
+  if ( jack_corr != r)   {
+  e = e+(jack_corr-r)*(jack_corr-r);
    }
   }
   if ( e >0.0)   {
@@ -434,9 +434,9 @@ case  0:
 }
 case  1: 
   {
-  arrays_double.real_vector vv1 = null;
-  arrays_double.real_vector vv2 = null;
-  arrays_double.real_vector corpbs = null;
+  arrays_double.real_vector sample_v1 = null;
+  arrays_double.real_vector sample_v2 = null;
+  arrays_double.real_vector sample_corrs = null;
   arrays_double.real_vector pce = null;
   int irand = 0;
   int indx_1 = 0;
@@ -446,32 +446,32 @@ case  1:
   if ( p1 == null)   {
   ada.exceptions_pkg.__gnat_rcheck_00( "statistics.adb", 1668);
    }
-  vv1 = utils_pkg.allocGP10074_allocR(p1.first, p1.last);
+  sample_v1 = utils_pkg.allocGP10074_allocR(p1.first, p1.last);
   if ( p2 == null)   {
   ada.exceptions_pkg.__gnat_rcheck_00( "statistics.adb", 1669);
    }
-  vv2 = utils_pkg.allocGP10074_allocR(p2.first, p2.last);
+  sample_v2 = utils_pkg.allocGP10074_allocR(p2.first, p2.last);
   // One slot per resample, indexed from 1 to bootstrap_size.
-  corpbs = utils_pkg.allocGP10074_allocR(1, bootstrap_size);
-  if ( corpbs == null)   {
+  sample_corrs = utils_pkg.allocGP10074_allocR(1, bootstrap_size);
+  if ( sample_corrs == null)   {
   ada.exceptions_pkg.__gnat_rcheck_00( "statistics.adb", 1671);
    }
-  int ien__end = corpbs.last;
-  for( int ien =corpbs.first; ien <= ien__end; ien++)   {
-  for( int ieij = 0; ieij <= full_length-1; ieij++)   {
+  int last_sample = sample_corrs.last;
+  for( int sample =sample_corrs.first; sample <= last_sample; sample++)   {
+  for( int k = 0; k <= full_length-1; k++)   {
   // A single draw feeds both series at the same offset so each pair is kept intact.
   irand = random_numbers_pkg.random_uniform__3(bootstrap_g, 0, full_length-1);
   if ( irand < 0)   {
   ada.exceptions_pkg.__gnat_rcheck_12( "statistics.adb", 1673);
    }
-  if ( vv1 == null)   {
+  if ( sample_v1 == null)   {
   ada.exceptions_pkg.__gnat_rcheck_00( "statistics.adb", 1674);
    }
-  indx_1 = vv1.first+ieij;
-  if ( vv2 == null)   {
+  indx_1 = sample_v1.first+k;
+  if ( sample_v2 == null)   {
   ada.exceptions_pkg.__gnat_rcheck_00( "statistics.adb", 1675);
    }
-  indx_2 = vv2.first+ieij;
+  indx_2 = sample_v2.first+k;
   if ( p1 == null)   {
   ada.exceptions_pkg.__gnat_rcheck_00( "statistics.adb", 1676);
    }
@@ -480,10 +480,10 @@ case  1:
   ada.exceptions_pkg.__gnat_rcheck_00( "statistics.adb", 1677);
    }
   indxr_2 = p2.first+irand;
-  if ( vv1 == null)   {
+  if ( sample_v1 == null)   {
   ada.exceptions_pkg.__gnat_rcheck_00( "statistics.adb", 1678);
    }
-  if ( !( vv1.first <= indx_1 && indx_1 <= vv1.last))   {
+  if ( !( sample_v1.first <= indx_1 && indx_1 <= sample_v1.last))   {
   ada.exceptions_pkg.__gnat_rcheck_05( "statistics.adb", 1678);
    }
   if ( p1 == null)   {
@@ -492,11 +492,11 @@ case  1:
   if ( !( p1.first <= indxr_1 && indxr_1 <= p1.last))   {
   ada.exceptions_pkg.__gnat_rcheck_05( "statistics.adb", 1678);
    }
-  vv1.all[indx_1-vv1.first] = p1.all[indxr_1-p1.first];
-  if ( vv2 == null)   {
+  sample_v1.all[indx_1-sample_v1.first] = p1.all[indxr_1-p1.first];
+  if ( sample_v2 == null)   {
   ada.exceptions_pkg.__gnat_rcheck_00( "statistics.adb", 1679);
    }
-  if ( !( vv2.first <= indx_2 && indx_2 <= vv2.last))   {
+  if ( !( sample_v2.first <= indx_2 && indx_2 <= sample_v2.last))   {
   ada.exceptions_pkg.__gnat_rcheck_05( "statistics.adb", 1679);
    }
   if ( p2 == null)   {
@@ -505,22 +505,22 @@ case  1:
   if ( !( p2.first <= indxr_2 && indxr_2 <= p2.last))   {
   ada.exceptions_pkg.__gnat_rcheck_05( "statistics.adb", 1679);
    }
-  vv2.all[indx_2-vv2.first] = p2.all[indxr_2-p2.first];
+  sample_v2.all[indx_2-sample_v2.first] = p2.all[indxr_2-p2.first];
   }
-  if ( corpbs == null)   {
+  if ( sample_corrs == null)   {
   ada.exceptions_pkg.__gnat_rcheck_00( "statistics.adb", 1681);
    }
-  if ( !( corpbs.first <= ien && ien <= corpbs.last))   {
+  if ( !( sample_corrs.first <= sample && sample <= sample_corrs.last))   {
   ada.exceptions_pkg.__gnat_rcheck_05( "statistics.adb", 1681);
    }
-  if ( cf == null)   {
+  if ( calculation == null)   {
   ada.exceptions_pkg.__gnat_rcheck_00( "statistics.adb", 1681);
    }
-  corpbs.all[ien-corpbs.first] = cf(vv1, vv2);
-  // Stops explicitly at the last index so ien is never incremented past ien__end.
-  if ( ien == ien__end) break;
+  sample_corrs.all[sample-sample_corrs.first] = calculation(sample_v1, sample_v2);
+  // Stops explicitly at the last index so sample is never incremented past last_sample.
+  if ( sample == last_sample) break;
   }
-  pce = percentiles__2(corpbs);
+  pce = percentiles__2(sample_corrs);
   if ( pce == null)   {
   ada.exceptions_pkg.__gnat_rcheck_00( "statistics.adb", 1684);
    }
@@ -535,7 +535,7 @@ case  1:
   // Half the 16th-to-84th percentile spread is taken as the one-sigma error.
   e = (pce.all[84-pce.first]-pce.all[16-pce.first])*0.5;
   {
-  // pce and corpbs are released only after e has been read from pce.
+  // pce and sample_corrs are released only after e has been read from pce.
   mdrun.adalib.Acc acc = new mdrun.adalib.Acc();
   acc.all = pce;
   utils_pkg.freeGP17507_freeR( acc);
@@ -543,27 +543,27 @@ case  1:
   }
   {
   mdrun.adalib.Acc acc = new mdrun.adalib.Acc();
-  acc.all = corpbs;
+  acc.all = sample_corrs;
   utils_pkg.freeGP17507_freeR( acc);
-  corpbs = (arrays_double.real_vector)acc.all;
+  sample_corrs = (arrays_double.real_vector)acc.all;
   }
   {
   mdrun.adalib.Acc acc = new mdrun.adalib.Acc();
-  acc.all = vv1;
+  acc.all = sample_v1;
   utils_pkg.freeGP17507_freeR( acc);
-  vv1 = (arrays_double.real_vector)acc.all;
+  sample_v1 = (arrays_double.real_vector)acc.all;
   }
   {
   mdrun.adalib.Acc acc = new mdrun.adalib.Acc();
-  acc.all = vv2;
+  acc.all = sample_v2;
   utils_pkg.freeGP17507_freeR( acc);
-  vv2 = (arrays_double.real_vector)acc.all;
+  sample_v2 = (arrays_double.real_vector)acc.all;
   }
   break;
 }
 default:
   {
-  e = fisher_tranform_sigma( r, full_length);
+  e = fisher_transform_sigma( r, full_length);
   break;
 }
 }
