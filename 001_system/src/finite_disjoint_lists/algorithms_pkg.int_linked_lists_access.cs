@@ -205,17 +205,17 @@ public sealed partial class algorithms_pkg {
 	//pseudo-function (return the position of the node with value "e" in linked list "ll". If "e" is not in "ll" then return 0)
 	public static int int_linked_lists_position(int e, finite_disjoint_lists.algorithms.int_linked_lists.linked_list_rec ll){
 		finite_disjoint_lists.algorithms.int_linked_lists.node  temp_node = (finite_disjoint_lists.algorithms.int_linked_lists.node) null;
-		int  ll_length = 0;
+		int  position = 0;
 		if((ll) == null) ada.exceptions_pkg.raise_exception_always(typeof( finite_disjoint_lists.algorithms.int_linked_lists.uninitialized_linked_list_error),System.Text.Encoding.ASCII.GetBytes("linked_lists.adb:238 instantiated at finite_disjoint_lists-algorithms.adb:15"), 1, 76);
-		 ll_length = (int) (0);
+		 position = 0;
 		if((ll) == null) ada.exceptions_pkg.__gnat_rcheck_00("linked_lists.adb",242);
 		 temp_node = (( finite_disjoint_lists.algorithms.int_linked_lists.linked_list_rec)(ll)).first;
 		while ((object)( temp_node) != (object)(finite_disjoint_lists.algorithms.int_linked_lists.node) null) {
 			 // Positions count from 1. The counter is bumped before the compare, so a match on the
 			 // first node returns 1 and 0 is free to mean "not found".
-			 ll_length = (int)( ll_length) + (int) (1);
+			 position = position + 1;
 			if((( finite_disjoint_lists.algorithms.int_linked_lists.node)( temp_node)).value == ( e)){
-				return (int)( ll_length);
+				return position;
 			}
 			 temp_node = (( finite_disjoint_lists.algorithms.int_linked_lists.node)( temp_node)).next;
 		}

@@ -5,7 +5,7 @@ namespace finite_disjoint_lists
     {
         public static int int_linked_lists_next(finite_disjoint_lists.algorithms.int_linked_lists.linked_list_rec ll)
         {
-            finite_disjoint_lists.algorithms.int_linked_lists.node a_node = null;
+            finite_disjoint_lists.algorithms.int_linked_lists.node node = null;
             // Returns the value under the cursor and then advances. A null current means the
             // cursor is past the end, so the call after the last item raises no_more_items_error.
             // The checks run in order: uninitialized, then empty, then exhausted.
@@ -15,15 +15,15 @@ namespace finite_disjoint_lists
             if (ll == null) ada.exceptions_pkg.__gnat_rcheck_00("linked_lists.adb", 590);
             if (ll.current == null) ada.exceptions_pkg.raise_exception_always(typeof(finite_disjoint_lists.algorithms.int_linked_lists.no_more_items_error), System.Text.Encoding.ASCII.GetBytes("linked_lists.adb:591 instantiated at finite_disjoint_lists-algorithms.adb:15"), 1, 76);
             if (ll == null) ada.exceptions_pkg.__gnat_rcheck_00("linked_lists.adb", 594);
-            a_node = ll.current;
+            node = ll.current;
             if (ll == null) ada.exceptions_pkg.__gnat_rcheck_00("linked_lists.adb", 595);
-            if (a_node == null) ada.exceptions_pkg.__gnat_rcheck_00("linked_lists.adb", 595);
+            if (node == null) ada.exceptions_pkg.__gnat_rcheck_00("linked_lists.adb", 595);
             // After the last node this leaves current null, the "end" position that set_end and
             // set(num + 1) also use.
-            ll.current = a_node.next;
+            ll.current = node.next;
             // The node was captured before current moved, so this is the value at the old
             // position.
-            return a_node.value;
+            return node.value;
         }
         /// <summary>
         /// Same checks and move as int_linked_lists_next, but the value is dropped. Use it to skip
@@ -201,22 +201,22 @@ namespace finite_disjoint_lists
         /// </summary>
         public static void int_linked_lists_clear(finite_disjoint_lists.algorithms.int_linked_lists.linked_list_rec ll)
         {
-            finite_disjoint_lists.algorithms.int_linked_lists.node a_node = null;
-            finite_disjoint_lists.algorithms.int_linked_lists.node b_node = null;
+            finite_disjoint_lists.algorithms.int_linked_lists.node node = null;
+            finite_disjoint_lists.algorithms.int_linked_lists.node next_node = null;
             if (ll == null) ada.exceptions_pkg.raise_exception_always(typeof(finite_disjoint_lists.algorithms.int_linked_lists.uninitialized_linked_list_error), System.Text.Encoding.ASCII.GetBytes("linked_lists.adb:787 instantiated at finite_disjoint_lists-algorithms.adb:15"), 1, 76);
             if (ll == null) ada.exceptions_pkg.__gnat_rcheck_00("linked_lists.adb", 790);
-            a_node = ll.first;
+            node = ll.first;
             // Each node's successor is read before the reference to it is dropped, so the walk
             // never needs a node it has already let go.
-            while (a_node != null)
+            while (node != null)
             {
-                b_node = a_node.next;
-                if (a_node != null)
+                next_node = node.next;
+                if (node != null)
                 {
-                    a_node = null;
-                    a_node = null;
+                    node = null;
+                    node = null;
                 }
-                a_node = b_node;
+                node = next_node;
             }
             // The fields are reset only after the walk, because the walk starts from ll.first.
             if (ll == null) ada.exceptions_pkg.__gnat_rcheck_00("linked_lists.adb", 796);
@@ -240,29 +240,29 @@ namespace finite_disjoint_lists
         /// </summary>
         public static finite_disjoint_lists.algorithms.int_linked_lists.linked_list_rec int_linked_lists_clone(finite_disjoint_lists.algorithms.int_linked_lists.linked_list_rec ll)
         {
-            finite_disjoint_lists.algorithms.int_linked_lists.linked_list_rec a_linked_list_rec = null;
+            finite_disjoint_lists.algorithms.int_linked_lists.linked_list_rec result = null;
             if (ll == null) ada.exceptions_pkg.raise_exception_always(typeof(finite_disjoint_lists.algorithms.int_linked_lists.uninitialized_linked_list_error), System.Text.Encoding.ASCII.GetBytes("linked_lists.adb:811 instantiated at finite_disjoint_lists-algorithms.adb:15"), 1, 76);
             // int_linked_lists_initialize works through this holder, so the new record has to be
             // read back out of list_acc.all.
             mdrun.adalib.Acc list_acc = new mdrun.adalib.Acc();
-            list_acc.all = a_linked_list_rec;
+            list_acc.all = result;
             int_linked_lists_initialize(list_acc);
-            a_linked_list_rec = (finite_disjoint_lists.algorithms.int_linked_lists.linked_list_rec)list_acc.all;
+            result = (finite_disjoint_lists.algorithms.int_linked_lists.linked_list_rec)list_acc.all;
             // The caller's cursor is saved before the reset, because copying needs to start at the
             // first item while next only reads from current onward.
             int_linked_lists_save(ll);
             int_linked_lists_reset(ll);
             while (int_linked_lists_has_next(ll))
             {
-                int_linked_lists_add_last(int_linked_lists_next(ll), a_linked_list_rec);
+                int_linked_lists_add_last(int_linked_lists_next(ll), result);
             }
             // The restore must come after the loop, which leaves the cursor at the end; the saved
             // position is put back once copying is done.
             int_linked_lists_restore(ll);
             // add_last is used to build the copy, so its cursor is set to the first item before it
             // is returned.
-            int_linked_lists_reset(a_linked_list_rec);
-            return a_linked_list_rec;
+            int_linked_lists_reset(result);
+            return result;
         }
         /// <summary>
         /// Builds a new list with all of ll1's values followed by all of ll2's. Neither input gains
@@ -270,24 +270,24 @@ namespace finite_disjoint_lists
         /// </summary>
         public static finite_disjoint_lists.algorithms.int_linked_lists.linked_list_rec int_linked_lists_join(finite_disjoint_lists.algorithms.int_linked_lists.linked_list_rec ll1, finite_disjoint_lists.algorithms.int_linked_lists.linked_list_rec ll2)
         {
-            finite_disjoint_lists.algorithms.int_linked_lists.linked_list_rec a_linked_list_rec = null;
+            finite_disjoint_lists.algorithms.int_linked_lists.linked_list_rec result = null;
             // Both lists are checked up front, so an uninitialized ll2 is reported before any
             // copying is done.
             if (ll1 == null | ll2 == null) ada.exceptions_pkg.raise_exception_always(typeof(finite_disjoint_lists.algorithms.int_linked_lists.uninitialized_linked_list_error), System.Text.Encoding.ASCII.GetBytes("linked_lists.adb:833 instantiated at finite_disjoint_lists-algorithms.adb:15"), 1, 76);
             // Cloning ll1 first gives ll1's items the front positions; ll2's items are then
             // appended after them.
-            a_linked_list_rec = int_linked_lists_clone(ll1);
+            result = int_linked_lists_clone(ll1);
             // As in clone, ll2's cursor is saved and later restored around the full walk.
             int_linked_lists_save(ll2);
             int_linked_lists_reset(ll2);
             while (int_linked_lists_has_next(ll2))
             {
-                int_linked_lists_add_last(int_linked_lists_next(ll2), a_linked_list_rec);
+                int_linked_lists_add_last(int_linked_lists_next(ll2), result);
             }
             int_linked_lists_restore(ll2);
             // The result's cursor ends at its first item, matching clone.
-            int_linked_lists_reset(a_linked_list_rec);
-            return a_linked_list_rec;
+            int_linked_lists_reset(result);
+            return result;
         }
     }
 }
