@@ -233,7 +233,7 @@ namespace finite_disjoint_lists
             {
                 finite_disjoint_lists.algorithms.int_linked_lists.node node = null;
                 finite_disjoint_lists.algorithms.int_linked_lists.node node_0 = null;
-                System.Int32 integer = 0;
+                System.Int32 value = 0;
                 if (num >= 2)
                 {
                     if (left == null)
@@ -257,7 +257,7 @@ namespace finite_disjoint_lists
                             }
                             // The value is copied out first, because the shifting below overwrites
                             // this node with the value of its predecessor.
-                            integer = node.value;
+                            value = node.value;
                             for (; ; )
                             {
                                 // The shift stops at left, so the insertion never moves before the
@@ -274,7 +274,7 @@ namespace finite_disjoint_lists
                                     }
                                     // The shift moves only strictly greater predecessors. Equal
                                     // values keep their order, so this pass is stable.
-                                    if (((System.Boolean)(!((algorithms_pkg.__AR_int_linked_lists_sort1)__AR_Link).int_linked_lists_sort_sorterGP18067_lower(integer, node_0.prev.value))))
+                                    if (((System.Boolean)(!((algorithms_pkg.__AR_int_linked_lists_sort1)__AR_Link).int_linked_lists_sort_sorterGP18067_lower(value, node_0.prev.value))))
                                     {
                                         break;
                                     }
@@ -300,7 +300,7 @@ namespace finite_disjoint_lists
                             {
                                 ada.exceptions_pkg.__gnat_rcheck_00("linked_lists.adb", 945);
                             }
-                            node_0.value = integer;
+                            node_0.value = value;
                             if (node == null)
                             {
                                 ada.exceptions_pkg.__gnat_rcheck_00("linked_lists.adb", 946);
@@ -507,12 +507,12 @@ namespace finite_disjoint_lists
                 ___AR_Link.__AR_Link = this;
                 // This record is initialised and stored as the frame pivot. median3 deep-copies
                 // into it, so the scans below read the chosen pivot through this same object.
-                finite_disjoint_lists.algorithms.size_rec size_rec = new finite_disjoint_lists.algorithms.size_rec();
-                algorithms_pkg.size_recIP(size_rec);
+                finite_disjoint_lists.algorithms.size_rec pivot = new finite_disjoint_lists.algorithms.size_rec();
+                algorithms_pkg.size_recIP(pivot);
                 ___AR_Link.left = left;
                 ___AR_Link.num = num;
                 ___AR_Link.right = right;
-                ___AR_Link.pivot = size_rec;
+                ___AR_Link.pivot = pivot;
                 if (num > 10)
                 {
                     ___AR_Link.size_linked_lists_sort_sorterGP18067_sorterR_quick_sortGP17549_quick_sortR_median3();
@@ -532,7 +532,7 @@ namespace finite_disjoint_lists
                         {
                             ada.exceptions_pkg.__gnat_rcheck_00("linked_lists.adb", 994);
                         }
-                        if (((System.Boolean)(((algorithms_pkg.__AR_size_linked_lists_sort4)__AR_Link).size_linked_lists_sort_sorterGP18067_lower(node.value, size_rec))))
+                        if (((System.Boolean)(((algorithms_pkg.__AR_size_linked_lists_sort4)__AR_Link).size_linked_lists_sort_sorterGP18067_lower(node.value, pivot))))
                         {
                             continue;
                         }
@@ -550,7 +550,7 @@ namespace finite_disjoint_lists
                                     ada.exceptions_pkg.__gnat_rcheck_00("linked_lists.adb", 999);
                                 }
                             }
-                            while (((System.Boolean)(((algorithms_pkg.__AR_size_linked_lists_sort4)__AR_Link).size_linked_lists_sort_sorterGP18067_lower(size_rec, node_0.value))));
+                            while (((System.Boolean)(((algorithms_pkg.__AR_size_linked_lists_sort4)__AR_Link).size_linked_lists_sort_sorterGP18067_lower(pivot, node_0.value))));
                             if (j <= i)
                             {
                                 break;
@@ -612,8 +612,8 @@ namespace finite_disjoint_lists
             {
                 finite_disjoint_lists.algorithms.size_linked_lists.node node = null;
                 finite_disjoint_lists.algorithms.size_linked_lists.node node_0 = null;
-                finite_disjoint_lists.algorithms.size_rec size_rec = new finite_disjoint_lists.algorithms.size_rec();
-                algorithms_pkg.size_recIP(size_rec);
+                finite_disjoint_lists.algorithms.size_rec value = new finite_disjoint_lists.algorithms.size_rec();
+                algorithms_pkg.size_recIP(value);
                 if (num >= 2)
                 {
                     if (left == null)
@@ -635,7 +635,7 @@ namespace finite_disjoint_lists
                             }
                             // The value is deep-copied into the scratch record, so shifting
                             // predecessors into this node does not change what is being inserted.
-                            finite_disjoint_lists.algorithms.size_rec._deep_copy(size_rec, node.value);
+                            finite_disjoint_lists.algorithms.size_rec._deep_copy(value, node.value);
                             for (; ; )
                             {
                                 if (((System.Boolean)(!(object.ReferenceEquals(node_0, left)))))
@@ -648,7 +648,7 @@ namespace finite_disjoint_lists
                                     {
                                         ada.exceptions_pkg.__gnat_rcheck_00("linked_lists.adb", 941);
                                     }
-                                    if (((System.Boolean)(!((algorithms_pkg.__AR_size_linked_lists_sort4)__AR_Link).size_linked_lists_sort_sorterGP18067_lower(size_rec, node_0.prev.value))))
+                                    if (((System.Boolean)(!((algorithms_pkg.__AR_size_linked_lists_sort4)__AR_Link).size_linked_lists_sort_sorterGP18067_lower(value, node_0.prev.value))))
                                     {
                                         break;
                                     }
@@ -676,7 +676,7 @@ namespace finite_disjoint_lists
                             {
                                 ada.exceptions_pkg.__gnat_rcheck_00("linked_lists.adb", 945);
                             }
-                            finite_disjoint_lists.algorithms.size_rec._deep_copy(node_0.value, size_rec);
+                            finite_disjoint_lists.algorithms.size_rec._deep_copy(node_0.value, value);
                             if (node == null)
                             {
                                 ada.exceptions_pkg.__gnat_rcheck_00("linked_lists.adb", 946);
