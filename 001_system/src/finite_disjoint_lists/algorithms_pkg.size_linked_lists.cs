@@ -182,9 +182,7 @@ namespace finite_disjoint_lists
       // The count is checked before it is stored, so it can never go negative. A list whose num is
       // already 0 here raises the runtime range error instead of storing -1.
       int remaining = ll.num - 1;
-      int in_range = ( ( remaining < 0 ) ? 0 : 1 );
-      
-      if ( in_range == 0 )
+      if (remaining < 0)
       {
         ada.exceptions_pkg.__gnat_rcheck_12("linked_lists.adb", 413);
         
@@ -198,7 +196,7 @@ namespace finite_disjoint_lists
       
       // A cursor on the removed head moves to its successor, so a walk that deletes as it goes
       // carries on with the next item. If the list had one node, the cursor becomes null.
-      if ((object)ll.current == (object)target)
+      if (ll.current == target)
       {
         if (ll == null)
         {
@@ -295,9 +293,7 @@ namespace finite_disjoint_lists
       }
       
       int remaining = ll.num - 1;
-      int in_range = ( ( remaining < 0 ) ? 0 : 1 );
-      
-      if ( in_range == 0 )
+      if (remaining < 0)
       {
         ada.exceptions_pkg.__gnat_rcheck_12("linked_lists.adb", 441);
         
@@ -311,7 +307,7 @@ namespace finite_disjoint_lists
       
       // A cursor on the removed tail has no successor to move to, so it becomes null, which means
       // past the end. It does not step back to the new tail.
-      if ((object)ll.current == (object)target)
+      if (ll.current == target)
       {
         if (ll == null)
         {
@@ -458,9 +454,7 @@ namespace finite_disjoint_lists
           }
           
           int remaining = ll.num - 1;
-          int in_range = ( ( remaining < 0 ) ? 0 : 1 );
-          
-          if ( in_range == 0 )
+          if (remaining < 0)
           {
             ada.exceptions_pkg.__gnat_rcheck_12("linked_lists.adb", 478);
             
@@ -474,7 +468,7 @@ namespace finite_disjoint_lists
           
           // A cursor on the removed node moves forward to its successor, the same rule
           // remove_first uses.
-          if ((object)ll.current == (object)target)
+          if (ll.current == target)
           {
             if (ll == null)
             {
@@ -533,7 +527,7 @@ namespace finite_disjoint_lists
       
       // A single-node list, or a cursor on the head, goes to remove_first. That call moves the
       // cursor to the successor, which is null for a single-node list.
-      if (( ( ll.num == 1 ) ? 1 : ( ( ( object ) ll.current == ( object ) ll.first ) ? 1 : 0 ) ) != 0)
+      if (ll.num == 1 || ll.current == ll.first)
       {
         finite_disjoint_lists.algorithms_pkg.size_linked_lists_remove_first(ll);
       }
@@ -546,7 +540,7 @@ namespace finite_disjoint_lists
         
         // A cursor on the tail goes to remove_last. That call sets the cursor to null, so it ends
         // past the end, which is consistent with moving forward.
-        if ((object)ll.current == (object)ll.last)
+        if (ll.current == ll.last)
         {
           finite_disjoint_lists.algorithms_pkg.size_linked_lists_remove_last(ll);
         }
@@ -597,9 +591,7 @@ namespace finite_disjoint_lists
           }
           
           int remaining = ll.num - 1;
-          int in_range = ( ( remaining < 0 ) ? 0 : 1 );
-          
-          if ( in_range == 0 )
+          if (remaining < 0)
           {
             ada.exceptions_pkg.__gnat_rcheck_12("linked_lists.adb", 508);
             
@@ -670,7 +662,7 @@ namespace finite_disjoint_lists
           
           // After a head removal the scan restarts from the new head. Nothing before the new head
           // has to be looked at again, so consecutive matches at the front are all removed.
-          if ((object)target == (object)ll.first)
+          if (target == ll.first)
           {
             finite_disjoint_lists.algorithms_pkg.size_linked_lists_remove_first(ll);
             if (ll == null)
@@ -687,7 +679,7 @@ namespace finite_disjoint_lists
               ada.exceptions_pkg.__gnat_rcheck_00("linked_lists.adb", 531);
             }
             
-            if ((object)target == (object)ll.last)
+            if (target == ll.last)
             {
               finite_disjoint_lists.algorithms_pkg.size_linked_lists_remove_last(ll);
               if (ll == null)
@@ -740,9 +732,7 @@ namespace finite_disjoint_lists
               }
               
               int remaining = ll.num - 1;
-              int in_range = ( ( remaining < 0 ) ? 0 : 1 );
-              
-              if ( in_range == 0 )
+              if (remaining < 0)
               {
                 ada.exceptions_pkg.__gnat_rcheck_12("linked_lists.adb", 537);
                 
@@ -754,7 +744,7 @@ namespace finite_disjoint_lists
                 ada.exceptions_pkg.__gnat_rcheck_00("linked_lists.adb", 538);
               }
               
-              if ((object)ll.current == (object)target)
+              if (ll.current == target)
               {
                 if (ll == null)
                 {
@@ -821,8 +811,7 @@ namespace finite_disjoint_lists
         ada.exceptions_pkg.__gnat_rcheck_00("linked_lists.adb", 561);
       }
       
-      int result = ( ( ll.current == null ) ? 0 : 1 );
-      return result != 0;
+      return ll.current != null;
     }
     
     /// <summary>
@@ -841,8 +830,7 @@ namespace finite_disjoint_lists
         ada.exceptions_pkg.__gnat_rcheck_00("linked_lists.adb", 574);
       }
       
-      int result = ( ( (object)ll.current == (object)ll.first ) ? 0 : 1 );
-      return result != 0;
+      return ll.current != ll.first;
     }
   }
 }
