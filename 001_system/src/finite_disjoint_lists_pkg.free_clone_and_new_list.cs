@@ -190,7 +190,7 @@ public sealed partial class finite_disjoint_lists_pkg {
 		if (((result_last < result_first) || (result_first >= 0)) ? false: true) {
 			__gnat_rcheck_12("finite_disjoint_lists.adb", 216);
 		}
-		if (((lol == null) ? 1 : 0) != 0) {
+		if (lol == null) {
 			__gnat_rcheck_00("finite_disjoint_lists.adb", 216);
 		}
 		if (lol.lists == null) {
@@ -224,7 +224,7 @@ public sealed partial class finite_disjoint_lists_pkg {
 			// cloned here. Without this step the source and the copy would share a stack, and
 			// freeing one would empty the other's.
 			while (true) {
-				if (((lol == null) ? 1 : 0) != 0) {
+				if (lol == null) {
 					__gnat_rcheck_00("finite_disjoint_lists.adb", 218);
 				}
 				if (lol.lists == null) {
@@ -264,11 +264,11 @@ public sealed partial class finite_disjoint_lists_pkg {
 		// current_id is carried over so that lists opened later in the copy keep receiving ids the
 		// source has not used.
 		result.current_id = lol.current_id;
-		if (((lol == null) ? 1 : 0) != 0) {
+		if (lol == null) {
 			__gnat_rcheck_00("finite_disjoint_lists.adb", 221);
 		}
 		list_control._deep_copy(result.used, lol.used);
-		if (((lol == null) ? 1 : 0) != 0) {
+		if (lol == null) {
 			__gnat_rcheck_00("finite_disjoint_lists.adb", 222);
 		}
 		// Used and free controls are copied the same way: the record first, then a separate clone
@@ -278,7 +278,7 @@ public sealed partial class finite_disjoint_lists_pkg {
 			__gnat_rcheck_00("finite_disjoint_lists.adb", 223);
 		}
 		list_control._deep_copy(result.free, lol.free);
-		if (((lol == null) ? 1 : 0) != 0) {
+		if (lol == null) {
 			__gnat_rcheck_00("finite_disjoint_lists.adb", 224);
 		}
 		result.free.saved = cursor_stacks_clone(lol.free.saved);
@@ -293,7 +293,7 @@ public sealed partial class finite_disjoint_lists_pkg {
 		if (lol == null) {
 			raise_exception_always(new uninitialized_list_of_lists_error().GetType(), Encoding.ASCII.GetBytes("finite_disjoint_lists.adb:236"), 1, 29);
 		}
-		if (((lol == null) ? 1 : 0) != 0) {
+		if (lol == null) {
 			__gnat_rcheck_00("finite_disjoint_lists.adb", 239);
 		}
 		return lol.size;
@@ -351,7 +351,7 @@ public sealed partial class finite_disjoint_lists_pkg {
 
 		list result = new list();
 		listIP(result);
-		if (((lol == null) ? 1 : 0) != 0) {
+		if (lol == null) {
 			raise_exception_always(new uninitialized_list_of_lists_error().GetType(), Encoding.ASCII.GetBytes("finite_disjoint_lists.adb:276"), 1, 29);
 		}
 		result.lol = lol;
@@ -387,10 +387,10 @@ public sealed partial class finite_disjoint_lists_pkg {
 		list result = new list();
 		listIP(result);
 		next_free = 0;
-		if (((lol == null) ? 1 : 0) != 0) {
+		if (lol == null) {
 			raise_exception_always(new uninitialized_list_of_lists_error().GetType(), Encoding.ASCII.GetBytes("finite_disjoint_lists.adb:294"), 1, 29);
 		}
-		if (((lol == null) ? 1 : 0) != 0) {
+		if (lol == null) {
 			__gnat_rcheck_00("finite_disjoint_lists.adb", 296);
 		}
 		if (lol.free.num == 0) {
@@ -433,19 +433,19 @@ public sealed partial class finite_disjoint_lists_pkg {
 		// An empty used chain makes this slot both head and tail. A link value of 0 marks the end
 		// of a chain.
 		if (lol.used.num == 0) {
-			if (((lol == null) ? 1 : 0) != 0) {
+			if (lol == null) {
 				__gnat_rcheck_00("finite_disjoint_lists.adb", 311);
 			}
 			lol.used.first = result.index;
-			if (((lol == null) ? 1 : 0) != 0) {
+			if (lol == null) {
 				__gnat_rcheck_00("finite_disjoint_lists.adb", 312);
 			}
 			lol.used.last = result.index;
-			if (((lol == null) ? 1 : 0) != 0) {
+			if (lol == null) {
 				__gnat_rcheck_00("finite_disjoint_lists.adb", 313);
 			}
 			lol.used.current = 0;
-			if (((lol == null) ? 1 : 0) != 0) {
+			if (lol == null) {
 				__gnat_rcheck_00("finite_disjoint_lists.adb", 314);
 			}
 			if (lol.lists == null) {
@@ -474,7 +474,7 @@ public sealed partial class finite_disjoint_lists_pkg {
 			lists = lol.lists;
 			lists.all[index - lists.first].next = 0;
 		} else {
-			if (((lol == null) ? 1 : 0) != 0) {
+			if (lol == null) {
 				__gnat_rcheck_00("finite_disjoint_lists.adb", 317);
 			}
 			if (lol.lists == null) {
@@ -490,7 +490,7 @@ public sealed partial class finite_disjoint_lists_pkg {
 			// Appending: for example, with used chain 2 -> 4, taking slot 6 sets next(4) = 6,
 			// prev(6) = 4, next(6) = 0 and used.last = 6.
 			lists.all[index - lists.first].next = result.index;
-			if (((lol == null) ? 1 : 0) != 0) {
+			if (lol == null) {
 				__gnat_rcheck_00("finite_disjoint_lists.adb", 318);
 			}
 			if (lol.lists == null) {
@@ -518,16 +518,16 @@ public sealed partial class finite_disjoint_lists_pkg {
 			}
 			lists = lol.lists;
 			lists.all[index - lists.first].next = 0;
-			if (((lol == null) ? 1 : 0) != 0) {
+			if (lol == null) {
 				__gnat_rcheck_00("finite_disjoint_lists.adb", 320);
 			}
 			lol.used.last = result.index;
 		}
-		if (((lol == null) ? 1 : 0) != 0) {
+		if (lol == null) {
 			__gnat_rcheck_00("finite_disjoint_lists.adb", 322);
 		}
 		lol.used.num = lol.used.num + 1;
-		if (((lol == null) ? 1 : 0) != 0) {
+		if (lol == null) {
 			__gnat_rcheck_00("finite_disjoint_lists.adb", 325);
 		}
 		// The count is checked so it can never fall below zero. Taking the last free slot brings
@@ -537,19 +537,19 @@ public sealed partial class finite_disjoint_lists_pkg {
 			__gnat_rcheck_12("finite_disjoint_lists.adb", 325);
 		}
 		lol.free.num = remaining;
-		if (((lol == null) ? 1 : 0) != 0) {
+		if (lol == null) {
 			__gnat_rcheck_00("finite_disjoint_lists.adb", 326);
 		}
 		if (lol.free.num == 0) {
-			if (((lol == null) ? 1 : 0) != 0) {
+			if (lol == null) {
 				__gnat_rcheck_00("finite_disjoint_lists.adb", 327);
 			}
 			lol.free.first = 0;
-			if (((lol == null) ? 1 : 0) != 0) {
+			if (lol == null) {
 				__gnat_rcheck_00("finite_disjoint_lists.adb", 328);
 			}
 			lol.free.last = 0;
-			if (((lol == null) ? 1 : 0) != 0) {
+			if (lol == null) {
 				__gnat_rcheck_00("finite_disjoint_lists.adb", 329);
 			}
 			lol.free.current = 0;
@@ -560,13 +560,13 @@ public sealed partial class finite_disjoint_lists_pkg {
 			// The head moves to the saved successor; for example, with free chain 3 -> 5 -> 7,
 			// taking slot 3 leaves 5 -> 7.
 			lol.free.first = next_free;
-			if (((lol == null) ? 1 : 0) != 0) {
+			if (lol == null) {
 				__gnat_rcheck_00("finite_disjoint_lists.adb", 332);
 			}
 			// A free-chain cursor on the slot just taken would point into the used chain, so the
 			// cursor is cleared.
 			if (lol.free.current == result.index) {
-				if (((lol == null) ? 1 : 0) != 0) {
+				if (lol == null) {
 					__gnat_rcheck_00("finite_disjoint_lists.adb", 333);
 				}
 				lol.free.current = 0;
@@ -600,7 +600,7 @@ public sealed partial class finite_disjoint_lists_pkg {
 		if (((first <= index && index <= last) ? 0 : 1) != 0) {
 			__gnat_rcheck_05("finite_disjoint_lists.adb", 339);
 		}
-		if (((lol == null) ? 1 : 0) != 0) {
+		if (lol == null) {
 			__gnat_rcheck_00("finite_disjoint_lists.adb", 339);
 		}
 		lists = lol.lists;
