@@ -613,14 +613,14 @@ namespace IndonesianStem
             int endingValue = suffixCount;
             int prefValue = prefixCount;
 
-            int containsCounter = this.m();
-            int sukuSet = 0;
-            int sukuTemp = 0;
-            bool jmin2i = false;
+            int vowelRuns = this.m();
+            int firstHalfSyllables = 0;
+            int secondHalfSyllables = 0;
+            bool hyphenSettled = false;
 
             // Words with at most one vowel run skip the hyphen handling. Only the counter-based
             // branches below are applied to them.
-            if (containsCounter > 1)
+            if (vowelRuns > 1)
             {
                 Indo tempFrom = new Indo();
                 Indo tempSpill = new Indo();
@@ -646,61 +646,61 @@ namespace IndonesianStem
                     }
                 }
 
-                string tellme = tempFrom.ToString();
-                string tellmeAgain = tempSpill.ToString();
-                // Syllable counts for the second half (sukuTemp) and the first half (sukuSet)
+                string firstHalf = tempFrom.ToString();
+                string secondHalf = tempSpill.ToString();
+                // Syllable counts for the second half and the first half
                 // drive the length checks below.
-                sukuTemp = sukukata(tellmeAgain);
-                sukuSet = sukukata(tellme);
+                secondHalfSyllables = sukukata(secondHalf);
+                firstHalfSyllables = sukukata(firstHalf);
 
                 if (hasDash)
                 {
-                    if (tellme.Equals(StopWords.aa(1032013156), System.StringComparison.CurrentCultureIgnoreCase))
+                    if (firstHalf.Equals(StopWords.aa(1032013156), System.StringComparison.CurrentCultureIgnoreCase))
                     {
-                        startsWith(tellme);
+                        startsWith(firstHalf);
                         // The +1 skips the dash, so the result keeps only the part after the first
                         // half.
                         resultStart = prefixEnd + 1;
                     }
-                    else if (tellme.Equals(tellmeAgain, System.StringComparison.CurrentCultureIgnoreCase))
+                    else if (firstHalf.Equals(secondHalf, System.StringComparison.CurrentCultureIgnoreCase))
                     {
-                        endsWith(tellmeAgain);
+                        endsWith(secondHalf);
                         // stemEnd is placed just before the repeated half, and the extra -1 also
                         // drops the dash. The result keeps the first half.
                         end = stemEnd - 1;
                     }
-                    else if (tempFrom.endsWith(tellmeAgain))
+                    else if (tempFrom.endsWith(secondHalf))
                     {
-                        startsWith(tellme);
+                        startsWith(firstHalf);
                         resultStart = prefixEnd + 1;
                     }
-                    else if (tempSpill.endsWith(tellme))
+                    else if (tempSpill.endsWith(firstHalf))
                     {
-                        endsWith(tellmeAgain);
+                        endsWith(secondHalf);
                         end = stemEnd - 1;
                     }
-                    else if (tempFrom.startsWith(tellmeAgain))
+                    else if (tempFrom.startsWith(secondHalf))
                     {
-                        startsWith(tellme);
+                        startsWith(firstHalf);
                         resultStart = prefixEnd + 1;
                     }
-                    else if (tempSpill.startsWith(tellme))
+                    else if (tempSpill.startsWith(firstHalf))
                     {
-                        endsWith(tellmeAgain);
+                        endsWith(secondHalf);
                         end = stemEnd - 1;
                     }
-                    else if (((prefixCount > 0) && (suffixCount > 0)) && ((sukuTemp > 2)))
+                    else if (((prefixCount > 0) && (suffixCount > 0)) && ((secondHalfSyllables > 2)))
                     {
                         // resultStart is saved because line 659 may move it only temporarily while
                         // the first half is re-read at line 662.
-                        int indx = resultStart;
+                        int savedResultStart = resultStart;
 
                         if (object.ReferenceEquals(firstPrefix, StopWords.aa(1032013165)) || object.ReferenceEquals(secondPrefix, StopWords.aa(1032013176)))
                         {
                         }
                         else if ((object.ReferenceEquals(firstPrefix, StopWords.aa(1032013123)) || object.ReferenceEquals(secondPrefix, StopWords.aa(1032013134))) && isVowel(buffer[4]))
                         {
-                            if ((tellmeAgain[0] == 'n') && (tellmeAgain[1] == 'g'))
+                            if ((secondHalf[0] == 'n') && (secondHalf[1] == 'g'))
                             {
                                 if (object.ReferenceEquals(firstPrefix, StopWords.aa(1032013123)))
                                 {
@@ -719,7 +719,7 @@ namespace IndonesianStem
                         }
                         else if ((object.ReferenceEquals(firstPrefix, StopWords.aa(1032013099)) || object.ReferenceEquals(secondPrefix, StopWords.aa(1032013109))) && isVowel(buffer[3]))
                         {
-                            if ((tellmeAgain[0] == 'm'))
+                            if ((secondHalf[0] == 'm'))
                             {
                                 if (object.ReferenceEquals(firstPrefix, StopWords.aa(1032013099)))
                                 {
@@ -735,7 +735,7 @@ namespace IndonesianStem
                         }
                         else if ((object.ReferenceEquals(firstPrefix, StopWords.aa(1032013119)) || object.ReferenceEquals(secondPrefix, StopWords.aa(1032013065))) && isVowel(buffer[3]))
                         {
-                            if ((tellmeAgain[0] == 'n'))
+                            if ((secondHalf[0] == 'n'))
                             {
                                 if (object.ReferenceEquals(firstPrefix, StopWords.aa(1032013119)))
                                 {
@@ -753,18 +753,18 @@ namespace IndonesianStem
                         // When the second half is left with fewer than two syllables after its
                         // suffix units, and a prefix is present, the prefix boundary becomes the
                         // result start.
-                        if ((sukuTemp - syaratSuffix) < 2 && (syaratPrefix != 0))
+                        if ((secondHalfSyllables - syaratSuffix) < 2 && (syaratPrefix != 0))
                         {
                             resultStart = prefixEnd;
                         }
 
                         // The first half is rebuilt without its prefix. If the second half starts
                         // with it, the word is cut after the first half and the prefix is dropped.
-                        tellme = new string(buffer, prefixEnd, tempFrom.ResultLength - prefixEnd);
-                        resultStart = indx;
-                        if (tempSpill.startsWith(tellme))
+                        firstHalf = new string(buffer, prefixEnd, tempFrom.ResultLength - prefixEnd);
+                        resultStart = savedResultStart;
+                        if (tempSpill.startsWith(firstHalf))
                         {
-                            endsWith(tellmeAgain);
+                            endsWith(secondHalf);
                             end = stemEnd - 1;
                             resultStart = prefixEnd;
                         }
@@ -793,19 +793,19 @@ namespace IndonesianStem
                                 resultStart = prefixEnd;
                             }
 
-                            if ((syaratSuffix > 0) && ((tellmeAgain.Length - syaratSuffix) == tellme.Length))
+                            if ((syaratSuffix > 0) && ((secondHalf.Length - syaratSuffix) == firstHalf.Length))
                             {
                                 end = stemEnd;
                             }
 
-                            if ((syaratPrefix > 0) && (tellme.Length - syaratPrefix == tellmeAgain.Length))
+                            if ((syaratPrefix > 0) && (firstHalf.Length - syaratPrefix == secondHalf.Length))
                             {
                                 resultStart = prefixEnd;
                             }
 
                             // Marks that the hyphen rules have settled both sides, so the combined
                             // affix rules at line 725 are skipped.
-                            jmin2i = true;
+                            hyphenSettled = true;
                         }
                     }
 
@@ -833,14 +833,14 @@ namespace IndonesianStem
 
             // Applies only when both a prefix and an ending were found and the hyphen rules did
             // not settle the word.
-            if (!((prefValue <= 0) || (endingValue <= 0) || (jmin2i)))
+            if (!((prefValue <= 0) || (endingValue <= 0) || (hyphenSettled)))
             {
                 // The syllables left once the affix units are taken away. If this falls below 2,
                 // affixes are given back one at a time, at most twice, so the stem keeps about two
                 // syllables.
-                int ldrskRes = sukuSet - syaratPrefix - syaratSuffix;
+                int syllablesLeft = firstHalfSyllables - syaratPrefix - syaratSuffix;
 
-                if (hasDerivational && !object.ReferenceEquals(derivational, StopWords.aa(1032013280)) && ldrskRes < 2)
+                if (hasDerivational && !object.ReferenceEquals(derivational, StopWords.aa(1032013280)) && syllablesLeft < 2)
                 {
                     if (syaratSuffix == 3)
                     {
@@ -855,8 +855,8 @@ namespace IndonesianStem
 
                         // Each affix given back adds one syllable to the estimate. A second affix
                         // is given back only when the estimate is still below 2.
-                        ldrskRes++;
-                        if (ldrskRes < 2)
+                        syllablesLeft++;
+                        if (syllablesLeft < 2)
                         {
                             if (syaratSuffix == 2)
                             {
@@ -879,9 +879,9 @@ namespace IndonesianStem
                             removeAffix(prefix);
                         }
 
-                        ldrskRes++;
+                        syllablesLeft++;
 
-                        if (ldrskRes < 2)
+                        if (syllablesLeft < 2)
                         {
                             if (syaratPrefix == 2)
                             {
@@ -894,7 +894,7 @@ namespace IndonesianStem
                         }
                     }
                 }
-                else if (hasDerivational && object.ReferenceEquals(derivational, StopWords.aa(1032013280)) && ldrskRes < 2)
+                else if (hasDerivational && object.ReferenceEquals(derivational, StopWords.aa(1032013280)) && syllablesLeft < 2)
                 {
                     if (syaratSuffix == 3)
                     {
@@ -907,8 +907,8 @@ namespace IndonesianStem
                             removeAffix(prefix);
                         }
 
-                        ldrskRes++;
-                        if (ldrskRes < 2)
+                        syllablesLeft++;
+                        if (syllablesLeft < 2)
                         {
                             if (syaratPrefix == 2)
                             {
@@ -931,8 +931,8 @@ namespace IndonesianStem
                             removeAffix(ending);
                         }
 
-                        ldrskRes++;
-                        if (ldrskRes < 2)
+                        syllablesLeft++;
+                        if (syllablesLeft < 2)
                         {
                             if (syaratSuffix == 2)
                             {
@@ -945,7 +945,7 @@ namespace IndonesianStem
                         }
                     }
                 }
-                else if (hasPossessive && !object.ReferenceEquals(possessive, StopWords.aa(1032013290)) && !object.ReferenceEquals(possessive, StopWords.aa(1032013300)) && ldrskRes < 2)
+                else if (hasPossessive && !object.ReferenceEquals(possessive, StopWords.aa(1032013290)) && !object.ReferenceEquals(possessive, StopWords.aa(1032013300)) && syllablesLeft < 2)
                 {
                     if (syaratSuffix == 2)
                     {
@@ -958,8 +958,8 @@ namespace IndonesianStem
                             removeAffix(ending);
                         }
 
-                        ldrskRes++;
-                        if (ldrskRes < 2)
+                        syllablesLeft++;
+                        if (syllablesLeft < 2)
                         {
                             if (syaratSuffix == 2)
                             {
@@ -974,8 +974,8 @@ namespace IndonesianStem
                     else
                     {
                         removeAffix(prefix);
-                        ldrskRes++;
-                        if (ldrskRes < 2)
+                        syllablesLeft++;
+                        if (syllablesLeft < 2)
                         {
                             if (syaratPrefix == 2)
                             {
@@ -988,7 +988,7 @@ namespace IndonesianStem
                         }
                     }
                 }
-                else if (hasPossessive && ldrskRes < 2)
+                else if (hasPossessive && syllablesLeft < 2)
                 {
                     if (syaratSuffix == 3)
                     {
@@ -1001,8 +1001,8 @@ namespace IndonesianStem
                             removeAffix(prefix);
                         }
 
-                        ldrskRes++;
-                        if (ldrskRes < 2)
+                        syllablesLeft++;
+                        if (syllablesLeft < 2)
                         {
                             if (syaratPrefix == 2)
                             {
@@ -1025,8 +1025,8 @@ namespace IndonesianStem
                             removeAffix(ending);
                         }
 
-                        ldrskRes++;
-                        if (ldrskRes < 2)
+                        syllablesLeft++;
+                        if (syllablesLeft < 2)
                         {
                             if (syaratSuffix == 2)
                             {
@@ -1039,7 +1039,7 @@ namespace IndonesianStem
                         }
                     }
                 }
-                else if (hasParticle && ldrskRes < 2)
+                else if (hasParticle && syllablesLeft < 2)
                 {
                     // A particle alone is given back whenever the stem would be too short.
                     removeAffix(ending);
@@ -1076,7 +1076,7 @@ namespace IndonesianStem
                     end = stemEnd;
                 }
             }
-            else if (((endingValue > 0) && (prefValue == 0)) && !jmin2i)
+            else if (((endingValue > 0) && (prefValue == 0)) && !hyphenSettled)
             {
                 if (end + 1 != stemEnd)
                 {
