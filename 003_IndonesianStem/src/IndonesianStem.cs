@@ -450,21 +450,20 @@ namespace IndonesianStem
         private bool endsWith(string s)
         {
             int l = s.Length;
-            int containsHasilRes = this.ResultLength;
-            int containsPos = containsHasilRes - l;
+            int matchStart = this.ResultLength - l;
 
             // A suffix that would reach before start never matches, so a word equal to the suffix
             // still leaves a non-empty stem.
-            if (containsPos < start)
+            if (matchStart < start)
             {
                 return false;
             }
 
-            int containsOne;
+            int k;
 
-            for (containsOne = 0; containsOne < l; containsOne++)
+            for (k = 0; k < l; k++)
             {
-                if (buffer[containsPos + containsOne] != s[containsOne])
+                if (buffer[matchStart + k] != s[k])
                 {
                     return false;
                 }
@@ -481,19 +480,18 @@ namespace IndonesianStem
         private bool endsWithAt(string s, int i)
         {
             int l = s.Length;
-            int old_b = i;
-            int old_i = old_b - l;
+            int matchStart = i - l;
 
-            if (old_i < start)
+            if (matchStart < start)
             {
                 return false;
             }
 
-            int old_i_len;
+            int k;
 
-            for (old_i_len = 0; old_i_len < l; old_i_len++)
+            for (k = 0; k < l; k++)
             {
-                if (buffer[old_i + old_i_len] != s[old_i_len])
+                if (buffer[matchStart + k] != s[k])
                 {
                     return false;
                 }
