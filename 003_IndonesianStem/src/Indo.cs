@@ -988,9 +988,9 @@ namespace IndonesianStem
 					}
 				case '3':
 					{
-						// Code '3' raises spareFlag2 and records in firstPrefix the prefix chosen by position 5. A
+						// Code '3' raises firstPrefixChosen and records in firstPrefix the prefix chosen by position 5. A
 						// position-5 value above '6' leaves firstPrefix as it was.
-						spareFlag2 = true;
+						firstPrefixChosen = true;
 						if (second == 'N')
 						{
 							firstPrefix = string.Empty;
@@ -1048,9 +1048,9 @@ namespace IndonesianStem
 					}
 				case '4':
 					{
-						// Code '4' raises spareFlag and records the prefix in secondPrefix, chosen the same way
+						// Code '4' raises secondPrefixChosen and records the prefix in secondPrefix, chosen the same way
 						// from position 5.
-						spareFlag = true;
+						secondPrefixChosen = true;
 						if (second == 'N')
 						{
 							secondPrefix = string.Empty;

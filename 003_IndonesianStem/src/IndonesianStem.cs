@@ -28,8 +28,8 @@ namespace IndonesianStem
         private bool hasParticle = false;
         private bool hasPossessive = false;
         private bool hasDerivational = false;
-        private bool spareFlag = false;
-        private bool spareFlag2 = false;
+        private bool secondPrefixChosen = false;
+        private bool firstPrefixChosen = false;
 
         public Indo()
         {
@@ -52,8 +52,8 @@ namespace IndonesianStem
             hasParticle = false;
             hasPossessive = false;
             hasDerivational = false;
-            spareFlag = false;
-            spareFlag2 = false;
+            secondPrefixChosen = false;
+            firstPrefixChosen = false;
             particle = string.Empty;
             possessive = string.Empty;
             derivational = string.Empty;
