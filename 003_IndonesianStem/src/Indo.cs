@@ -9,9 +9,8 @@ namespace IndonesianStem
         /// possessive and derivational. Position 7 chooses suffixCount. The code must be at least 8 characters long, or
         /// indexing throws.
         /// </summary>
-        string parseSuffixCode(string s)
+        string parseSuffixCode(string code)
         {
-            string code = s;
             // The three flags are cleared on every call and set again at the end, so they always
             // describe this code and never an earlier one.
             hasParticle = false;
@@ -1181,18 +1180,14 @@ namespace IndonesianStem
 		/// </summary>
 		public virtual bool stem(char[] word)
 		{
-			bool s;
-			s = stem(word, word.Length);
-			return s;
+			return stem(word, word.Length);
 		}
 		// set the input of the stemmer
 		/// <param name="word">both array of char and length(word, word_length).
 		/// </param>
 		public virtual bool stem(char[] word, int wordLen)
 		{
-			bool s;
-			s = stem(word, 0, wordLen);
-			return s;
+			return stem(word, 0, wordLen);
 		}
 		// set the input of the stemmer from a part of a buffer
 		/// <param name="wordBuffer">both array of char and length.
@@ -1206,26 +1201,20 @@ namespace IndonesianStem
 			// reuses the larger array, and length, not buffer.Length, marks where the word ends.
 			if (buffer.Length < wordLen)
 			{
-				char[] buffer;
 				buffer = new char[wordLen + 1];
-				this.buffer = buffer;
 			}
 			// Array.Copy throws if offset + wordLen runs past the end of wordBuffer, so callers
 			// must pass a range that lies inside it.
 			Array.Copy(wordBuffer, offset, buffer, 0, wordLen);
 			length = wordLen;
-			bool s;
-			s = stem(0);
-			return s;
+			return stem(0);
 		}
 		/// <summary>
 		/// stem the word that is already in the buffer
 		/// </summary>
 		public virtual bool stem()
 		{
-			bool s;
-			s = stem(0);
-			return s;
+			return stem(0);
 		}
 		/*
 		* Stem a word provided in a buffer.
@@ -1252,10 +1241,8 @@ namespace IndonesianStem
 			// The length is rebuilt from end, so any shortening of the end index during stemming
 			// shows up in length and in ToString().
 			length = end + 1;
-			bool s;
 			// The result is the changed flag, not a comparison of the buffer before and after.
-			s = changed;
-			return s;
+			return changed;
 		}// end of stem()
 	}// end of Indo
 }

@@ -115,18 +115,14 @@ namespace IndonesianStem
         /// </summary>
         public override string ToString()
         {
-            string s;
-            s = new string(buffer, resultStart, length - resultStart);
-            return s;
+            return new string(buffer, resultStart, length - resultStart);
         }
 
         public virtual int ResultLength
         {
             get
             {
-                int s;
-                s = length - resultStart;
-                return s;
+                return length - resultStart;
             }
         }
 
@@ -138,8 +134,7 @@ namespace IndonesianStem
         {
             get
             {
-                char[] s = buffer;
-                return s;
+                return buffer;
             }
         }
 
@@ -170,11 +165,10 @@ namespace IndonesianStem
             return r;
         }
 
-        private bool isVowel(char i)
+        private bool isVowel(char ch)
         {
             bool r;
-            char j = i;
-            switch (j)
+            switch (ch)
             {
                 case 'a':
                 case 'e':
@@ -380,8 +374,7 @@ namespace IndonesianStem
                     break;
                 }
 
-                bool consonant = this.isConsonant(i);
-                if (!consonant)
+                if (!this.isConsonant(i))
                 {
                     return true;
                 }
@@ -552,8 +545,7 @@ namespace IndonesianStem
         /// </summary>
         internal virtual void replaceIfMeasured(string s)
         {
-            bool measured = this.m() > 0;
-            if (measured)
+            if (this.m() > 0)
             {
                 setTo(s);
             }
