@@ -231,16 +231,15 @@ namespace IndonesianStem
         void removeAffixes()
         {
             measure = 0;
-            bool s;
-            s = false;
+            bool suffixRemoved = false;
             var suffixCode = berakhiran();
             // A NUL at position 7 of the suffix code means no rule matched, so nothing is removed.
             if (suffixCode[7] != '\0')
             {
                 removeAffix(suffixCode);
-                s = true;
+                suffixRemoved = true;
             }
-            if (s)
+            if (suffixRemoved)
             {
                 // end is moved to stemEnd after the suffix is cut, so the prefix step sees the shortened
                 // word.
@@ -1135,16 +1134,14 @@ namespace IndonesianStem
 		void removePrefix()
 		{
 			measure = 0;
-			bool s;
-			s = false;
-			string spath;
-			spath = berawalan();
-			if (spath.Length > 0)
+			bool hasPrefixCode = false;
+			string prefixCode = berawalan();
+			if (prefixCode.Length > 0)
 			{
-				startsWith(spath);
-				s = true;
+				startsWith(prefixCode);
+				hasPrefixCode = true;
 			}
-			if (s && m() > 1)
+			if (hasPrefixCode && m() > 1)
 			{
 				resultStart = prefixEnd;
 			}
