@@ -257,7 +257,7 @@ namespace IndonesianStem
         /// </summary>
         public virtual int sukukata(string s)
         {
-            int csk = 0;
+            int syllables = 0;
             int pos = 0;
             bool isDiphthong = false;
             bool isOtherDiphthong = false;
@@ -266,7 +266,7 @@ namespace IndonesianStem
             {
                 if (pos >= s.Length)
                 {
-                    return csk;
+                    return syllables;
                 }
 
                 if (isVowel(s[pos]))
@@ -277,7 +277,7 @@ namespace IndonesianStem
                 pos++;
             }
 
-            csk++;
+            syllables++;
             if (s[pos] == 'a')
             {
                 isDiphthong = true;
@@ -296,7 +296,7 @@ namespace IndonesianStem
                 {
                     if (pos >= s.Length)
                     {
-                        return csk;
+                        return syllables;
                     }
 
                     if (!isVowel(s[pos]))
@@ -304,7 +304,7 @@ namespace IndonesianStem
                         break;
                     }
 
-                    csk++;
+                    syllables++;
                     pos++;
                 }
 
@@ -318,7 +318,7 @@ namespace IndonesianStem
                 {
                     if (pos >= s.Length)
                     {
-                        return csk;
+                        return syllables;
                     }
 
                     if (isVowel(s[pos]))
@@ -336,7 +336,7 @@ namespace IndonesianStem
                 {
                     if (s[pos] != 'i')
                     {
-                        csk++;
+                        syllables++;
                     }
                 }
                 else
@@ -351,7 +351,7 @@ namespace IndonesianStem
                         isOtherDiphthong = true;
                     }
 
-                    csk++;
+                    syllables++;
                 }
 
                 pos++;
