@@ -9,9 +9,8 @@ namespace IndonesianStem
         /// possessive and derivational. Position 7 chooses suffixCount. The code must be at least 8 characters long, or
         /// indexing throws.
         /// </summary>
-        string parseSuffixCode(string s)
+        string parseSuffixCode(string code)
         {
-            string code = s;
             // The three flags are cleared on every call and set again at the end, so they always
             // describe this code and never an earlier one.
             hasParticle = false;
@@ -232,16 +231,15 @@ namespace IndonesianStem
         void removeAffixes()
         {
             measure = 0;
-            bool s;
-            s = false;
+            bool suffixRemoved = false;
             var suffixCode = berakhiran();
             // A NUL at position 7 of the suffix code means no rule matched, so nothing is removed.
             if (suffixCode[7] != '\0')
             {
                 removeAffix(suffixCode);
-                s = true;
+                suffixRemoved = true;
             }
-            if (s)
+            if (suffixRemoved)
             {
                 // end is moved to stemEnd after the suffix is cut, so the prefix step sees the shortened
                 // word.
@@ -988,9 +986,9 @@ namespace IndonesianStem
 					}
 				case '3':
 					{
-						// Code '3' raises spareFlag2 and records in firstPrefix the prefix chosen by position 5. A
+						// Code '3' raises firstPrefixChosen and records in firstPrefix the prefix chosen by position 5. A
 						// position-5 value above '6' leaves firstPrefix as it was.
-						spareFlag2 = true;
+						firstPrefixChosen = true;
 						if (second == 'N')
 						{
 							firstPrefix = string.Empty;
@@ -1048,9 +1046,9 @@ namespace IndonesianStem
 					}
 				case '4':
 					{
-						// Code '4' raises spareFlag and records the prefix in secondPrefix, chosen the same way
+						// Code '4' raises secondPrefixChosen and records the prefix in secondPrefix, chosen the same way
 						// from position 5.
-						spareFlag = true;
+						secondPrefixChosen = true;
 						if (second == 'N')
 						{
 							secondPrefix = string.Empty;
@@ -1136,16 +1134,14 @@ namespace IndonesianStem
 		void removePrefix()
 		{
 			measure = 0;
-			bool s;
-			s = false;
-			string spath;
-			spath = berawalan();
-			if (spath.Length > 0)
+			bool hasPrefixCode = false;
+			string prefixCode = berawalan();
+			if (prefixCode.Length > 0)
 			{
-				startsWith(spath);
-				s = true;
+				startsWith(prefixCode);
+				hasPrefixCode = true;
 			}
-			if (s && m() > 1)
+			if (hasPrefixCode && m() > 1)
 			{
 				resultStart = prefixEnd;
 			}
@@ -1181,18 +1177,14 @@ namespace IndonesianStem
 		/// </summary>
 		public virtual bool stem(char[] word)
 		{
-			bool s;
-			s = stem(word, word.Length);
-			return s;
+			return stem(word, word.Length);
 		}
 		// set the input of the stemmer
 		/// <param name="word">both array of char and length(word, word_length).
 		/// </param>
 		public virtual bool stem(char[] word, int wordLen)
 		{
-			bool s;
-			s = stem(word, 0, wordLen);
-			return s;
+			return stem(word, 0, wordLen);
 		}
 		// set the input of the stemmer from a part of a buffer
 		/// <param name="wordBuffer">both array of char and length.
@@ -1206,26 +1198,20 @@ namespace IndonesianStem
 			// reuses the larger array, and length, not buffer.Length, marks where the word ends.
 			if (buffer.Length < wordLen)
 			{
-				char[] buffer;
 				buffer = new char[wordLen + 1];
-				this.buffer = buffer;
 			}
 			// Array.Copy throws if offset + wordLen runs past the end of wordBuffer, so callers
 			// must pass a range that lies inside it.
 			Array.Copy(wordBuffer, offset, buffer, 0, wordLen);
 			length = wordLen;
-			bool s;
-			s = stem(0);
-			return s;
+			return stem(0);
 		}
 		/// <summary>
 		/// stem the word that is already in the buffer
 		/// </summary>
 		public virtual bool stem()
 		{
-			bool s;
-			s = stem(0);
-			return s;
+			return stem(0);
 		}
 		/*
 		* Stem a word provided in a buffer.
@@ -1252,10 +1238,8 @@ namespace IndonesianStem
 			// The length is rebuilt from end, so any shortening of the end index during stemming
 			// shows up in length and in ToString().
 			length = end + 1;
-			bool s;
 			// The result is the changed flag, not a comparison of the buffer before and after.
-			s = changed;
-			return s;
+			return changed;
 		}// end of stem()
 	}// end of Indo
 }
