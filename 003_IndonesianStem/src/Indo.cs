@@ -1229,7 +1229,7 @@ namespace IndonesianStem
 			if (end > start + 1)
 			{
 				berakhiran();
-				co();
+				removeReduplicationAndAffixes();
 			}
 			if (length != end + 1)
 			{

@@ -556,7 +556,7 @@ namespace IndonesianStem
         /// start, stemEnd, end, prefixEnd and resultStart, so the result is read through ToString
         /// or ResultBuffer/ResultLength afterwards.
         /// </summary>
-        private void co()
+        private void removeReduplicationAndAffixes()
         {
             // Both calls return coded strings. The prefix code is read at indexes 4 and 5 and the
             // ending code at indexes 4 to 6, so each must be at least that long.
@@ -681,8 +681,8 @@ namespace IndonesianStem
                     }
                     else if (((prefixCount > 0) && (suffixCount > 0)) && ((secondHalfSyllables > 2)))
                     {
-                        // resultStart is saved because line 659 may move it only temporarily while
-                        // the first half is re-read at line 662.
+                        // resultStart is saved because the check below may move it only temporarily,
+                        // before the first half is re-read without its prefix.
                         int savedResultStart = resultStart;
 
                         if (object.ReferenceEquals(firstPrefix, StopWords.aa(1032013165)) || object.ReferenceEquals(secondPrefix, StopWords.aa(1032013176)))
@@ -702,7 +702,7 @@ namespace IndonesianStem
                                 }
 
                                 // Moving prefixEnd back by 2 returns the two characters the prefix
-                                // had taken, so the rebuilt first half at line 662 starts with
+                                // had taken, so the first half rebuilt below starts with
                                 // them and can match the second half.
                                 prefixEnd -= 2;
                             }
@@ -794,7 +794,7 @@ namespace IndonesianStem
                             }
 
                             // Marks that the hyphen rules have settled both sides, so the combined
-                            // affix rules at line 725 are skipped.
+                            // affix rules below are skipped.
                             hyphenSettled = true;
                         }
                     }
