@@ -43,7 +43,7 @@ public sealed partial class finite_disjoint_lists_pkg {
 					}
 					lo = ((list_of_lists_rec)lol.all).lists.first;
 					hi = ((list_of_lists_rec)lol.all).lists.last;
-					if (((lo <= index && index <= hi) ? 0 : 1) != 0) {
+					if (index < lo || hi < index) {
 						__gnat_rcheck_05("finite_disjoint_lists.adb", 192);
 					}
 					// The stack is passed inside a fresh Acc so that cursor_stacks_free can clear
@@ -140,7 +140,7 @@ public sealed partial class finite_disjoint_lists_pkg {
 		if (lol == null) {
 			__gnat_rcheck_00("finite_disjoint_lists.adb", 214);
 		}
-		if ((((size < 0 ? 0 : size) == result_size) ? 0 : 1) != 0) {
+		if ((size < 0 ? 0 : size) != result_size) {
 			__gnat_rcheck_07("finite_disjoint_lists.adb", 214);
 		}
 		elements = lol.elements;
@@ -203,7 +203,7 @@ public sealed partial class finite_disjoint_lists_pkg {
 		}
 		// Both ranges must hold the same number of slots; for example, 0..4 on each side gives 5
 		// and 5.
-		if (((Math.Max(0, checked(result_last - result_first + 1)) != Math.Max(0, checked(source_last - source_first + 1))) ? 1 : 0) != 0) {
+		if (Math.Max(0, checked(result_last - result_first + 1)) != Math.Max(0, checked(source_last - source_first + 1))) {
 			__gnat_rcheck_07("finite_disjoint_lists.adb", 216);
 		}
 		source_items = lol.lists.all;
@@ -232,7 +232,7 @@ public sealed partial class finite_disjoint_lists_pkg {
 				}
 				lo = lol.lists.first;
 				hi = lol.lists.last;
-				if (((lo <= index && index <= hi) ? 0 : 1) != 0) {
+				if (index < lo || hi < index) {
 					__gnat_rcheck_05("finite_disjoint_lists.adb", 218);
 				}
 				if (result == null) {
@@ -243,7 +243,7 @@ public sealed partial class finite_disjoint_lists_pkg {
 				}
 				lo = result.lists.first;
 				hi = result.lists.last;
-				if (((lo <= index && index <= hi) ? 0 : 1) != 0) {
+				if (index < lo || hi < index) {
 					__gnat_rcheck_05("finite_disjoint_lists.adb", 218);
 				}
 				target_control = result.lists.all[index - result.lists.first].control;
@@ -334,7 +334,7 @@ public sealed partial class finite_disjoint_lists_pkg {
 		first = lol.lists.first;
 		last = lol.lists.last;
 		index = 0;
-		if (((first <= index && index <= last) ? 0 : 1) != 0) {
+		if (index < first || last < index) {
 			__gnat_rcheck_05("finite_disjoint_lists.adb", 265);
 		}
 		lists = lol.lists;
@@ -363,7 +363,7 @@ public sealed partial class finite_disjoint_lists_pkg {
 		}
 		first = lol.lists.first;
 		last = lol.lists.last;
-		if (((first <= 0 && 0 <= last) ? 0 : 1) != 0) {
+		if (0 < first || last < 0) {
 			__gnat_rcheck_05("finite_disjoint_lists.adb", 280);
 		}
 		result.id = lol.lists.all[0 - lol.lists.first].id;
@@ -420,7 +420,7 @@ public sealed partial class finite_disjoint_lists_pkg {
 		index = result.index;
 		first = lol.lists.first;
 		last = lol.lists.last;
-		if (((first <= index && index <= last) ? 0 : 1) != 0) {
+		if (index < first || last < index) {
 			__gnat_rcheck_05("finite_disjoint_lists.adb", 307);
 		}
 		lists = lol.lists;
@@ -454,7 +454,7 @@ public sealed partial class finite_disjoint_lists_pkg {
 			index = result.index;
 			first = lol.lists.first;
 			last = lol.lists.last;
-			if (((first <= index && index <= last) ? 0 : 1) != 0) {
+			if (index < first || last < index) {
 				__gnat_rcheck_05("finite_disjoint_lists.adb", 314);
 			}
 			lists = lol.lists;
@@ -468,7 +468,7 @@ public sealed partial class finite_disjoint_lists_pkg {
 			index = result.index;
 			first = lol.lists.first;
 			last = lol.lists.last;
-			if (((first <= index && index <= last) ? 0 : 1) != 0) {
+			if (index < first || last < index) {
 				__gnat_rcheck_05("finite_disjoint_lists.adb", 315);
 			}
 			lists = lol.lists;
@@ -483,7 +483,7 @@ public sealed partial class finite_disjoint_lists_pkg {
 			index = lol.used.last;
 			first = lol.lists.first;
 			last = lol.lists.last;
-			if (((first <= index && index <= last) ? 0 : 1) != 0) {
+			if (index < first || last < index) {
 				__gnat_rcheck_05("finite_disjoint_lists.adb", 317);
 			}
 			lists = lol.lists;
@@ -499,7 +499,7 @@ public sealed partial class finite_disjoint_lists_pkg {
 			index = result.index;
 			first = lol.lists.first;
 			last = lol.lists.last;
-			if (((first <= index && index <= last) ? 0 : 1) != 0) {
+			if (index < first || last < index) {
 				__gnat_rcheck_05("finite_disjoint_lists.adb", 318);
 			}
 			lists = lol.lists;
@@ -513,7 +513,7 @@ public sealed partial class finite_disjoint_lists_pkg {
 			index = result.index;
 			first = lol.lists.first;
 			last = lol.lists.last;
-			if (((first <= index && index <= last) ? 0 : 1) != 0) {
+			if (index < first || last < index) {
 				__gnat_rcheck_05("finite_disjoint_lists.adb", 319);
 			}
 			lists = lol.lists;
@@ -580,7 +580,7 @@ public sealed partial class finite_disjoint_lists_pkg {
 		}
 		first = lol.lists.first;
 		last = lol.lists.last;
-		if (((first <= next_free && next_free <= last) ? 0 : 1) != 0) {
+		if (next_free < first || last < next_free) {
 			__gnat_rcheck_05("finite_disjoint_lists.adb", 336);
 		}
 		if (next_free < 0) {
@@ -597,7 +597,7 @@ public sealed partial class finite_disjoint_lists_pkg {
 		index = result.index;
 		first = lol.lists.first;
 		last = lol.lists.last;
-		if (((first <= index && index <= last) ? 0 : 1) != 0) {
+		if (index < first || last < index) {
 			__gnat_rcheck_05("finite_disjoint_lists.adb", 339);
 		}
 		if (lol == null) {
@@ -616,7 +616,7 @@ public sealed partial class finite_disjoint_lists_pkg {
 		index = result.index;
 		first = lol.lists.first;
 		last = lol.lists.last;
-		if (((first <= index && index <= last) ? 0 : 1) != 0) {
+		if (index < first || last < index) {
 			__gnat_rcheck_05("finite_disjoint_lists.adb", 340);
 		}
 		lists = lol.lists;
@@ -630,7 +630,7 @@ public sealed partial class finite_disjoint_lists_pkg {
 		index = result.index;
 		first = lol.lists.first;
 		last = lol.lists.last;
-		if (((first <= index && index <= last) ? 0 : 1) != 0) {
+		if (index < first || last < index) {
 			__gnat_rcheck_05("finite_disjoint_lists.adb", 341);
 		}
 		lists = lol.lists;
@@ -644,7 +644,7 @@ public sealed partial class finite_disjoint_lists_pkg {
 		index = result.index;
 		first = lol.lists.first;
 		last = lol.lists.last;
-		if (((first <= index && index <= last) ? 0 : 1) != 0) {
+		if (index < first || last < index) {
 			__gnat_rcheck_05("finite_disjoint_lists.adb", 342);
 		}
 		lists = lol.lists;
@@ -658,7 +658,7 @@ public sealed partial class finite_disjoint_lists_pkg {
 		index = result.index;
 		first = lol.lists.first;
 		last = lol.lists.last;
-		if (((first <= index && index <= last) ? 0 : 1) != 0) {
+		if (index < first || last < index) {
 			__gnat_rcheck_05("finite_disjoint_lists.adb", 343);
 		}
 		lists = lol.lists;
@@ -672,7 +672,7 @@ public sealed partial class finite_disjoint_lists_pkg {
 		index = result.index;
 		first = lol.lists.first;
 		last = lol.lists.last;
-		if (((first <= index && index <= last) ? 0 : 1) != 0) {
+		if (index < first || last < index) {
 			__gnat_rcheck_05("finite_disjoint_lists.adb", 344);
 		}
 		lists = lol.lists;

@@ -123,7 +123,7 @@ namespace system.finalization_root
         /// Two objects are equal only when both prev and next refer to the same objects; other
         /// fields are not compared.
         /// </summary>
-        public static bool Oeq(root_controlled self, root_controlled y) {return (((object) self.prev == (object) y.prev) && ((object) self.next == (object) y.next) ? 1 : 0) != 0;}
+        public static bool Oeq(root_controlled self, root_controlled y) {return self.prev == y.prev && self.next == y.next;}
         public virtual bool           Oeq(root_controlled y) {return Oeq(this, y);}
         /// <summary>
         /// Assignment: assigning an object to itself is skipped, otherwise the link fields are
