@@ -135,16 +135,16 @@ case  0:
   {
   // Leave-one-out buffers hold n-1 items, indexed from first+1. Copying from offset 1 fills them
   // with every element except element 0, which is the sample for i = 0.
-  double[] vv1r = new double[Math.Max(0, v1__last-(v1__first+1)+1)];
-  double[] vv2r = new double[Math.Max(0, v2__last-(v2__first+1)+1)];
+  double[] jack_v1 = new double[Math.Max(0, v1__last-(v1__first+1)+1)];
+  double[] jack_v2 = new double[Math.Max(0, v2__last-(v2__first+1)+1)];
   double jack_corr = 0.0;
-  int iranv1 = 0;
-  int iranv2 = 0;
-  if ( vv1r.Length >0 && v1 != null)   {
-  Array.Copy(v1, 1, vv1r, 0, vv1r.Length);
+  int index_v1 = 0;
+  int index_v2 = 0;
+  if ( jack_v1.Length >0 && v1 != null)   {
+  Array.Copy(v1, 1, jack_v1, 0, jack_v1.Length);
    }
-  if ( vv2r.Length >0 && v2 != null)   {
-  Array.Copy(v2, 1, vv2r, 0, vv2r.Length);
+  if ( jack_v2.Length >0 && v2 != null)   {
+  Array.Copy(v2, 1, jack_v2, 0, jack_v2.Length);
    }
   e = 0.0;
   for( int i = 0; i <= full_length-1; i++)   {
@@ -152,27 +152,27 @@ case  0:
   // so element i is now the one missing. Example for n = 4: at i = 1 the buffer is [v0, v2, v3],
   // and at i = 2 it is [v0, v1, v3].
   if ( i >0)   {
-  iranv1 = v1__first+i;
-  iranv2 = v2__first+i;
-  if ( !( v1__first+1 <= iranv1 && iranv1 <= v1__last))   {
+  index_v1 = v1__first+i;
+  index_v2 = v2__first+i;
+  if ( !( v1__first+1 <= index_v1 && index_v1 <= v1__last))   {
   ada.exceptions_pkg.__gnat_rcheck_05( "statistics.adb", 1554);
    }
-  if ( !( v1__first <= iranv1-1 && iranv1-1 <= v1__last))   {
+  if ( !( v1__first <= index_v1-1 && index_v1-1 <= v1__last))   {
   ada.exceptions_pkg.__gnat_rcheck_05( "statistics.adb", 1554);
    }
-  vv1r[iranv1-(v1__first+1)] = v1[iranv1-1-v1__first];
-  if ( !( v2__first+1 <= iranv2 && iranv2 <= v2__last))   {
+  jack_v1[index_v1-(v1__first+1)] = v1[index_v1-1-v1__first];
+  if ( !( v2__first+1 <= index_v2 && index_v2 <= v2__last))   {
   ada.exceptions_pkg.__gnat_rcheck_05( "statistics.adb", 1555);
    }
-  if ( !( v2__first <= iranv2-1 && iranv2-1 <= v2__last))   {
+  if ( !( v2__first <= index_v2-1 && index_v2-1 <= v2__last))   {
   ada.exceptions_pkg.__gnat_rcheck_05( "statistics.adb", 1555);
    }
-  vv2r[iranv2-(v2__first+1)] = v2[iranv2-1-v2__first];
+  jack_v2[index_v2-(v2__first+1)] = v2[index_v2-1-v2__first];
    }
   if ( calculation == null)   {
   ada.exceptions_pkg.__gnat_rcheck_00( "statistics.adb", 1557);
    }
-  jack_corr = calculation(vv1r, v1__first+1, v1__last, vv2r, v2__first+1, v2__last);
+  jack_corr = calculation(jack_v1, v1__first+1, v1__last, jack_v2, v2__first+1, v2__last);
   // A sample equal to r would add zero, so skipping it changes nothing.
   if ( jack_corr != r)   {
   e = e+(jack_corr-r)*(jack_corr-r);
@@ -196,33 +196,33 @@ case  1:
   double[] sample_v1 = new double[Math.Max(0, v1__last-v1__first+1)];
   double[] sample_v2 = new double[Math.Max(0, v2__last-v2__first+1)];
   double[] sample_corrs = new double[Math.Max(0, bootstrap_size)];
-  double[] pce = new double[100];
-  int iei = 0;
-  int ienrand = 0;
+  double[] pct = new double[100];
+  int pick = 0;
+  int drawn = 0;
   e = 0.0;
   for( int sample = 1; sample <= bootstrap_size; sample++)   {
   for( int k = 0; k <= full_length-1; k++)   {
   // One draw with replacement per slot. The same index is used for both series so the pairs stay
   // together. The result depends on the state of bootstrap_g, so repeated calls differ.
-  ienrand = random_numbers_pkg.random_uniform__3(bootstrap_g, 0, full_length-1);
-  if ( ienrand < 0)   {
+  drawn = random_numbers_pkg.random_uniform__3(bootstrap_g, 0, full_length-1);
+  if ( drawn < 0)   {
   ada.exceptions_pkg.__gnat_rcheck_12( "statistics.adb", 1579);
    }
-  iei = ienrand;
+  pick = drawn;
   if ( !( v1__first <= v1__first+k && v1__first+k <= v1__last))   {
   ada.exceptions_pkg.__gnat_rcheck_05( "statistics.adb", 1584);
    }
-  if ( !( v1__first <= v1__first+iei && v1__first+iei <= v1__last))   {
+  if ( !( v1__first <= v1__first+pick && v1__first+pick <= v1__last))   {
   ada.exceptions_pkg.__gnat_rcheck_05( "statistics.adb", 1584);
    }
-  sample_v1[v1__first+k-v1__first] = v1[v1__first+iei-v1__first];
+  sample_v1[v1__first+k-v1__first] = v1[v1__first+pick-v1__first];
   if ( !( v2__first <= v2__first+k && v2__first+k <= v2__last))   {
   ada.exceptions_pkg.__gnat_rcheck_05( "statistics.adb", 1585);
    }
-  if ( !( v2__first <= v2__first+iei && v2__first+iei <= v2__last))   {
+  if ( !( v2__first <= v2__first+pick && v2__first+pick <= v2__last))   {
   ada.exceptions_pkg.__gnat_rcheck_05( "statistics.adb", 1585);
    }
-  sample_v2[v2__first+k-v2__first] = v2[v2__first+iei-v2__first];
+  sample_v2[v2__first+k-v2__first] = v2[v2__first+pick-v2__first];
    }
   if ( calculation == null)   {
   ada.exceptions_pkg.__gnat_rcheck_00( "statistics.adb", 1587);
@@ -236,11 +236,11 @@ case  1:
   ada.exceptions_pkg.__gnat_rcheck_07( "statistics.adb", 1589);
    }
   if ( percentile_values.all != null)   {
-  Array.Copy( percentile_values.all, 0, pce, 0, pce.Length);
+  Array.Copy( percentile_values.all, 0, pct, 0, pct.Length);
    }
   // Zero-based offsets 83 and 15 are the 84th and 16th of the 100 percentile values. Half their
   // distance is used as a one-sigma width. For example, with 0.80 and 0.60 the error is 0.10.
-  e = (pce[83]-pce[15])*0.5;
+  e = (pct[83]-pct[15])*0.5;
   break;
 }
 default:
@@ -320,48 +320,48 @@ ada.exceptions_pkg.__gnat_rcheck_06( "statistics.adb", 1627);
 switch( error_type)   {
 case  0: 
   {
-  arrays_double.real_vector vv1r = null;
-  arrays_double.real_vector vv2r = null;
+  arrays_double.real_vector jack_v1 = null;
+  arrays_double.real_vector jack_v2 = null;
   double jack_corr = 0.0;
-  int iranv1 = 0;
-  int iranv2 = 0;
+  int index_v1 = 0;
+  int index_v2 = 0;
   if ( p1 == null)   {
   ada.exceptions_pkg.__gnat_rcheck_00( "statistics.adb", 1635);
    }
   // Work vectors span first+1..last, one shorter than the input. They are seeded with input items
   // first+1..last, so the first sample leaves out item first.
-  vv1r = utils_pkg.allocGP10074_allocR(p1.first+1, p1.last);
+  jack_v1 = utils_pkg.allocGP10074_allocR(p1.first+1, p1.last);
   if ( p2 == null)   {
   ada.exceptions_pkg.__gnat_rcheck_00( "statistics.adb", 1636);
    }
-  vv2r = utils_pkg.allocGP10074_allocR(p2.first+1, p2.last);
-  if ( vv1r == null)   {
+  jack_v2 = utils_pkg.allocGP10074_allocR(p2.first+1, p2.last);
+  if ( jack_v1 == null)   {
   ada.exceptions_pkg.__gnat_rcheck_00( "statistics.adb", 1637);
    }
   if ( p1 == null)   {
   ada.exceptions_pkg.__gnat_rcheck_00( "statistics.adb", 1637);
    }
-  if ( vv1r.last >= vv1r.first)   {
-  if ( vv1r.first < p1.first || vv1r.last > p1.last)   {
+  if ( jack_v1.last >= jack_v1.first)   {
+  if ( jack_v1.first < p1.first || jack_v1.last > p1.last)   {
   ada.exceptions_pkg.__gnat_rcheck_12( "statistics.adb", 1637);
    }
   }
-  if ( vv1r.all != null && vv1r.all.Length >0 && p1 != null)   {
-  Array.Copy( p1.all, vv1r.first-p1.first, vv1r.all, 0, vv1r.all.Length);
+  if ( jack_v1.all != null && jack_v1.all.Length >0 && p1 != null)   {
+  Array.Copy( p1.all, jack_v1.first-p1.first, jack_v1.all, 0, jack_v1.all.Length);
    }
-  if ( vv2r == null)   {
+  if ( jack_v2 == null)   {
   ada.exceptions_pkg.__gnat_rcheck_00( "statistics.adb", 1638);
    }
   if ( p2 == null)   {
   ada.exceptions_pkg.__gnat_rcheck_00( "statistics.adb", 1638);
    }
-  if ( vv2r.last >= vv2r.first)   {
-  if ( vv2r.first < p2.first || vv2r.last > p2.last)   {
+  if ( jack_v2.last >= jack_v2.first)   {
+  if ( jack_v2.first < p2.first || jack_v2.last > p2.last)   {
   ada.exceptions_pkg.__gnat_rcheck_12( "statistics.adb", 1638);
    }
   }
-  if ( vv2r.all != null && vv2r.all.Length >0 && p2 != null)   {
-  Array.Copy( p2.all, vv2r.first-p2.first, vv2r.all, 0, vv2r.all.Length);
+  if ( jack_v2.all != null && jack_v2.all.Length >0 && p2 != null)   {
+  Array.Copy( p2.all, jack_v2.first-p2.first, jack_v2.all, 0, jack_v2.all.Length);
    }
   e = 0.0;
   for( int i = 0; i <= full_length-1; i++)   {
@@ -369,43 +369,43 @@ case  0:
   if ( p1 == null)   {
   ada.exceptions_pkg.__gnat_rcheck_00( "statistics.adb", 1642);
    }
-  iranv1 = p1.first+i;
+  index_v1 = p1.first+i;
   if ( p2 == null)   {
   ada.exceptions_pkg.__gnat_rcheck_00( "statistics.adb", 1643);
    }
-  iranv2 = p2.first+i;
-  if ( vv1r == null)   {
+  index_v2 = p2.first+i;
+  if ( jack_v1 == null)   {
   ada.exceptions_pkg.__gnat_rcheck_00( "statistics.adb", 1644);
    }
-  if ( !( vv1r.first <= iranv1 && iranv1 <= vv1r.last))   {
+  if ( !( jack_v1.first <= index_v1 && index_v1 <= jack_v1.last))   {
   ada.exceptions_pkg.__gnat_rcheck_05( "statistics.adb", 1644);
    }
   if ( p1 == null)   {
   ada.exceptions_pkg.__gnat_rcheck_00( "statistics.adb", 1644);
    }
-  if ( !( p1.first <= iranv1-1 && iranv1-1 <= p1.last))   {
+  if ( !( p1.first <= index_v1-1 && index_v1-1 <= p1.last))   {
   ada.exceptions_pkg.__gnat_rcheck_05( "statistics.adb", 1644);
    }
   // Restores item i-1 into slot i, so only item i is missing from this sample.
-  vv1r.all[iranv1-vv1r.first] = p1.all[iranv1-1-p1.first];
-  if ( vv2r == null)   {
+  jack_v1.all[index_v1-jack_v1.first] = p1.all[index_v1-1-p1.first];
+  if ( jack_v2 == null)   {
   ada.exceptions_pkg.__gnat_rcheck_00( "statistics.adb", 1645);
    }
-  if ( !( vv2r.first <= iranv2 && iranv2 <= vv2r.last))   {
+  if ( !( jack_v2.first <= index_v2 && index_v2 <= jack_v2.last))   {
   ada.exceptions_pkg.__gnat_rcheck_05( "statistics.adb", 1645);
    }
   if ( p2 == null)   {
   ada.exceptions_pkg.__gnat_rcheck_00( "statistics.adb", 1645);
    }
-  if ( !( p2.first <= iranv2-1 && iranv2-1 <= p2.last))   {
+  if ( !( p2.first <= index_v2-1 && index_v2-1 <= p2.last))   {
   ada.exceptions_pkg.__gnat_rcheck_05( "statistics.adb", 1645);
    }
-  vv2r.all[iranv2-vv2r.first] = p2.all[iranv2-1-p2.first];
+  jack_v2.all[index_v2-jack_v2.first] = p2.all[index_v2-1-p2.first];
    }
   if ( calculation == null)   {
   ada.exceptions_pkg.__gnat_rcheck_00( "statistics.adb", 1647);
    }
-  jack_corr = calculation(vv1r, vv2r);
+  jack_corr = calculation(jack_v1, jack_v2);
   if ( jack_corr != r)   {
   e = e+(jack_corr-r)*(jack_corr-r);
    }
@@ -420,15 +420,15 @@ case  0:
   {
   // Released only after e has been computed from the samples.
   mdrun.adalib.Acc acc = new mdrun.adalib.Acc();
-  acc.all = vv1r;
+  acc.all = jack_v1;
   utils_pkg.freeGP17507_freeR( acc);
-  vv1r = (arrays_double.real_vector)acc.all;
+  jack_v1 = (arrays_double.real_vector)acc.all;
   }
   {
   mdrun.adalib.Acc acc = new mdrun.adalib.Acc();
-  acc.all = vv2r;
+  acc.all = jack_v2;
   utils_pkg.freeGP17507_freeR( acc);
-  vv2r = (arrays_double.real_vector)acc.all;
+  jack_v2 = (arrays_double.real_vector)acc.all;
   }
   break;
 }
@@ -437,12 +437,12 @@ case  1:
   arrays_double.real_vector sample_v1 = null;
   arrays_double.real_vector sample_v2 = null;
   arrays_double.real_vector sample_corrs = null;
-  arrays_double.real_vector pce = null;
-  int irand = 0;
-  int indx_1 = 0;
-  int indx_2 = 0;
-  int indxr_1 = 0;
-  int indxr_2 = 0;
+  arrays_double.real_vector percentile_values = null;
+  int pick = 0;
+  int target_v1 = 0;
+  int target_v2 = 0;
+  int source_v1 = 0;
+  int source_v2 = 0;
   if ( p1 == null)   {
   ada.exceptions_pkg.__gnat_rcheck_00( "statistics.adb", 1668);
    }
@@ -460,52 +460,52 @@ case  1:
   for( int sample =sample_corrs.first; sample <= last_sample; sample++)   {
   for( int k = 0; k <= full_length-1; k++)   {
   // A single draw feeds both series at the same offset so each pair is kept intact.
-  irand = random_numbers_pkg.random_uniform__3(bootstrap_g, 0, full_length-1);
-  if ( irand < 0)   {
+  pick = random_numbers_pkg.random_uniform__3(bootstrap_g, 0, full_length-1);
+  if ( pick < 0)   {
   ada.exceptions_pkg.__gnat_rcheck_12( "statistics.adb", 1673);
    }
   if ( sample_v1 == null)   {
   ada.exceptions_pkg.__gnat_rcheck_00( "statistics.adb", 1674);
    }
-  indx_1 = sample_v1.first+k;
+  target_v1 = sample_v1.first+k;
   if ( sample_v2 == null)   {
   ada.exceptions_pkg.__gnat_rcheck_00( "statistics.adb", 1675);
    }
-  indx_2 = sample_v2.first+k;
+  target_v2 = sample_v2.first+k;
   if ( p1 == null)   {
   ada.exceptions_pkg.__gnat_rcheck_00( "statistics.adb", 1676);
    }
-  indxr_1 = p1.first+irand;
+  source_v1 = p1.first+pick;
   if ( p2 == null)   {
   ada.exceptions_pkg.__gnat_rcheck_00( "statistics.adb", 1677);
    }
-  indxr_2 = p2.first+irand;
+  source_v2 = p2.first+pick;
   if ( sample_v1 == null)   {
   ada.exceptions_pkg.__gnat_rcheck_00( "statistics.adb", 1678);
    }
-  if ( !( sample_v1.first <= indx_1 && indx_1 <= sample_v1.last))   {
+  if ( !( sample_v1.first <= target_v1 && target_v1 <= sample_v1.last))   {
   ada.exceptions_pkg.__gnat_rcheck_05( "statistics.adb", 1678);
    }
   if ( p1 == null)   {
   ada.exceptions_pkg.__gnat_rcheck_00( "statistics.adb", 1678);
    }
-  if ( !( p1.first <= indxr_1 && indxr_1 <= p1.last))   {
+  if ( !( p1.first <= source_v1 && source_v1 <= p1.last))   {
   ada.exceptions_pkg.__gnat_rcheck_05( "statistics.adb", 1678);
    }
-  sample_v1.all[indx_1-sample_v1.first] = p1.all[indxr_1-p1.first];
+  sample_v1.all[target_v1-sample_v1.first] = p1.all[source_v1-p1.first];
   if ( sample_v2 == null)   {
   ada.exceptions_pkg.__gnat_rcheck_00( "statistics.adb", 1679);
    }
-  if ( !( sample_v2.first <= indx_2 && indx_2 <= sample_v2.last))   {
+  if ( !( sample_v2.first <= target_v2 && target_v2 <= sample_v2.last))   {
   ada.exceptions_pkg.__gnat_rcheck_05( "statistics.adb", 1679);
    }
   if ( p2 == null)   {
   ada.exceptions_pkg.__gnat_rcheck_00( "statistics.adb", 1679);
    }
-  if ( !( p2.first <= indxr_2 && indxr_2 <= p2.last))   {
+  if ( !( p2.first <= source_v2 && source_v2 <= p2.last))   {
   ada.exceptions_pkg.__gnat_rcheck_05( "statistics.adb", 1679);
    }
-  sample_v2.all[indx_2-sample_v2.first] = p2.all[indxr_2-p2.first];
+  sample_v2.all[target_v2-sample_v2.first] = p2.all[source_v2-p2.first];
   }
   if ( sample_corrs == null)   {
   ada.exceptions_pkg.__gnat_rcheck_00( "statistics.adb", 1681);
@@ -520,26 +520,26 @@ case  1:
   // Stops explicitly at the last index so sample is never incremented past last_sample.
   if ( sample == last_sample) break;
   }
-  pce = percentiles__2(sample_corrs);
-  if ( pce == null)   {
+  percentile_values = percentiles__2(sample_corrs);
+  if ( percentile_values == null)   {
   ada.exceptions_pkg.__gnat_rcheck_00( "statistics.adb", 1684);
    }
   // Percentiles are addressed by their number, 16 and 84. This raises if the vector returned does
   // not cover both.
-  if ( !( pce.first <= 84 && 84 <= pce.last))   {
+  if ( !( percentile_values.first <= 84 && 84 <= percentile_values.last))   {
   ada.exceptions_pkg.__gnat_rcheck_05( "statistics.adb", 1684);
    }
-  if ( !( pce.first <= 16 && 16 <= pce.last))   {
+  if ( !( percentile_values.first <= 16 && 16 <= percentile_values.last))   {
   ada.exceptions_pkg.__gnat_rcheck_05( "statistics.adb", 1684);
    }
   // Half the 16th-to-84th percentile spread is taken as the one-sigma error.
-  e = (pce.all[84-pce.first]-pce.all[16-pce.first])*0.5;
+  e = (percentile_values.all[84-percentile_values.first]-percentile_values.all[16-percentile_values.first])*0.5;
   {
-  // pce and sample_corrs are released only after e has been read from pce.
+  // percentile_values and sample_corrs are released only after e has been read from percentile_values.
   mdrun.adalib.Acc acc = new mdrun.adalib.Acc();
-  acc.all = pce;
+  acc.all = percentile_values;
   utils_pkg.freeGP17507_freeR( acc);
-  pce = (arrays_double.real_vector)acc.all;
+  percentile_values = (arrays_double.real_vector)acc.all;
   }
   {
   mdrun.adalib.Acc acc = new mdrun.adalib.Acc();
