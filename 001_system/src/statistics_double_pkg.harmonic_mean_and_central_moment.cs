@@ -98,7 +98,7 @@ result = ((double)(previous_result+((double)(((arrays_double.real_vector)(wh)).a
 // result is 3 / 1.75, about 1.714. Empty input and negative values raise statistics_error.
 int n = 0;
 double sum = 0.0;
-double temp = 0.0;
+double first_value = 0.0;
 bool equal = false;
 if ((v__first > v__last))
 {
@@ -117,7 +117,7 @@ equal = true;
 if ((v__first > v__last))
 {
 ada.exceptions_pkg.__gnat_rcheck_05(("statistics.adb"),((int)520));
-}temp = ((double)(v[v__first-v__first]));
+}first_value = ((double)(v[v__first-v__first]));
 sum = ((double)(0.0));
 int last_index = ((int)(v__last));
 for( int index = ((int)(v__first)); index <= last_index; index += 1)
@@ -130,7 +130,7 @@ if ((v[index-v__first] == ((double)0.0)))
 // and the loop stops at the first zero.
 sum = ((double)(double.MaxValue));
 break;
-}if ((v[index-v__first] != temp))
+}if ((v[index-v__first] != first_value))
 
 {
 equal = false;
@@ -147,7 +147,7 @@ return ((double)(0.0));
 {
 // Returning the shared value skips n / sum, so identical inputs give back exactly that value with
 // no rounding.
-return temp;
+return first_value;
 }else
 if ((sum<=((double)0.0)))
 
@@ -163,7 +163,7 @@ ada.exceptions_pkg.__gnat_rcheck_12(("statistics.adb"),((int)540));
 // statistics_error.
 int n = 0;
 double sum = 0.0;
-double temp = 0.0;
+double first_value = 0.0;
 bool equal = false;
 long loop_range;
 if (((p == null) || (((p.last-p.first+1L) < 1))))
@@ -189,7 +189,7 @@ ada.exceptions_pkg.__gnat_rcheck_00(("statistics.adb"),((int)558));
 if ((((p.first<p.first) || (p.first>p.last))))
 {
 ada.exceptions_pkg.__gnat_rcheck_05(("statistics.adb"),((int)558));
-}temp = ((double)(((arrays_double.real_vector)(p)).all[p.first-((arrays_double.real_vector)(p)).first]));
+}first_value = ((double)(((arrays_double.real_vector)(p)).all[p.first-((arrays_double.real_vector)(p)).first]));
 sum = ((double)((0.0)));
 if ((p == null))
 {
@@ -219,7 +219,7 @@ if ((((index<p.first) || (index>p.last))))
 {
 ada.exceptions_pkg.__gnat_rcheck_05(("statistics.adb"),((int)565));
 }
-if ((((arrays_double.real_vector)(p)).all[index-((arrays_double.real_vector)(p)).first] != temp))
+if ((((arrays_double.real_vector)(p)).all[index-((arrays_double.real_vector)(p)).first] != first_value))
 
 {
 equal = false;
@@ -241,7 +241,7 @@ return ((double)(0.0));
 }if (equal)
 
 {
-return temp;
+return first_value;
 }else
 if ((sum<=((double)0.0)))
 
@@ -258,7 +258,7 @@ ada.exceptions_pkg.__gnat_rcheck_12(("statistics.adb"),((int)578));
 // 1.25 = 3.2.
 double sum = 0.0;
 double sum_wh = 0.0;
-double temp = 0.0;
+double first_value = 0.0;
 bool equal = false;
 int j__ = 0;
 int i__ = 0;
@@ -284,7 +284,7 @@ return harmonic_mean(((double[])(v)), ((int)(v__first)), ((int)(v__last)));
 if ((v__first > v__last))
 {
 ada.exceptions_pkg.__gnat_rcheck_05(("statistics.adb"),((int)603));
-}temp = ((double)(v[v__first-v__first]));
+}first_value = ((double)(v[v__first-v__first]));
 sum = ((double)(0.0));
 if ((v__first+2147483646L < v__last))
 {
@@ -306,7 +306,7 @@ if ((v[j__-v__first] == ((double)(0.0))))
 // read.
 sum = ((double)(double.MaxValue));
 break;
-}if ((v[j__-v__first] != temp))
+}if ((v[j__-v__first] != first_value))
 
 {
 equal = false;
@@ -327,7 +327,7 @@ return ((double)(0.0));
 }if (equal)
 
 {
-return temp;
+return first_value;
 }else
 if ((sum<=((double)(0.0))))
 
@@ -340,7 +340,7 @@ ada.exceptions_pkg.raise_exception_always(typeof(statistics_double.statistics_er
 // length mismatch, raises statistics_error.
 double sum = 0.0;
 double sum_wh = 0.0;
-double temp = 0.0;
+double first_value = 0.0;
 bool equal = false;
 int j__ = 0;
 int i__ = 0;
@@ -369,7 +369,7 @@ ada.exceptions_pkg.__gnat_rcheck_00(("statistics.adb"),((int)650));
 if ((((p.first<p.first) || (p.first>p.last))))
 {
 ada.exceptions_pkg.__gnat_rcheck_05(("statistics.adb"),((int)650));
-}temp = ((double)(((arrays_double.real_vector)(p)).all[p.first-((arrays_double.real_vector)(p)).first]));
+}first_value = ((double)(((arrays_double.real_vector)(p)).all[p.first-((arrays_double.real_vector)(p)).first]));
 sum = ((double)((0.0)));
 long loop_range;
 if ((p == null))
@@ -411,7 +411,7 @@ if ((((j__<p.first) || (j__>p.last))))
 {
 ada.exceptions_pkg.__gnat_rcheck_05(("statistics.adb"),((int)659));
 }
-if ((((arrays_double.real_vector)(p)).all[j__-((arrays_double.real_vector)(p)).first] != temp))
+if ((((arrays_double.real_vector)(p)).all[j__-((arrays_double.real_vector)(p)).first] != first_value))
 
 {
 equal = false;
@@ -440,7 +440,7 @@ return ((double)(0.0));
 }if (equal)
 
 {
-return temp;
+return first_value;
 }else
 if ((sum<=((double)0.0)))
 
