@@ -260,8 +260,8 @@ double sum = 0.0;
 double sum_wh = 0.0;
 double first_value = 0.0;
 bool equal = false;
-int j__ = 0;
-int i__ = 0;
+int index_v = 0;
+int index_wh = 0;
 if ((((v__first>v__last) || (wh__first>wh__last)) || (((int)(v__last-v__first+1)) != ((int)(wh__last-wh__first+1)))))
 
 {
@@ -293,30 +293,30 @@ ada.exceptions_pkg.__gnat_rcheck_12(("statistics.adb"),((int)605));
 for( int offset = ((int)(0)); offset <= last_offset; offset += 1)
 
 {
-j__ = ((int)(((int)(v__first+offset))));
-i__ = ((int)(((int)(wh__first+offset))));
-if ((((j__<v__first) || (j__>v__last))))
+index_v = ((int)(((int)(v__first+offset))));
+index_wh = ((int)(((int)(wh__first+offset))));
+if ((((index_v<v__first) || (index_v>v__last))))
 {
 ada.exceptions_pkg.__gnat_rcheck_05(("statistics.adb"),((int)608));
 }
-if ((v[j__-v__first] == ((double)(0.0))))
+if ((v[index_v-v__first] == ((double)(0.0))))
 
 {
 // Any zero value gives a result of 0, whatever its weight. The check runs before the weight is
 // read.
 sum = ((double)(double.MaxValue));
 break;
-}if ((v[j__-v__first] != first_value))
+}if ((v[index_v-v__first] != first_value))
 
 {
 equal = false;
-}if ((((i__<wh__first) || (i__>wh__last))))
+}if ((((index_wh<wh__first) || (index_wh>wh__last))))
 {
 ada.exceptions_pkg.__gnat_rcheck_05(("statistics.adb"),((int)615));
 }
-// The value and weight at the same offset are paired. j__ and i__ count from each range's own
+// The value and weight at the same offset are paired. index_v and index_wh count from each range's own
 // first index.
-sum = ((double)(sum+(((double)(wh[i__-wh__first]))/((double)(v[j__-v__first])))));
+sum = ((double)(sum+(((double)(wh[index_wh-wh__first]))/((double)(v[index_v-v__first])))));
 }
 // The zero-value sentinel is tested before the equal shortcut. If the loop stopped early, equal
 // only covers the values read up to that point.
@@ -342,8 +342,8 @@ double sum = 0.0;
 double sum_wh = 0.0;
 double first_value = 0.0;
 bool equal = false;
-int j__ = 0;
-int i__ = 0;
+int index_p = 0;
+int index_wh = 0;
 if (((p == null || wh == null) || ((((p.last-p.first+1L) < 1) || ((wh.last-wh.first+1L) < 1)) || ((p.last-p.first+1L) != (wh.last-wh.first+1L)))))
 {
 ada.exceptions_pkg.raise_exception_always(typeof(statistics_double.statistics_error), new byte[] {115,116,97,116,105,115,116,105,99,115,46,97,100,98,58,54,51,52,32,105,110,115,116,97,110,116,105,97,116,101,100,32,97,116,32,115,116,97,116,105,115,116,105,99,115,95,100,111,117,98,108,101,46,97,100,115,58,49,49}, 1, 59);
@@ -385,20 +385,20 @@ ada.exceptions_pkg.__gnat_rcheck_12(("statistics.adb"),((int)652));
 if ((p == null))
 {
 ada.exceptions_pkg.__gnat_rcheck_00(("statistics.adb"),((int)653));
-}j__ = ((int)((p.first+loop_index)));
+}index_p = ((int)((p.first+loop_index)));
 if ((wh == null))
 {
 ada.exceptions_pkg.__gnat_rcheck_00(("statistics.adb"),((int)654));
-}i__ = ((int)((wh.first+loop_index)));
+}index_wh = ((int)((wh.first+loop_index)));
 if ((p == null))
 {
 ada.exceptions_pkg.__gnat_rcheck_00(("statistics.adb"),((int)655));
 }
-if ((((j__<p.first) || (j__>p.last))))
+if ((((index_p<p.first) || (index_p>p.last))))
 {
 ada.exceptions_pkg.__gnat_rcheck_05(("statistics.adb"),((int)655));
 }
-if ((((arrays_double.real_vector)(p)).all[j__-((arrays_double.real_vector)(p)).first] == ((double)(0.0))))
+if ((((arrays_double.real_vector)(p)).all[index_p-((arrays_double.real_vector)(p)).first] == ((double)(0.0))))
 
 {
 sum = ((double)(double.MaxValue));
@@ -407,11 +407,11 @@ break;
 {
 ada.exceptions_pkg.__gnat_rcheck_00(("statistics.adb"),((int)659));
 }
-if ((((j__<p.first) || (j__>p.last))))
+if ((((index_p<p.first) || (index_p>p.last))))
 {
 ada.exceptions_pkg.__gnat_rcheck_05(("statistics.adb"),((int)659));
 }
-if ((((arrays_double.real_vector)(p)).all[j__-((arrays_double.real_vector)(p)).first] != first_value))
+if ((((arrays_double.real_vector)(p)).all[index_p-((arrays_double.real_vector)(p)).first] != first_value))
 
 {
 equal = false;
@@ -419,7 +419,7 @@ equal = false;
 {
 ada.exceptions_pkg.__gnat_rcheck_00(("statistics.adb"),((int)662));
 }
-if ((((i__<wh.first) || (i__>wh.last))))
+if ((((index_wh<wh.first) || (index_wh>wh.last))))
 {
 ada.exceptions_pkg.__gnat_rcheck_05(("statistics.adb"),((int)662));
 }
@@ -427,11 +427,11 @@ if ((p == null))
 {
 ada.exceptions_pkg.__gnat_rcheck_00(("statistics.adb"),((int)662));
 }
-if ((((j__<p.first) || (j__>p.last))))
+if ((((index_p<p.first) || (index_p>p.last))))
 {
 ada.exceptions_pkg.__gnat_rcheck_05(("statistics.adb"),((int)662));
 }
-sum = ((double)(sum+(((arrays_double.real_vector)(wh)).all[i__-((arrays_double.real_vector)(wh)).first]/((arrays_double.real_vector)(p)).all[j__-((arrays_double.real_vector)(p)).first])));
+sum = ((double)(sum+(((arrays_double.real_vector)(wh)).all[index_wh-((arrays_double.real_vector)(wh)).first]/((arrays_double.real_vector)(p)).all[index_p-((arrays_double.real_vector)(p)).first])));
 }
 if ((sum == ((double)(double.MaxValue))))
 
