@@ -13,67 +13,67 @@ public sealed partial class utils_pkg
   {
     double Result = 0.0;
     double nudge = 0.0001;
-    double intv = 0.0;
-    double num = 0.0;
-    double pow = 0.0;
-    double r = 0.0;
+    double rounded_value = 0.0;
+    double exponent = 0.0;
+    double power = 0.0;
+    double reduced = 0.0;
     double scale = 0.0;
-    double i = 0.0;
-    double j = 0.0;
+    double rounded = 0.0;
+    double nudged = 0.0;
     double scaled = 0.0;
     // With decimals 0, d is rounded directly. The other branch works on d scaled by 10^decimals.
     if (decimals == 0)
     {
-      double intA = d;
-      if (d < 0.0) intA = -intA;
+      double magnitude = d;
+      if (d < 0.0) magnitude = -magnitude;
       // Below this bound, d can be converted to an int. The range check on the next line raises
       // before the conversion rather than letting it wrap.
-      if (intA < 2147483646.0)
+      if (magnitude < 2147483646.0)
       {
         if (!(d > -2147483648.5 && d < 2147483647.5)) exceptions_pkg.__gnat_rcheck_10("utils.adb", 138);
         int tmp = (int) GNAT_libc.round(d);
         if (tmp < int.MinValue || tmp > int.MaxValue) exceptions_pkg.__gnat_rcheck_12("utils.adb", 138);
-        i = (double) tmp;
+        rounded = (double) tmp;
         // If rounding landed below d, d is raised by nudge (0.0001). The higher integer is taken
         // when the nudge reaches it. For example, 2.49995 rounds to 2, but 2.50005 rounds to 3,
-        // and since 3 - 2 > 0.5 the result is 3. The comparison j - i > 0.5 only accepts a whole
+        // and since 3 - 2 > 0.5 the result is 3. The comparison nudged - rounded > 0.5 only accepts a whole
         // step up.
-        if (i < d)
+        if (rounded < d)
         {
           if (!(d + nudge > -2147483648.5 && d + nudge < 2147483647.5)) exceptions_pkg.__gnat_rcheck_10("utils.adb", 140);
           int tmp_0 = (int) GNAT_libc.round(d + nudge);
           if (tmp_0 < int.MinValue || tmp_0 > int.MaxValue) exceptions_pkg.__gnat_rcheck_12("utils.adb", 140);
-          j = (double) tmp_0;
-          if (j - i > 0.5)
-            i = j;
+          nudged = (double) tmp_0;
+          if (nudged - rounded > 0.5)
+            rounded = nudged;
         }
-        intv = i;
+        rounded_value = rounded;
       }
       else
       {
-        double intA_0 = d;
-        if (d < 0.0) intA_0 = -intA_0;
-        // num is the number of decimal digits that must be dropped for the value to fit an int. It
+        double magnitude_0 = d;
+        if (d < 0.0) magnitude_0 = -magnitude_0;
+        // exponent is the number of decimal digits that must be dropped for the value to fit an int. It
         // is ceil(log10|d|) - floor(log10(2147483647)), which is ceil(log10|d|) - 9. For d =
-        // 5.0e12 that is 13 - 9 = 4, so pow = 10^4 and r = 5.0e8.
-        num = system.fat_lflt_pkg.attr_long_float_ceiling(ada.numerics.long_elementary_functions_pkg.log__2(intA_0, 10.0)) - system.fat_lflt_pkg.attr_long_float_floor(ada.numerics.long_elementary_functions_pkg.log__2(2147483647.0, 10.0));
-        pow = ada.numerics.long_elementary_functions_pkg.Oexpon(10.0, num);
-        r = d / pow;
-        if (!(r > -2147483648.5 && r < 2147483647.5)) exceptions_pkg.__gnat_rcheck_10("utils.adb", 150);
-        int tmp_1 = (int) GNAT_libc.round(r);
+        // 5.0e12 that is 13 - 9 = 4, so power = 10^4 and reduced = 5.0e8.
+        exponent = system.fat_lflt_pkg.attr_long_float_ceiling(ada.numerics.long_elementary_functions_pkg.log__2(magnitude_0, 10.0)) - system.fat_lflt_pkg.attr_long_float_floor(ada.numerics.long_elementary_functions_pkg.log__2(2147483647.0, 10.0));
+        power = ada.numerics.long_elementary_functions_pkg.Oexpon(10.0, exponent);
+        reduced = d / power;
+        if (!(reduced > -2147483648.5 && reduced < 2147483647.5)) exceptions_pkg.__gnat_rcheck_10("utils.adb", 150);
+        int tmp_1 = (int) GNAT_libc.round(reduced);
         if (tmp_1 < int.MinValue || tmp_1 > int.MaxValue) exceptions_pkg.__gnat_rcheck_12("utils.adb", 150);
-        i = (double) tmp_1;
-        if (i < r)
+        rounded = (double) tmp_1;
+        if (rounded < reduced)
         {
-          if (!(r + nudge > -2147483648.5 && r + nudge < 2147483647.5)) exceptions_pkg.__gnat_rcheck_10("utils.adb", 152);
-          int tmp_2 = (int) GNAT_libc.round(r + nudge);
+          if (!(reduced + nudge > -2147483648.5 && reduced + nudge < 2147483647.5)) exceptions_pkg.__gnat_rcheck_10("utils.adb", 152);
+          int tmp_2 = (int) GNAT_libc.round(reduced + nudge);
           if (tmp_2 < int.MinValue || tmp_2 > int.MaxValue) exceptions_pkg.__gnat_rcheck_12("utils.adb", 152);
-          j = (double) tmp_2;
-          if (j - i > 0.5)
-            i = j;
+          nudged = (double) tmp_2;
+          if (nudged - rounded > 0.5)
+            rounded = nudged;
         }
-        // Scaling back by pow leaves zeros in the dropped digits.
-        intv = i * pow;
+        // Scaling back by power leaves zeros in the dropped digits.
+        rounded_value = rounded * power;
       }
     }
     else
@@ -82,52 +82,52 @@ public sealed partial class utils_pkg
       // 314, and 314 / scale gives 3.14.
       scale = system.exn_llf_pkg.exn_long_long_float(10.0, decimals);
       scaled = d * scale;
-      double intA_1 = scaled;
-      if (scaled < 0.0) intA_1 = -intA_1;
+      double magnitude_1 = scaled;
+      if (scaled < 0.0) magnitude_1 = -magnitude_1;
       // The same int-range split as above, applied to scaled rather than to d.
-      if (intA_1 < 2147483646.0)
+      if (magnitude_1 < 2147483646.0)
       {
         if (!(scaled > -2147483648.5 && scaled < 2147483647.5)) exceptions_pkg.__gnat_rcheck_10("utils.adb", 163);
         int tmp_3 = (int) GNAT_libc.round(scaled);
         if (tmp_3 < int.MinValue || tmp_3 > int.MaxValue) exceptions_pkg.__gnat_rcheck_12("utils.adb", 163);
-        i = (double) tmp_3;
-        if (i < scaled)
+        rounded = (double) tmp_3;
+        if (rounded < scaled)
         {
           if (!(scaled + nudge > -2147483648.5 && scaled + nudge < 2147483647.5)) exceptions_pkg.__gnat_rcheck_10("utils.adb", 165);
           int tmp_4 = (int) GNAT_libc.round(scaled + nudge);
           if (tmp_4 < int.MinValue || tmp_4 > int.MaxValue) exceptions_pkg.__gnat_rcheck_12("utils.adb", 165);
-          j = (double) tmp_4;
-          if (j - i > 0.5)
-            i = j;
+          nudged = (double) tmp_4;
+          if (nudged - rounded > 0.5)
+            rounded = nudged;
         }
-        intv = i;
+        rounded_value = rounded;
       }
       else
       {
-        double intA_2 = scaled;
-        if (scaled < 0.0) intA_2 = -intA_2;
-        num = system.fat_lflt_pkg.attr_long_float_ceiling(ada.numerics.long_elementary_functions_pkg.log__2(intA_2, 10.0)) - system.fat_lflt_pkg.attr_long_float_floor(ada.numerics.long_elementary_functions_pkg.log__2(2147483647.0, 10.0));
-        pow = ada.numerics.long_elementary_functions_pkg.Oexpon(10.0, num);
-        r = scaled / pow;
-        if (!(r > -2147483648.5 && r < 2147483647.5)) exceptions_pkg.__gnat_rcheck_10("utils.adb", 175);
-        int tmp_5 = (int) GNAT_libc.round(r);
+        double magnitude_2 = scaled;
+        if (scaled < 0.0) magnitude_2 = -magnitude_2;
+        exponent = system.fat_lflt_pkg.attr_long_float_ceiling(ada.numerics.long_elementary_functions_pkg.log__2(magnitude_2, 10.0)) - system.fat_lflt_pkg.attr_long_float_floor(ada.numerics.long_elementary_functions_pkg.log__2(2147483647.0, 10.0));
+        power = ada.numerics.long_elementary_functions_pkg.Oexpon(10.0, exponent);
+        reduced = scaled / power;
+        if (!(reduced > -2147483648.5 && reduced < 2147483647.5)) exceptions_pkg.__gnat_rcheck_10("utils.adb", 175);
+        int tmp_5 = (int) GNAT_libc.round(reduced);
         if (tmp_5 < int.MinValue || tmp_5 > int.MaxValue) exceptions_pkg.__gnat_rcheck_12("utils.adb", 175);
-        i = (double) tmp_5;
-        if (i < r)
+        rounded = (double) tmp_5;
+        if (rounded < reduced)
         {
-          if (!(r + nudge > -2147483648.5 && r + nudge < 2147483647.5)) exceptions_pkg.__gnat_rcheck_10("utils.adb", 177);
-          int tmp_6 = (int) GNAT_libc.round(r + nudge);
+          if (!(reduced + nudge > -2147483648.5 && reduced + nudge < 2147483647.5)) exceptions_pkg.__gnat_rcheck_10("utils.adb", 177);
+          int tmp_6 = (int) GNAT_libc.round(reduced + nudge);
           if (tmp_6 < int.MinValue || tmp_6 > int.MaxValue) exceptions_pkg.__gnat_rcheck_12("utils.adb", 177);
-          j = (double) tmp_6;
-          if (j - i > 0.5)
-            i = j;
+          nudged = (double) tmp_6;
+          if (nudged - rounded > 0.5)
+            rounded = nudged;
         }
-        intv = i * pow;
+        rounded_value = rounded * power;
       }
       // Undoes the 10^decimals scaling for both the small and the large branch.
-      intv = intv / scale;
+      rounded_value = rounded_value / scale;
     }
-    Result = intv;
+    Result = rounded_value;
     return Result;
   }
 
