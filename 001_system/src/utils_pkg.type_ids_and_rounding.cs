@@ -132,7 +132,7 @@ public sealed partial class utils_pkg {
         public static float round__3(float f, int decimals)
         {
             float result = (float)0;
-            float d = (float)0, power = (float)0, pwr = (float)0, scale = (float)0, scaled = (float)0, rounded = (float)0, nudged = (float)0;
+            float exponent = (float)0, power = (float)0, reduced = (float)0, scale = (float)0, scaled = (float)0, rounded = (float)0, nudged = (float)0;
             int whole = 0, whole_nudged = 0;
             // When decimals is zero there is no scaling. The value is rounded directly, or reduced
             // first if it is too large for an int.
@@ -179,28 +179,28 @@ public sealed partial class utils_pkg {
                 else
                 {
                     // Chooses a power of ten that brings |f| under 2^31. floor(log10(2^31)) is 9,
-                    // so for f = 3e10 the exponent is ceil(10.48) - 9 = 2. Then pwr = 3e8, which
+                    // so for f = 3e10 the exponent is ceil(10.48) - 9 = 2. Then reduced = 3e8, which
                     // fits an int. Digits below that power are lost.
-                    d = system.fat_flt_pkg.attr_float_ceiling(ada.numerics.elementary_functions_pkg.log__2((f < 0.0f ? -f : f), (float)10.0f)) - system.fat_flt_pkg.attr_float_floor(ada.numerics.elementary_functions_pkg.log__2(2147483648.0f, (float)10.0f));
-                    power = ada.numerics.elementary_functions_pkg.Oexpon((float)10.0f, d);
-                    pwr = f / power;
-                    if (!(-2147483648.0f <= pwr && pwr < 2147483648.0f))
+                    exponent = system.fat_flt_pkg.attr_float_ceiling(ada.numerics.elementary_functions_pkg.log__2((f < 0.0f ? -f : f), (float)10.0f)) - system.fat_flt_pkg.attr_float_floor(ada.numerics.elementary_functions_pkg.log__2(2147483648.0f, (float)10.0f));
+                    power = ada.numerics.elementary_functions_pkg.Oexpon((float)10.0f, exponent);
+                    reduced = f / power;
+                    if (!(-2147483648.0f <= reduced && reduced < 2147483648.0f))
                     {
                         ada.exceptions_pkg.__gnat_rcheck_10("utils.adb", 89);
                     }
-                    whole = (int)mdrun.adalib.GNAT_libc.round((double)pwr);
+                    whole = (int)mdrun.adalib.GNAT_libc.round((double)reduced);
                     if (whole < System.Int32.MinValue || whole > System.Int32.MaxValue)
                     {
                         ada.exceptions_pkg.__gnat_rcheck_12("utils.adb", 89);
                     }
                     rounded = (float)whole;
-                    if (rounded < pwr)
+                    if (rounded < reduced)
                     {
-                        if (!(-2147483648.0f <= pwr + 0.0001f && pwr + 0.0001f < 2147483648.0f))
+                        if (!(-2147483648.0f <= reduced + 0.0001f && reduced + 0.0001f < 2147483648.0f))
                         {
                             ada.exceptions_pkg.__gnat_rcheck_10("utils.adb", 91);
                         }
-                        whole_nudged = (int)mdrun.adalib.GNAT_libc.round((double)(pwr + 0.0001f));
+                        whole_nudged = (int)mdrun.adalib.GNAT_libc.round((double)(reduced + 0.0001f));
                         if (whole_nudged < System.Int32.MinValue || whole_nudged > System.Int32.MaxValue)
                         {
                             ada.exceptions_pkg.__gnat_rcheck_12("utils.adb", 91);
@@ -261,26 +261,26 @@ public sealed partial class utils_pkg {
                 {
                     // Uses the same power-of-ten reduction as above, applied to the scaled value
                     // and not to f.
-                    d = (float)(system.fat_flt_pkg.attr_float_ceiling(ada.numerics.elementary_functions_pkg.log__2((scaled < 0.0f ? -scaled : scaled), (float)10.0f)) - system.fat_flt_pkg.attr_float_floor(ada.numerics.elementary_functions_pkg.log__2(2147483648.0f, (float)10.0f)));
-                    power = ada.numerics.elementary_functions_pkg.Oexpon((float)10.0f, d);
-                    pwr = scaled / power;
-                    if (!(-2147483648.0f <= pwr && pwr < 2147483648.0f))
+                    exponent = (float)(system.fat_flt_pkg.attr_float_ceiling(ada.numerics.elementary_functions_pkg.log__2((scaled < 0.0f ? -scaled : scaled), (float)10.0f)) - system.fat_flt_pkg.attr_float_floor(ada.numerics.elementary_functions_pkg.log__2(2147483648.0f, (float)10.0f)));
+                    power = ada.numerics.elementary_functions_pkg.Oexpon((float)10.0f, exponent);
+                    reduced = scaled / power;
+                    if (!(-2147483648.0f <= reduced && reduced < 2147483648.0f))
                     {
                         ada.exceptions_pkg.__gnat_rcheck_10("utils.adb", 114);
                     }
-                    whole = (int)mdrun.adalib.GNAT_libc.round((double)pwr);
+                    whole = (int)mdrun.adalib.GNAT_libc.round((double)reduced);
                     if (whole < System.Int32.MinValue || whole > System.Int32.MaxValue)
                     {
                         ada.exceptions_pkg.__gnat_rcheck_12("utils.adb", 114);
                     }
                     rounded = (float)whole;
-                    if (rounded < pwr)
+                    if (rounded < reduced)
                     {
-                        if (!(-2147483648.0f <= pwr + 0.0001f && pwr + 0.0001f < 2147483648.0f))
+                        if (!(-2147483648.0f <= reduced + 0.0001f && reduced + 0.0001f < 2147483648.0f))
                         {
                             ada.exceptions_pkg.__gnat_rcheck_10("utils.adb", 116);
                         }
-                        whole_nudged = (int)mdrun.adalib.GNAT_libc.round((double)(pwr + 0.0001f));
+                        whole_nudged = (int)mdrun.adalib.GNAT_libc.round((double)(reduced + 0.0001f));
                         if (whole_nudged < System.Int32.MinValue || whole_nudged > System.Int32.MaxValue)
                         {
                             ada.exceptions_pkg.__gnat_rcheck_12("utils.adb", 116);
