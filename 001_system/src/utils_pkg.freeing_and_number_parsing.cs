@@ -1129,7 +1129,7 @@ public static ada_string to_string__2(long l, int @base)
 public static ada_string to_string__3(float f, int aft, int exp)
 {
   byte[]  s;
-  int  m, n;
+  int  aft_is_zero, exp_is_zero;
   ada_string  rounded;
   ada_string  t;
   ada_string  r;
@@ -1140,26 +1140,26 @@ public static ada_string to_string__3(float f, int aft, int exp)
     
     if (aft == 0)
     {
-      m = 1;
+      aft_is_zero = 1;
     }
     else
     {
-      m = 0;
+      aft_is_zero = 0;
     }
     
     if (exp == 0)
     {
-      n = 1;
+      exp_is_zero = 1;
     }
     else
     {
-      n = 0;
+      exp_is_zero = 0;
     }
   }
   
-  // m and n are each 1 only when their parameter is 0, so this branch is taken only when both aft
+  // Each flag is 1 only when its parameter is 0, so this branch is taken only when both aft
   // and exp are 0.
-  if ((m & n) != 0)
+  if ((aft_is_zero & exp_is_zero) != 0)
   {
     if (!(f >= -2147483648f) || !(f < 2147483648f))
     {
@@ -1213,7 +1213,7 @@ public static ada_string to_string__3(float f, int aft, int exp)
 public static ada_string to_string__4(double d, int aft, int exp)
 {
   byte[]  s;
-  int  m, n;
+  int  aft_is_zero, exp_is_zero;
   ada_string  rounded;
   ada_string  t;
   ada_string  r;
@@ -1224,24 +1224,24 @@ public static ada_string to_string__4(double d, int aft, int exp)
     
     if (aft == 0)
     {
-      m = 1;
+      aft_is_zero = 1;
     }
     else
     {
-      m = 0;
+      aft_is_zero = 0;
     }
     
     if (exp == 0)
     {
-      n = 1;
+      exp_is_zero = 1;
     }
     else
     {
-      n = 0;
+      exp_is_zero = 0;
     }
   }
   
-  if ((m & n) != 0)
+  if ((aft_is_zero & exp_is_zero) != 0)
   {
     // The same half-unit bounds as to_integer__7, so any d whose rounded value fits an int is
     // accepted.
